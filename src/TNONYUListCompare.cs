@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Hand.Fendevio.Shared37;
 
 namespace Hand.Fendevio.Hotei37 {
 	class TNONYUListCompare: IComparer {
