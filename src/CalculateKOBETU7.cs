@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Hand.Fendevio.Lambda;
 using System.Data;
-using Hand.Fendevio.Hotei37.DB;
+using static Hand.Fendevio.Hotei37.DB;
 
 namespace Hand.Fendevio.Hotei37
 {

@@ -1,7 +1,7 @@
 using System;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Hotei37.DB;
-using MahoujinLib.MahoujinShared37;
+using static Hand.Fendevio.Hotei37.DB;
+using Hand.Fendevio.MahoujinShared37;
 
 
 namespace Hand.Fendevio.Hotei37

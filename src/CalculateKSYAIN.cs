@@ -1,7 +1,7 @@
 using System;
 using Hand.Fendevio.Lambda;
 using System.Data;
-using Hand.Fendevio.Hotei37.DB;
+using static Hand.Fendevio.Hotei37.DB;
 
 namespace Hand.Fendevio.Hotei37
 {

@@ -1,6 +1,6 @@
 using System;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Hotei37.DB;
+using static Hand.Fendevio.Hotei37.DB;
 namespace Hand.Fendevio.Hotei37
 {
     /// <summary>

@@ -4,7 +4,7 @@ using Microsoft.VisualBasic;
 using System.Data;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Utility;
+using static Hand.Fendevio.Lambda.Utility;
 
 namespace Hand.Fendevio.Hotei37
 {

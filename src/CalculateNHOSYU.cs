@@ -3,7 +3,7 @@ using System.Data;
 using Microsoft.VisualBasic;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Utility;
+using static Hand.Fendevio.Lambda.Utility;
 
 namespace Hand.Fendevio.Hotei37
 {

@@ -925,6 +925,7 @@ namespace Hand.Fendevio.Hotei37
 
                         // WMI returns one Win32_Processor instance per processor socket, so a
                         // machine with several processors adds a pair of lines for each.
+                        try { // WMI exists only on Windows (Mono: NotImplementedException): no processor lines there
                         System.Management.ManagementClass processor = new ManagementClass("Win32_Processor");
                         System.Management.ManagementObjectCollection processorCollection = processor.GetInstances();
                         foreach (System.Management.ManagementObject item in processorCollection)
@@ -934,6 +935,7 @@ namespace Hand.Fendevio.Hotei37
                             clipboard += "Processor Name," + item["Name"].ToString() + Environment.NewLine;
                             clipboard += "Processor ClockSpeed," + item["MaxClockSpeed"].ToString() + Environment.NewLine;
                         }
+                        } catch (NotImplementedException) { }
 
                         clipboard += Environment.NewLine;
 

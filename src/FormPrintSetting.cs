@@ -73,7 +73,7 @@ namespace Hand.Fendevio.Hotei37
 
     private void FormPrintSetting_Shown(object sender, EventArgs e)
     {
-      Mahou.FendevioCommon2.CommonUtility.FormSizeAdjust(this);
+      Hand.Fendevio.FendevioCommon2.CommonUtility.FormSizeAdjust(this);
 
       // Matching is exact and case-sensitive. A new variant such as "GHOTEI_5" needs its own case
       // label, or it lands in default.

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Infragistics.Win.Misc;
-using FendevioShared37.多言語対応;
 using Utility = Hand.Fendevio.Lambda.Utility;
 
 namespace Hand.Fendevio.Hotei37 {

@@ -284,7 +284,7 @@ namespace Hand.Fendevio.Hotei37
             base.OnColumnDividerDoubleClick(e);
             // Four pixels are added after base has auto-sized the column, scaled for the window's
             // DPI by AdjustDPI.
-            this.Columns[e.ColumnIndex].Width += Mahoujin.Lambda.Utility.AdjustDPI(this.Handle, 4);  // スクロールバーのぶんの最小幅は確保する
+            this.Columns[e.ColumnIndex].Width += Hand.Fendevio.Lambda.Utility.AdjustDPI(this.Handle, 4);  // スクロールバーのぶんの最小幅は確保する
             this.ResumeLayout();    // base.OnColumnDividerDoubleClickより下だとフリーズ
 
         }

@@ -11,7 +11,7 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.MahoujinCommon2;
 
-using DB = DenshiMaster2.DB;
+using DB = Hand.Fendevio.Hotei37.DB;
 using ValueType = Hand.Fendevio.Lambda.Controls.ValueType;
 
 

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 
 using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.MahoujinCommon2;
 
 namespace Hand.Fendevio.Hotei37 {
 	/// <summary>

@@ -6,7 +6,7 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.MyNumberInput;
 using System.Drawing;
 // ↓2012.09.25 個別データ入力（DataGridView→UltraGrid）プログラムの効率化
-using DB;
+using static Hand.Fendevio.Hotei37.DB;
 // ↑2012.09.25 個別データ入力（DataGridView→UltraGrid）プログラムの効率化
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

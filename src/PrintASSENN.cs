@@ -5,9 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using Hand.Fendevio.Lambda.Event;
-using Hand.Fendevio.Lambda.DB;
-using Hand.Fendevio.Lambda.Enums;
 using Hand.Fendevio.Lambda.Print;
 using Infragistics.Win.UltraWinGrid;
 using Hand.Fendevio.Lambda;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Forms;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.FendevioCipher;

@@ -9,7 +9,7 @@ using System.Configuration;
 using Hand.Fendevio.Hotei37;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.MahoujinCommon2.DB;
+using static Hand.Fendevio.Hotei37.DB;
 using Hand.Fendevio.MahoujinCipher;
 using Hand.Fendevio.Lambda.Controls;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Forms;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.FendevioCipher;

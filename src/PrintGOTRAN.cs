@@ -5,8 +5,6 @@ using System.Data;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Hotei;
-using Hand.Fendevio.Lambda.SchemaCheck;
 
 namespace Hand.Fendevio.Hotei37
 {

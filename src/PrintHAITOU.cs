@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Print.DrawClass;
+using static Hand.Fendevio.Lambda.Print.DrawClass;
 using System.Data;
 
 namespace Hand.Fendevio.Hotei37

@@ -4,7 +4,6 @@ using System.Data;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Controls.Structs;
  
 
 namespace Hand.Fendevio.Hotei37 

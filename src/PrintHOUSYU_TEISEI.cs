@@ -1,10 +1,8 @@
 using System;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Log;
-using Hand.Fendevio.Lambda.Print.DrawClass;
+using static Hand.Fendevio.Lambda.Print.DrawClass;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Hotei37.Resources;
 
 namespace Hand.Fendevio.Hotei37
 {

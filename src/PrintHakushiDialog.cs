@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinToolbars;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Lambda2.Const;
 using Hand.Fendevio.Hotei37.Print;
 using System.Drawing.Printing;
 

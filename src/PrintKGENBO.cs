@@ -3,10 +3,8 @@ using System.Data;
 using System.Drawing;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Config;
 using System.Linq;
 using System.Text;
-using Hand.Fendevio.Lambda.Output;
 
 namespace Hand.Fendevio.Hotei37 {
     class PrintKGENBO : PrintClass {

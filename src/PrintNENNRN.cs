@@ -7,10 +7,6 @@ using System.Windows.Forms;
 using Hand.Fendevio.Lambda.Print;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using DenshiKihu;
-using Hand.Fendevio.Utility;
-using Hand.Fendevio.Lambda.Forms;
-using Hand.Fendevio.CommandLine;
 using System.Data.SqlClient;
 
 namespace Hand.Fendevio.Hotei37

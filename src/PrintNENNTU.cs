@@ -9,11 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDataSource;
 using System.Drawing;
-using DenshiKihu;
-using Hand.Fendevio.Utility;
-using Hand.Fendevio.Lambda.Forms;
-using MahoujinLogCSV;
-using Hand.Fendevio.CommandLine;
 using System.Data.SqlClient;
 using Hand.Fendevio.Cipher;
 

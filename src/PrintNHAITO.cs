@@ -11,12 +11,8 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinListView;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.SchemaCheck;
-using Hand.Fendevio.Lambda.FormCommon;
 using Hand.Fendevio.Lambda.Grid;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Menu;
-using Hand.Fendevio.Lambda.Hotei;
 
 namespace Hand.Fendevio.Hotei37
 {

@@ -12,7 +12,6 @@ namespace Hand.Fendevio.Hotei37
     using Hand.Fendevio.Lambda;
     using Hand.Fendevio.Lambda.Print;
 
-    using Hand.Fendevio.Lambda.MyNumberAPI;
 
     public class PrintOCRDialog : HandPrintDialogBase
     {

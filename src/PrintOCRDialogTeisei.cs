@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.MyNumberAPI;
 
 
 namespace Hand.Fendevio.Hotei37

@@ -1,11 +1,9 @@
 using System.Data;
 using System.Drawing.Printing;
 using System.Text.RegularExpressions;
-using Hand.Fendevio.Hotei37.Resources;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Log;
-using Hand.Fendevio.Lambda.Print.DrawClass;
+using static Hand.Fendevio.Lambda.Print.DrawClass;
 using System.Collections.Generic;
 using Hand.Fendevio.Lambda.Print;
 

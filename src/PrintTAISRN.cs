@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using PdfSharp.Drawing;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.MyNumberAPI.WindowsSecure;
 using System.Drawing.Imaging;
-using Hand.Fendevio.Lambda.Dialogs;
 
 namespace Hand.Fendevio.Hotei37 {
     /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Print.DrawClass;
+using static Hand.Fendevio.Lambda.Print.DrawClass;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;

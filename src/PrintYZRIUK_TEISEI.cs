@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Drawing;
-using Hand.Fendevio.Lambda.Exceptions;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.Controls;//Cell

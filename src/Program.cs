@@ -77,7 +77,7 @@ namespace Hand.Fendevio.Hotei37
             }
 
             //スプラッシュウィンドウ表示
-            ShellExecute(IntPtr.Zero, "open", "Splash.exe", null, null, (int)SPLASHSTYLE.SW_SHOW);
+            try { ShellExecute(IntPtr.Zero, "open", "Splash.exe", null, null, (int)SPLASHSTYLE.SW_SHOW); } catch (DllNotFoundException) { } // no shell32 (not Windows): no splash
 
 			Application.EnableVisualStyles();
 			// SetCompatibleTextRenderingDefault must run before any form is created, so it stays

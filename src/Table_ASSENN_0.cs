@@ -4,7 +4,6 @@ using System.Data;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 
-using Hand.Fendevio.Shinsei.Hotei;
 
 namespace Hand.Fendevio.Hotei37 {
 	public partial class Table_ASSENN_0 : FormMDIBaseHotei, IHoteiGamen3 {

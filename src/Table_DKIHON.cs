@@ -1,7 +1,6 @@
 namespace Hand.Fendevio.Hotei37 {
     using Hand.Fendevio.Lambda;
     using Hand.Fendevio.Lambda.Controls;
-    using MahoujinCommon2.DataClass;
     using System;
     using System.Collections;
     using System.ComponentModel;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Infragistics.Win.UltraWinGrid;
-using Hand.Fendevio.Lambda.Eventargs;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Hand.Fendevio.Hotei37

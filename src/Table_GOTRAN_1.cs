@@ -6,7 +6,7 @@ namespace Hand.Fendevio.Hotei37
    using System.Windows.Forms;
    using Hand.Fendevio.Lambda;
    using Hand.Fendevio.Lambda.Controls;
-   using Hand.Fendevio.Hotei37.DB;
+   using static Hand.Fendevio.Hotei37.DB;
    using Infragistics.Win;
    using Infragistics.Win.UltraWinGrid;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Text;
 
 namespace Hand.Fendevio.Hotei37
 {
@@ -48,7 +47,7 @@ namespace Hand.Fendevio.Hotei37
 
             // The recipient list is bound to KJUKYU1 and keyed by VIEWIDX, while the detail rows
             // come from HOUSYU1.
-            InitializeHoteiGrid("KJUKYU1", "VIEWIDX");
+            InitializeHoteiGrid("KJUKYU1", "VIEWIDX", false, MDIType.Normal);
             InitializeHOUSY(this.toolBarDataSelect11, this.TeisyutuSettei, this);
 
             this.toolBarDataSelect11.buttonKJUKYU.Click += new EventHandler(buttonKJUKYU_Click);

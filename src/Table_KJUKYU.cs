@@ -18,6 +18,7 @@ namespace Hand.Fendevio.Hotei37
     /// </summary>
     public class Table_KJUKYU : FormMDIBaseHotei, IHoteiGamen1
     {
+        private const string TitleID = "KJUKYU";
 
         /// <summary>一人別入力画面へ渡す番号(先頭行)</summary>
         private int _firstIndex; public int FirstIndex { get { return _firstIndex; } set { _firstIndex = value; } }

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.PopupControls;
 using Hand.Fendevio.Hotei37;
-using Hand.Fendevio.MyNumberAPI;
 
 namespace Hand.Fendevio.Hotei37
 {

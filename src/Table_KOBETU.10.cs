@@ -3,11 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Cipher;
-using Hand.Fendevio.Common;
-using Hand.Fendevio.Hotei37.ApplicationSupportTools;
 using System.IO.Compression;
-using Hand.Fendevio.Shared37;
 namespace Hand.Fendevio.Hotei37
 {
 	/// <summary>

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Logic;
-using FendevioApplication.Forms;
 using Hand.Fendevio.Hotei37;
 
 namespace Hand.Fendevio.Hotei37

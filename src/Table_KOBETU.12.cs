@@ -9,17 +9,12 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 
-using Hand.Com.Mahoujin.Logger;
 
 using Hand.Fendevio;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Shared;
-using Hand.Fendevio.Common;
-using Hand.Fendevio.Ciphers;
-using Hand.Fendevio.Resource;
 
-using Hand.Fendevio.MyNumberAPI;
 
 
 namespace Hand.Fendevio.Hotei37

@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 
-using Hand.Fendevio.God;
 
 #endregion
 

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Application;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Services;
 using Hand.Fendevio;
 using Infragistics.Win.UltraWinTabControl;
 

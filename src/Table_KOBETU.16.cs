@@ -1,8 +1,6 @@
 namespace Hand.Fendevio.Hotei37
 {
     using Hand.Fendevio.Lambda;
-    using Hand.Fendevio.Lambda.Datas;
-    using Hand.Fendevio.Lambda.HandlerClasses;
     using Hand.Fendevio.Lambda.Controls;
     
     

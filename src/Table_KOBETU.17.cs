@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.FormImplements;
-using IcOutput;
-using MojiUtility;
 
 namespace Hand.Fendevio.Hotei37
 {

@@ -1,7 +1,6 @@
 using System.Data.OleDb;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
-using Lambda2;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Microsoft.VisualBasic;

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Hand.Fendevio.Database;
 using Hand.Fendevio.Lambda;
 using Infragistics.Win.UltraWinGrid;
 using Hand.Fendevio.Lambda.Controls;
 using Infragistics.Win;
-using Hand.Fendevio.NumberType;
 
 namespace Hand.Fendevio.Hotei37
 {

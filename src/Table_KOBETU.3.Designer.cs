@@ -1,6 +1,6 @@
 namespace Hand.Fendevio.Hotei37
 {
-    public partial class Table_KOBETU : Hand.Fendevio.Hotei37.FormMDIBaseHotei, Hand.Fendevio.Lambda.IHoteiGamen2
+    public partial class Table_KOBETU : Hand.Fendevio.Hotei37.FormMDIBaseHotei, Hand.Fendevio.Hotei37.IHoteiGamen2
     {
         private void InitializeComponentPart8()
         {

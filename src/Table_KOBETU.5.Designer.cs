@@ -6,7 +6,7 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hotei37 {
-	public partial class Table_KOBETU : Hand.Fendevio.Lambda.FormMDIBaseHotei, Hand.Fendevio.Lambda.IHoteiGamen2 {
+	public partial class Table_KOBETU : Hand.Fendevio.Hotei37.FormMDIBaseHotei, Hand.Fendevio.Hotei37.IHoteiGamen2 {
 
         #region Windows フォーム デザイナによって生成されたコード 
 

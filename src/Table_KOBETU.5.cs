@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using DB = Hand.Fendevio.Hotei37.Lib.DB;
+using DB = Hand.Fendevio.Hotei37.DB;
 
 
 namespace Hand.Fendevio.Hotei37

@@ -1,13 +1,9 @@
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.Controls.Util;
 using Hand.Fendevio.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTabbedMdi;
-using MahoujinCommon2;
-using MyNumberAPI;
-using SchemaCheck;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -15,7 +11,6 @@ using System.Management;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using System.Windows.Forms;
-using Hand.Fendevio.Lambda.Controls.Grid;
 
 namespace Hand.Fendevio.Hotei37
 {

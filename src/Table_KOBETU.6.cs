@@ -2,23 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Hand.Fendevio.Lambda.Schema;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Schema.GImpl;
-using Hand.Fendevio.Hotei37.ComFuncs;
 using System.Data;
-using Hand.Fendevio.Hotei37.GImpl;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
-using Hand.Fendevio.Hikajo20.Utilities;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Hotei37.HImpl;
 
 namespace Hand.Fendevio.Hotei37
 {
     // class名が帳票項目名
     public partial class Table_KOBETU : Hand.Fendevio.Hotei37.FormMDIBaseHotei
-                              , Hand.Fendevio.Lambda.IHoteiGamen2
+                              , Hand.Fendevio.Hotei37.IHoteiGamen2
     {
         #region 計算
 

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Hotei37.DB;
+using static Hand.Fendevio.Hotei37.DB;
 
 namespace Hand.Fendevio.Hotei37
 {

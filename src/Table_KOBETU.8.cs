@@ -1,10 +1,6 @@
 using System.Windows.Forms;
-using Hand.Fendevio.DBM2;
-using Hand.Denshi37;
-using Hand.Fendevio.Cipher;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Shared37;
 using PdfSharp.Pdf;
 
 namespace Hand.Fendevio.Hotei37

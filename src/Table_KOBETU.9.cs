@@ -1,13 +1,8 @@
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.AST;
-using Hand.Fendevio.Lambda.Log;
-using Hand.Fendevio.Lambda.Cl;
-using Hand.Fendevio.Lambda.Gui;
 using Hand.Fendevio.Lambda.Controls;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Hand.Fendevio.Cipher;
 using Hand.Fendevio.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

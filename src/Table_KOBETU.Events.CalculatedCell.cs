@@ -1,9 +1,6 @@
 using System;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Shotoku37.Common.Class;
 using System.Data;
-using Hand.Fendevio.Common;
-using Hand.Fendevio.Consts;
 
 namespace Hand.Fendevio.Hotei37
 {

@@ -2,18 +2,15 @@ namespace Hand.Fendevio.Hotei37
 {
     using System.Drawing;
     using System.Windows.Forms;
-    using Campus;
     using Hand.Fendevio;
     using Hand.Fendevio.Lambda;
     using Hand.Fendevio.Lambda.Controls;
     using Hand.Fendevio.Shared;
-    using Hikisuu;
     using Infragistics.Shared;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinDock;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinTabControl;
-    using MKK4JCTLN;
 
     public partial class Table_KOBETU : FormMDIBaseHotei, IHoteiGamen2
     {

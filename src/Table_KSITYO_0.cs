@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using DB = Hand.Fendevio.DB.DBMain;
+using DB = Hand.Fendevio.Hotei37.DB;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.IO;
 
 namespace Hand.Fendevio.Hotei37 {
 /// <summary>

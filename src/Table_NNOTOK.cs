@@ -8,8 +8,6 @@ namespace Hand.Fendevio.Hotei37
 	using Hand.Fendevio.Lambda;
 	using Hand.Fendevio.Lambda.Controls;
 	using Hand.Fendevio.Shared;
-	using Hand.Fendevio.Shared.Iryohoken;
-	using Hand.Fendevio.Shared.Iryohoken.Meisai;
 	using Hand.Fendevio.Hotei37.Properties;
 
 	public class Table_NNOTOK : FormMDIBaseHotei, IHoteiGamen1		//#31635 Add 2010/1/7 現症入力ボタンを入力画面に登載するためIHoteiGamen1を実装  

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Hotei.Common;
-using Hand.Fendevio.Common.Hotei;
-using Hand.Fendevio.Common;
 
 namespace Hand.Fendevio.Hotei37
 {
@@ -615,7 +612,7 @@ namespace Hand.Fendevio.Hotei37
 			this.laComboBox2 = new Hand.Fendevio.Lambda.Controls.laComboBox();
 			this.laTextBox2 = new Hand.Fendevio.Lambda.Controls.laTextBox();
 			this.rowList2 = new Hand.Fendevio.Lambda.Controls.RowList();
-			this.toolBarDataSelect71 = new Hand.Fendevio.Lambda.Controls.ToolBarDataSelect7();
+			this.toolBarDataSelect71 = new Hand.Fendevio.Hotei37.ToolBarDataSelect7();
 			this.splitContainer1.Panel2.SuspendLayout();
 			this.splitContainer1.SuspendLayout();
 			this.panel1.SuspendLayout();

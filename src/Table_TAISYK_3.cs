@@ -5,9 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
-using DB = Hand.Fendevio.Hotei37.HoteiDataSet37;
+using DB = Hand.Fendevio.Hotei37.DB;
 using Hand.Fendevio.Lambda.Controls;
-using Ver2 = Hand.Fendevio.MyNumber.Ver2;
 using Hand.Fendevio.Shared;
 
 namespace Hand.Fendevio.Hotei37 {

@@ -3,20 +3,19 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Data;
 
-using PrintGENHYO;
-using PrintGENHYO_A5;
-using PrintHIKYJU;
-using PrintHIFUDO;
-using PrintYZRIUK;
-using PrintTAISYK;
-using PrintSIYORY;
-using PrintASSENN;
-using PrintHAITOU;
-using PrintHOUSYU;
+using static Hand.Fendevio.Hotei37.PrintGENHYO;
+using static Hand.Fendevio.Hotei37.PrintGENHYO_A5;
+using static Hand.Fendevio.Hotei37.PrintHIKYJU;
+using static Hand.Fendevio.Hotei37.PrintHIFUDO;
+using static Hand.Fendevio.Hotei37.PrintYZRIUK;
+using static Hand.Fendevio.Hotei37.PrintTAISYK;
+using static Hand.Fendevio.Hotei37.PrintSIYORY;
+using static Hand.Fendevio.Hotei37.PrintASSENN;
+using static Hand.Fendevio.Hotei37.PrintHAITOU;
+using static Hand.Fendevio.Hotei37.PrintHOUSYU;
 
 using Hand.Fendevio.Lambda;
-using DenshiMaster;
-using DB;
+using static Hand.Fendevio.Hotei37.DB;
 
 namespace Hand.Fendevio.Hotei37
 {

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
 
-using Hand.Fendevio.Shared37;
-using Hand.Fendevio.Value;
 
 namespace Hand.Fendevio.Hotei37
 {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
-using FendevioShared37;
 using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda;
+using MappingItem = Hand.Fendevio.MahoujinCommon2.MappingItem;
 
 namespace Hand.Fendevio.Hotei37
 {
@@ -746,11 +746,11 @@ namespace Hand.Fendevio.Hotei37
         /// <summary>
         /// 初期値保存
         /// </summary>
-        public void SaveConfig(HoteiImportPattern importPattern_)
+        public void SaveConfig(Hand.Fendevio.MahoujinCommon2.HoteiImportPattern importPattern_)
         {
             // A non-null importPattern_ receives the values instead of the slot picked by
             // ImportType and InputPatern.
-            HoteiImportPattern configData = (importPattern_ == null) ? GetConfigImportPatern() : importPattern_;
+            Hand.Fendevio.MahoujinCommon2.HoteiImportPattern configData = (importPattern_ == null) ? GetConfigImportPatern() : importPattern_;
 
             // IsEmpty is forced to false on every save, whatever ImportPatern.IsEmpty holds, so
             // the target reads as filled.

@@ -47,7 +47,7 @@ namespace Hand.Fendevio.Hotei37
             this.buttonFirst = new System.Windows.Forms.Button();
             this.buttonTeisyutu = new System.Windows.Forms.Button();
             this.buttonSyain = new System.Windows.Forms.Button();
-            this.comboBoxKobetu = new Hand.Fendevio.Hotei37.DialogComboBox();
+            this.comboBoxKobetu = new Hand.Fendevio.DialogComboBox();
             this.SuspendLayout();
             // 
             // buttonSerach

@@ -79,7 +79,7 @@ namespace Hand.Fendevio.Hotei37
 		private void InitializeComponent()
 		{
             this.labelSyoriTuki = new System.Windows.Forms.Label();
-            this.comboBoxSyoriTuki = new global::Hand.Fendevio.Hotei37.DialogComboBox();
+            this.comboBoxSyoriTuki = new global::Hand.Fendevio.DialogComboBox();
             this.buttonZengetsuCopy = new System.Windows.Forms.Button();
             this.buttonGensenCopy = new System.Windows.Forms.Button();
             this.buttonBeforeMonth = new System.Windows.Forms.Button();

@@ -91,7 +91,7 @@ namespace Hand.Fendevio.Hotei37
         public System.Windows.Forms.Button buttonClose;
         public System.Windows.Forms.Button buttonPreview;
         private System.Windows.Forms.Label labelShiharai;
-        public Hand.Fendevio.Hotei37.DialogComboBox comboBox1;
+        public Hand.Fendevio.DialogComboBox comboBox1;
         #endregion
     }
 }

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Utility;
+using static Hand.Fendevio.Lambda.Utility;
 
 namespace Hand.Fendevio.Hotei37
 {

@@ -7,7 +7,7 @@ using PdfSharp.Fonts;
 namespace Hand.Fendevio.Hotei37.PDF
 {
     // 日本語フォントを使用するために実装するコード
-    class FontResolver : IFontResolver
+    partial class FontResolver : IFontResolver
     {
         private const int CSIDL_FONTS = 0x0014;
         private static readonly string FontsPath;
@@ -48,7 +48,7 @@ namespace Hand.Fendevio.Hotei37.PDF
             var ret = new StringBuilder(260);
             // A negative result is a failed HRESULT, so the usual Windows fonts folder is used
             // instead. The buffer holds 260 characters, the classic maximum path length.
-            int value = NativeMethods.SHGetFolderPath(IntPtr.Zero, CSIDL_FONTS, IntPtr.Zero, 0, ret);
+            int value = Environment.OSVersion.Platform == PlatformID.Win32NT ? NativeMethods.SHGetFolderPath(IntPtr.Zero, CSIDL_FONTS, IntPtr.Zero, 0, ret) : -1;
             FontsPath = value < 0 ? @"C:\Windows\Fonts" : ret.ToString();
         }
 
@@ -86,6 +86,7 @@ namespace Hand.Fendevio.Hotei37.PDF
         /// </summary>
         public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
+            SubstituteTypeface(ref familyName);
             switch (familyName)
             {
                 case "ＭＳ 明朝":
@@ -109,6 +110,7 @@ namespace Hand.Fendevio.Hotei37.PDF
 
         private byte[] LoadFontData(string filePath, int collectionNumber = 0)
         {
+            SubstituteFont(ref filePath, ref collectionNumber);
             byte[] readBytes;
 
             using (var stream = new MemoryStream())

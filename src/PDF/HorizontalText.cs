@@ -215,7 +215,7 @@ namespace Hand.Fendevio.Hotei37.PDF
         if (s == "-")
         {
           string temp = "△";
-          XFont t = new XFont(xFont.FontFamily.Name, xFont.Size / 2, xFont.Style, xFont.PdfOptions, 2);
+          XFont t = PdfSharpCompat.CreateFont(xFont.FontFamily.Name, xFont.Size / 2, xFont.Style, xFont.PdfOptions, 2);
           gfx.DrawString(temp, t, xBrush, x, y, XStringFormats.TopLeft);
         }
         else
@@ -269,11 +269,11 @@ namespace Hand.Fendevio.Hotei37.PDF
           {
             case "ＭＳ Ｐ明朝":
             case "ＭＳ Ｐゴシック":
-              newXFont = new XFont("PMingLiU-ExtB", xFont.Size, xFont.Style, xFont.PdfOptions, 1.0 / xFont.HorizontalScaling);
+              newXFont = PdfSharpCompat.CreateFont("PMingLiU-ExtB", xFont.Size, xFont.Style, xFont.PdfOptions, 1.0 / xFont.HorizontalScaling);
               break;
           case "ＭＳ 明朝":
           case "ＭＳ ゴシック":
-              newXFont = new XFont("MingLiU-ExtB", xFont.Size, xFont.Style, xFont.PdfOptions, 1.0 / xFont.HorizontalScaling);
+              newXFont = PdfSharpCompat.CreateFont("MingLiU-ExtB", xFont.Size, xFont.Style, xFont.PdfOptions, 1.0 / xFont.HorizontalScaling);
               break;
           default:
             break;

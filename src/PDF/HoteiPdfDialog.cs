@@ -12,6 +12,7 @@ using System.Xml;
 
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Security;
+using PdfDocumentSecurityLevel = PdfSharp.Pdf.Security.PdfDefaultEncryption;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -23,7 +24,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Hand.Fendevio.DenshiMaster2;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.Print.HandDocument;
+using static Hand.Fendevio.Lambda.Print.HandDocument;
 using Hand.Fendevio.Hotei37;
 using Hand.Fendevio.FendevioCipher;
 using Hand.Fendevio.FendevioCommon2;

@@ -4,6 +4,7 @@ using PdfSharp;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Security;
+using PdfDocumentSecurityLevel = PdfSharp.Pdf.Security.PdfDefaultEncryption;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
@@ -63,8 +64,8 @@ namespace Hand.Fendevio.Hotei37.PDF {
                             do {
                                 var page = document.AddPage();
                                 // The PaperKind name is parsed as a PageSize name, so a paper kind
-                                // with no same-named PageSize throws here. Only A3, A4, A5, A6, B4
-                                // and B5 also get through GetPagePixelSize.
+                                // with no same-named PageSize throws here (PDFsharp 6 has no A6).
+                                // Only A3, A4, A5, B4 and B5 also get through GetPagePixelSize.
                                 page.Size = (PageSize)Enum.Parse(typeof(PageSize), Enum.GetName(typeof(PaperKind), drawClass.PaperKind));
                                 page.Orientation = drawClass.IsLandscape ? PageOrientation.Landscape : PageOrientation.Portrait;
                                 DrawPage(page, drawClass, flag);
@@ -76,7 +77,7 @@ namespace Hand.Fendevio.Hotei37.PDF {
                 // Security is set after all pages exist and before Save, because Save is where
                 // encryption is applied.
                 if (securityLevel != PdfDocumentSecurityLevel.None) {
-                    document.SecuritySettings.DocumentSecurityLevel = securityLevel;
+                    document.SecurityHandler.SetEncryption(securityLevel);
                     document.SecuritySettings.UserPassword = password;
                 }
                 document.Save(filePath);
@@ -105,10 +106,6 @@ namespace Hand.Fendevio.Hotei37.PDF {
                 case PageSize.A5:
                     width = 148;
                     height = 210;
-                    break;
-                case PageSize.A6:
-                    width = 105;
-                    height = 148;
                     break;
                 case PageSize.B4:
                     width = 257;
@@ -146,7 +143,7 @@ namespace Hand.Fendevio.Hotei37.PDF {
             // through the monochrome rule in DrawItem.
             bool isColor = drawClass.IsColorForm && targetFlag == (int)Targets.Company;
 
-            System.Drawing.Size pageSize = GetPagePixelSize(page.Size, page.Orientation);
+            System.Drawing.Size pageSize = GetPagePixelSize((PageSize)Enum.Parse(typeof(PageSize), Enum.GetName(typeof(PaperKind), drawClass.PaperKind)), page.Orientation);
             // The bitmap is never saved. Its Graphics, set to millimetres, is used only to measure
             // text for line wrapping, and gfx does the real drawing.
             using (var bitmap = new System.Drawing.Bitmap(pageSize.Width, pageSize.Height)) {
@@ -457,9 +454,9 @@ namespace Hand.Fendevio.Hotei37.PDF {
             string fontFamily = drawItem.Font.FontFamily.Name;
             bool isVert = drawItem.IsVert;
             double fontSize = ConvertToEm(drawItem.Font.Size);
-            XFontStyle xFontStyle = (XFontStyle)Enum.ToObject(typeof(XFontStyle), (int)drawItem.Font.Style);
+            XFontStyleEx xFontStyle = (XFontStyleEx)Enum.ToObject(typeof(XFontStyleEx), (int)drawItem.Font.Style);
             double stretch = (double)drawItem.Stretch;
-            var xFont = new XFont(fontFamily, fontSize, xFontStyle, stretch) { IsVertical = isVert };
+            var xFont = PdfSharpCompat.CreateFont(fontFamily, fontSize, xFontStyle, XPdfFontOptions.UnicodeDefault, stretch);
             XBrush xBrush = new XSolidBrush(xColor);
             TextHorizontalAlignment horizontalAlignment;
             switch (drawItem.Position.Alignment) {

@@ -257,7 +257,7 @@ namespace Hand.Fendevio.Hotei37.PDF
 			if (Regex.IsMatch (textItem.Text, "^[ -~｡-ﾟ]+$"))
 			{
 				// 回転時のレイアウト調整
-				XFont xFontRotated = new XFont (xFont.FontFamily.Name, xFont.Size, xFont.Style, xFont.PdfOptions, xFont.HorizontalScaling);
+				XFont xFontRotated = PdfSharpCompat.CreateFont (xFont.FontFamily.Name, xFont.Size, xFont.Style, xFont.PdfOptions, xFont.HorizontalScaling);
 
 				// Rotate 回転を施して文書を描写して、その後 Restore で回転を戻す
 				var gs = gfx.Save ();

@@ -574,7 +574,7 @@ namespace Hand.Fendevio.Hotei37.Print
 
         public void ShowHelp()
         {
-            HoteiHelp.HelpMain(Name);
+            HoteiHelp.HelpMain(Name, 0);
         }
 
         private void HoteiPrintRangeDialog2_Shown(object sender, EventArgs e)

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Hand.Fendevio.Lambda.Print;
 using System.Data;
 using System.Linq;
-using Hand.Fendevio.Shared37;
 using Hand.Fendevio.Hotei37;
 
 namespace Hand.Fendevio.Hotei37.Print

@@ -1,0 +1,49 @@
+// Stand-in for the maker's form framework (Hand.Fendevio.Lambda): the base of the data-file search
+// dialog (FormSearch). Written from the product's caller (FormSearch, FormSearch.Designer): the
+// condition panels it shows or hides, and the year/month range boxes.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+
+namespace Hand.Fendevio.Lambda
+{
+    public partial class FormSearchBase : FormDialogBase
+    {
+        protected Panel panel_LastWriteTime = new Panel(), panel_EndDate = new Panel(), panel_StartDate = new Panel(),
+            panel_SinkokuKubun = new Panel(), panel_HojinName = new Panel(), panel_SinkokuKind = new Panel(),
+            panel_Aosiro = new Panel(), panel_Number = new Panel(), panel_HojinKubun = new Panel(), panel_Date = new Panel(),
+            panel_SubDirectoryCheck = new Panel(), panel_SosinKubun = new Panel();
+        protected UltraGroupBox ultraGroupBoxLastWrite = new UltraGroupBox(), ultraGroupBoxNendoTo = new UltraGroupBox(),
+            ultraGroupBoxNendoFrom = new UltraGroupBox(), ultraGroupBoxKubun = new UltraGroupBox(), ultraGroupBoxName = new UltraGroupBox(),
+            ultraGroupBoxSinkokuKind = new UltraGroupBox(), ultraGroupBoxAosiro = new UltraGroupBox(), ultraGroupBoxNumber = new UltraGroupBox(),
+            ultraGroupBoxHojinKubun = new UltraGroupBox(), ultraGroupBoxDate = new UltraGroupBox();
+        protected NumericUpDown textDateStartYY = new NumericUpDown(), textDateStartMM = new NumericUpDown(),
+            textDateEndYY = new NumericUpDown(), textDateEndMM = new NumericUpDown();
+        protected Label label15 = new Label(), label16 = new Label(), label17 = new Label(), label22 = new Label();
+        private readonly FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoScroll = true };
+
+        public FormSearchBase()
+        {
+            Text = "検索";
+            Controls.Add(flow);
+            textDateStartMM.Maximum = textDateEndMM.Maximum = 12;
+            textDateStartYY.Maximum = textDateEndYY.Maximum = 99;
+            ultraGroupBoxDate.Controls.AddRange(new Control[] { textDateStartYY, label15, textDateStartMM, label16, textDateEndYY, label17, textDateEndMM, label22 });
+            int x = 8;
+            foreach (Control c in ultraGroupBoxDate.Controls) { c.Location = new Point(x, 20); c.Width = c is Label ? 40 : 50; x += c.Width + 4; }
+            ultraGroupBoxDate.Size = new Size(x + 8, 52);
+            panel_Date.Controls.Add(ultraGroupBoxDate);
+            panel_Date.Size = ultraGroupBoxDate.Size;
+            foreach (var p in new[] { panel_HojinName, panel_HojinKubun, panel_Number, panel_SinkokuKind, panel_Aosiro, panel_SinkokuKubun,
+                panel_Date, panel_StartDate, panel_EndDate, panel_LastWriteTime, panel_SosinKubun, panel_SubDirectoryCheck })
+            {
+                p.Visible = false;
+                flow.Controls.Add(p);
+            }
+        }
+
+        /// <summary>The range is entered as years (年分) instead of business years.</summary>
+        public bool IsNenbun { get; set; }
+    }
+}

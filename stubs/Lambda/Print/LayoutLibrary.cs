@@ -1,0 +1,245 @@
+// Stand-in for the maker's library of report layouts (HoteiPrn37.dll), which cannot be had.
+// It serves each print ID a plain layout: the fields that the product's Draw class names in its
+// code (the string constants its methods compare a field name with: switch cases such as
+// "KSYAIN_D_1_C14", "KKIHON_T_3_1_1", "X_NENBUN") and the columns of the data rows it has picked, placed in reading
+// order as text lines on an A4 page. Slots with more rows than one page holds repeat as a table,
+// so records run on over the pages the Draw class counts (MaxPageNo).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
+using System.Text.RegularExpressions;
+
+namespace Hand.Fendevio.Lambda.Print
+{
+    public static partial class LayoutLibrary
+    {
+        private static readonly Regex fieldPattern = new Regex(@"^([A-Z][A-Z0-9]*_D_\d+_C\d+|[A-Z][A-Z0-9]*_T_\d+(_\d+)*|X_[A-Za-z0-9_]+|PRINT_[A-Z]+(-PDF)?)$");
+        private static readonly Dictionary<Type, List<string>> namesByType = new Dictionary<Type, List<string>>();
+        private static Dictionary<short, OpCode> opCodes;
+
+        /// <summary>Page frame in millimetres (A4 portrait).</summary>
+        public const float PageWidth = 210f, PageHeight = 297f, Left = 8f, Top = 12f, Bottom = 10f;
+        public const int Columns = 3;
+
+        /// <summary>The layout of one form: its items as text (OutRecClass.ToString()).</summary>
+        public static List<string> GetLayout(string printDll_, string id_, DrawClass owner_)
+        {
+            var items = new List<OutRecClass>();
+            // Header: the print ID with the page numbering, and the form's own header and footer lines.
+            items.Add(new OutRecClass { FieldName = new FieldNameClass("<PAGE>"), Code = DrawCode.String, Range = new RectangleF(Left, 3f, 120f, 4f) });
+            items.Add(new OutRecClass { FieldName = new FieldNameClass("<HEADER>"), Code = DrawCode.String, Range = new RectangleF(Left + 120f, 3f, 70f, 4f) });
+            items.Add(new OutRecClass { FieldName = new FieldNameClass("<FOOTER>"), Code = DrawCode.String, Range = new RectangleF(Left, PageHeight - 8f, PageWidth - 2 * Left, 4f) });
+
+            var names = NamesOf(owner_.GetType());
+            DataRow[][] rows = owner_.DataRows ?? new DataRow[0][];
+            int pages = Math.Max(1, owner_.MaxPageNo);
+
+            // Fields that are not data-row cells come first, in the order the code names them.
+            var plain = new List<OutRecClass>();
+            foreach (string n in names)
+            {
+                var f = new FieldNameClass(n);
+                if (f._データ種類 != DataKind.Data) plain.Add(TextItem(n, null));
+            }
+            // Then each slot's cells: the columns the code names and the columns of its rows.
+            var tables = new List<List<OutRecClass>>();
+            var repeats = new List<int>();
+            int slotCount = rows.Length;
+            foreach (string n in names)
+            {
+                var f = new FieldNameClass(n);
+                int s;
+                if (f._データ種類 == DataKind.Data && int.TryParse(f.要素１, out s)) slotCount = Math.Max(slotCount, s);
+            }
+            for (int slot = 1; slot <= slotCount; slot++)
+            {
+                var cols = new List<string>();
+                string tag = null;
+                foreach (string n in names)
+                {
+                    var f = new FieldNameClass(n);
+                    if (f._データ種類 == DataKind.Data && f.要素１ == slot.ToString())
+                    {
+                        if (tag == null) tag = f.タグ名;
+                        if (!cols.Contains(f.Column)) cols.Add(f.Column);
+                    }
+                }
+                DataRow[] slotRows = slot <= rows.Length ? rows[slot - 1] : null;
+                DataTable table = slotRows != null && slotRows.Length > 0 ? slotRows[0].Table : null;
+                if (table == null && slotRows != null)
+                {
+                    // An empty slot (the unused half of a sheet) has the fields of the slot it
+                    // repeats: the one of the same row type, else two slots back, else one back.
+                    Type rowType = slotRows.GetType().GetElementType();
+                    foreach (int j in new[] { -1, slot - 2, slot - 1 })
+                    {
+                        for (int k = 1; k < slot && table == null; k++)
+                        {
+                            if (j != -1 && k != j) continue;
+                            DataRow[] other = rows[k - 1];
+                            if (other == null || other.Length == 0) continue;
+                            if (j == -1 && (rowType == typeof(DataRow) || other[0].GetType() != rowType)) continue;
+                            table = other[0].Table;
+                        }
+                        if (table != null) break;
+                    }
+                }
+                if (table != null)
+                {
+                    if (tag == null) tag = Regex.Replace(table.TableName, @"\d+$", "");
+                    foreach (DataColumn c in table.Columns)
+                        if (Regex.IsMatch(c.ColumnName, @"^C\d+$") && !cols.Contains(c.ColumnName)) cols.Add(c.ColumnName);
+                }
+                if (cols.Count == 0) continue;
+                cols.Sort((a, b) => int.Parse(a.Substring(1)).CompareTo(int.Parse(b.Substring(1))));
+                var slotItems = cols.Select(c => TextItem(string.Format("{0}_D_{1}_{2}", tag, slot, c), table != null && table.Columns.Contains(c) ? table.Columns[c].DataType : null)).ToList();
+                tables.Add(slotItems);
+                int count = slotRows == null ? 0 : slotRows.Length;
+                repeats.Add(count > 1 ? (count + pages - 1) / pages : 1);
+            }
+
+            // Reading order: lines top to bottom in columns, left to right.
+            int lines = plain.Count;
+            for (int i = 0; i < tables.Count; i++) lines += tables[i].Count * repeats[i] + (repeats[i] > 1 ? 1 : 0);
+            float colWidth = (PageWidth - 2 * Left) / Columns;
+            int perColumn = Math.Max(1, (lines + Columns - 1) / Columns);
+            float lineHeight = Math.Min(4.2f, (PageHeight - Top - Bottom) / perColumn);
+            int line = 0;
+            Func<int, PointF> at = l => new PointF(Left + (l / perColumn) * colWidth, Top + (l % perColumn) * lineHeight);
+            var result = new List<string>();
+            foreach (OutRecClass o in items) result.Add(o.ToString());
+            foreach (OutRecClass o in plain) result.Add(Place(o, at(line++), colWidth, lineHeight).ToString());
+            for (int i = 0; i < tables.Count; i++)
+            {
+                if (repeats[i] > 1)
+                {
+                    // One record per block; the block repeats down the page for the records of a page.
+                    // (A table keeps to one column, so a page of many records may run past the column foot.)
+                    var entry = new OutRecClass { Code = DrawCode.TableEntry, FieldName = new FieldNameClass(tables[i][0].FieldName.タグ名 + "_E_0"), Repeat = repeats[i], Size = new SizeF(0, lineHeight * tables[i].Count) };
+                    result.Add(entry.ToString());
+                    int start = line;
+                    foreach (OutRecClass o in tables[i]) result.Add(Place(o, at(line++), colWidth, lineHeight).ToString());
+                    result.Add(new OutRecClass { Code = DrawCode.TableExit }.ToString());
+                    line = start + tables[i].Count * repeats[i] + 1;
+                }
+                else
+                {
+                    foreach (OutRecClass o in tables[i]) result.Add(Place(o, at(line++), colWidth, lineHeight).ToString());
+                }
+            }
+            items.Clear();
+            return result;
+        }
+
+        private static OutRecClass TextItem(string name_, Type type_)
+        {
+            var o = new OutRecClass { Code = DrawCode.Text, FieldName = new FieldNameClass(name_) };
+            o.Jyoken.条件あり = true;
+            if (type_ == typeof(decimal) || type_ == typeof(double)) o.OutFormat.FormatString = "{0:#,0}";
+            return o;
+        }
+
+        private static OutRecClass Place(OutRecClass o_, PointF p_, float width_, float height_)
+        {
+            o_.Range = new RectangleF(p_.X, p_.Y, width_, height_);
+            o_.Font = new Font(FontFamily.GenericSansSerif, Math.Max(1.2f, height_ * 0.7f), FontStyle.Regular, GraphicsUnit.Millimeter);
+            return o_;
+        }
+
+        /// <summary>The field names that the Draw class (and its product base classes) name in code.</summary>
+        public static List<string> NamesOf(Type type_)
+        {
+            lock (namesByType)
+            {
+                List<string> names;
+                if (namesByType.TryGetValue(type_, out names)) return names;
+                names = new List<string>();
+                for (Type t = type_; t != null && t != typeof(DrawClass) && t != typeof(object); t = t.BaseType)
+                {
+                    foreach (string s in StringsOf(t))
+                        if (fieldPattern.IsMatch(s) && !names.Contains(s)) names.Add(s);
+                }
+                namesByType[type_] = names;
+                return names;
+            }
+        }
+
+        /// <summary>The string constants loaded by the methods of a type (ldstr operands of its IL).</summary>
+        private static IEnumerable<string> StringsOf(Type t_)
+        {
+            if (opCodes == null)
+            {
+                var map = new Dictionary<short, OpCode>();
+                foreach (FieldInfo fi in typeof(OpCodes).GetFields(BindingFlags.Public | BindingFlags.Static))
+                {
+                    var op = (OpCode)fi.GetValue(null);
+                    map[op.Value] = op;
+                }
+                opCodes = map;
+            }
+            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
+            var methods = new List<MethodBase>();
+            methods.AddRange(t_.GetMethods(all));
+            methods.AddRange(t_.GetConstructors(all));
+            foreach (MethodBase m in methods)
+            {
+                MethodBody body = m.GetMethodBody();
+                if (body == null) continue;
+                byte[] il = body.GetILAsByteArray();
+                int i = 0;
+                while (i < il.Length)
+                {
+                    short v = il[i] == 0xFE && i + 1 < il.Length ? (short)(0xFE00 | il[i + 1]) : il[i];
+                    OpCode op;
+                    if (!opCodes.TryGetValue(v, out op)) break;
+                    i += op.Size;
+                    string s = null;
+                    if (op.OperandType == OperandType.InlineString)
+                    {
+                        try { s = m.Module.ResolveString(BitConverter.ToInt32(il, i)); } catch (ArgumentException) { }
+                    }
+                    i += OperandSize(op, il, i);
+                    // Only a constant compared with a text (a switch case, a == test) names a field of
+                    // the form; one used to look a value up (DataManager["X_Cloud"]) does not.
+                    if (s != null && i < il.Length && (il[i] == 0x28 || il[i] == 0x6F) && i + 4 < il.Length && IsStringCompare(m, BitConverter.ToInt32(il, i + 1)))
+                        yield return s;
+                }
+            }
+        }
+
+        private static bool IsStringCompare(MethodBase m_, int token_)
+        {
+            try
+            {
+                Type[] typeArgs = m_.DeclaringType.IsGenericType ? m_.DeclaringType.GetGenericArguments() : null;
+                Type[] methodArgs = m_.IsGenericMethod ? m_.GetGenericArguments() : null;
+                MethodBase called = m_.Module.ResolveMethod(token_, typeArgs, methodArgs);
+                return called.DeclaringType == typeof(string) && (called.Name == "op_Equality" || called.Name == "Equals");
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+        }
+
+        private static int OperandSize(OpCode op_, byte[] il_, int at_)
+        {
+            switch (op_.OperandType)
+            {
+                case OperandType.InlineNone: return 0;
+                case OperandType.ShortInlineBrTarget:
+                case OperandType.ShortInlineI:
+                case OperandType.ShortInlineVar: return 1;
+                case OperandType.InlineVar: return 2;
+                case OperandType.InlineI8:
+                case OperandType.InlineR: return 8;
+                case OperandType.InlineSwitch: return 4 + 4 * BitConverter.ToInt32(il_, at_);
+                default: return 4;
+            }
+        }
+    }
+}
