@@ -137,7 +137,7 @@ namespace Hand.Fendevio.Hotei37 {
 					case "KOBETU_NENTYO":
 						switch ((Table_KOBETU.KobetuTabKey)Enum.Parse(typeof(Table_KOBETU.KobetuTabKey), ((Table_KOBETU)mdi_).ultraTabControl1.SelectedTab.Key, true)) {
 							// 所得控除
-							case Table_KOBETU.KobetuTabKey.TAB1 :
+							case Table_KOBETU.KobetuTabKey.給料_手当等 :
 								if (type_ == DBEditType.ROW_ADD) {
 									row = mdi_.GetActiveRow();													// アクティブ行
 									fieldno = mdi_.GetActiveFldNo();											// アクティブフィールド番号
@@ -176,8 +176,8 @@ namespace Hand.Fendevio.Hotei37 {
 
 								break;
 							// 扶養控除
-							case Table_KOBETU.KobetuTabKey.TAB2:
-							case Table_KOBETU.KobetuTabKey.TAB3:
+							case Table_KOBETU.KobetuTabKey.扶養控除等:
+							case Table_KOBETU.KobetuTabKey.扶養控除等_年分8:
 								row = mdi_.GetActiveRow();												// アクティブ行
 								fieldno = mdi_.GetActiveFldNo();										// アクティブフィールド番号
 								rowidx = HoteiUtility.GetRowIndex(mdi_, fieldno);						// アクティブ行インデックス

@@ -6,7 +6,6 @@ using Hand.Fendevio.SchemaCheck;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using Hand.Fendevio.FendevioCommon2;
-using Hand.Fendevio.Hotei37.EStat;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.MyNumberInput;
 

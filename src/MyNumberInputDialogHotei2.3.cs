@@ -27,7 +27,6 @@ namespace Hand.Fendevio.Hotei37
     /// </summary>
     public partial class MyNumberInputDialogHotei2 : FormMyNumberBase
     {
-        private MynumberGrid mynumberGrid3;
 
         /// <summary>
         /// Returns the caption of the selected tab, not its key.

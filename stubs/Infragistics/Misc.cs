@@ -7,8 +7,10 @@ namespace Infragistics.Win.Misc
     public enum GroupBoxBorderStyle { Default, None, Rectangular3D, RectangularSolid, Rounded, Style3D, HeaderSolid }
 
     /// <summary>A push button that takes its look from an Appearance.</summary>
-    public partial class UltraButton : Button
+    public partial class UltraButton : Button, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private Appearance _appearance;
         public Appearance Appearance { get { return _appearance ?? (_appearance = new Appearance()); } set { _appearance = value; _appearance?.ApplyTo(this); } }
         public Appearance HotTrackAppearance { get; set; }
@@ -30,8 +32,10 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>A label that takes its look from an Appearance.</summary>
-    public partial class UltraLabel : Label
+    public partial class UltraLabel : Label, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private Appearance _appearance;
         public Appearance Appearance { get { return _appearance ?? (_appearance = new Appearance()); } set { _appearance = value; _appearance?.ApplyTo(this); } }
         public UIElementBorderStyle BorderStyleOuter
@@ -52,8 +56,10 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>A group box that takes its look from an Appearance.</summary>
-    public partial class UltraGroupBox : GroupBox
+    public partial class UltraGroupBox : GroupBox, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private Appearance _appearance;
         public Appearance Appearance { get { return _appearance ?? (_appearance = new Appearance()); } set { _appearance = value; _appearance?.ApplyTo(this); } }
         public Appearance HeaderAppearance { get; set; }

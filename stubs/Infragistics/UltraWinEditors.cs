@@ -73,8 +73,10 @@ namespace Infragistics.Win.UltraWinEditors
     public enum NumericType { Integer, Double, Decimal }
 
     /// <summary>A check box that takes its look from an Appearance.</summary>
-    public partial class UltraCheckEditor : CheckBox
+    public partial class UltraCheckEditor : CheckBox, ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private Appearance _appearance;
         public Appearance Appearance { get { return _appearance ?? (_appearance = new Appearance()); } set { _appearance = value; _appearance?.ApplyTo(this); } }
         public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
@@ -83,8 +85,10 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>A text box whose Value is its text.</summary>
-    public partial class UltraTextEditor : TextBox
+    public partial class UltraTextEditor : TextBox, ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private Appearance _appearance;
         public event EventHandler ValueChanged;
         public UltraTextEditor() { TextChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty); }

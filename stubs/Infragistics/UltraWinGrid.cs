@@ -857,6 +857,13 @@ namespace Infragistics.Win.UltraWinGrid
             object source = _dataSource;
             UltraDataSource uds = source as UltraDataSource;
             if (uds != null) source = uds.Table;
+            DataSet set = source as DataSet;
+            string member = _dataMember;
+            if (set != null && string.IsNullOrEmpty(member))
+            {
+                // A data set without a member shows its first table.
+                if (set.Tables.Count == 0) source = null; else member = set.Tables[0].TableName;
+            }
             _rows.Clear();
             _view.DataSource = null;
             BindingSource bs = null;
@@ -864,7 +871,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 bs = new BindingSource();
                 bs.DataSource = source;
-                if (!string.IsNullOrEmpty(_dataMember)) bs.DataMember = _dataMember;
+                if (!string.IsNullOrEmpty(member)) bs.DataMember = member;
                 SyncBandColumns(bs);
             }
             RebuildColumns();
@@ -885,8 +892,10 @@ namespace Infragistics.Win.UltraWinGrid
         {
             UltraGridBand band = DisplayLayout.Bands[0];
             PropertyDescriptorCollection props = ((ITypedList)bs).GetItemProperties(null);
+            foreach (UltraGridColumn c in band.Columns) c.IsBound = false;
             foreach (PropertyDescriptor pd in props)
             {
+                if (typeof(IList).IsAssignableFrom(pd.PropertyType)) continue;
                 UltraGridColumn col;
                 if (band.Columns.Exists(pd.Name)) col = band.Columns[pd.Name];
                 else

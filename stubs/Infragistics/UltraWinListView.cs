@@ -42,8 +42,10 @@ namespace Infragistics.Win.UltraWinListView
     }
 
     /// <summary>A list of keyed items; Details view shows one column.</summary>
-    public partial class UltraListView : ListView
+    public partial class UltraListView : ListView, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private UltraListViewStyle _style;
         public UltraListView() { Items = new UltraListViewItemsCollection(this); View = System.Windows.Forms.View.List; }
         public new UltraListViewItemsCollection Items { get; }

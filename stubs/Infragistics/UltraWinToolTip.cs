@@ -25,8 +25,10 @@ namespace Infragistics.Win.UltraWinToolTip
     }
 
     /// <summary>Shows an UltraToolTipInfo's text and title when the mouse rests on its control.</summary>
-    public partial class UltraToolTipManager : Component
+    public partial class UltraToolTipManager : Component, ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private readonly ToolTip _toolTip = new ToolTip();
         private readonly Dictionary<Control, UltraToolTipInfo> _infos = new Dictionary<Control, UltraToolTipInfo>();
 

@@ -9,7 +9,14 @@
 //   Cell:      FieldName=KSYAIN_D_1_C11;Location=10, 0;Size=12, 3;ControlType=TextBox;Control=laTextBox1;ValueType=String;MaxInt=10;MoveNext=KSYAIN_D_1_C14
 //   FixedCell: Text=社員No.;Location=0, 0;Size=10, 3
 // Location and Size are in grid units: one unit is Cell.UnitWidth pixels across and
-// Cell.UnitHeight pixels down (a line of text is three units high).
+// Cell.UnitHeight pixels down (a line of text is three units high). ControlType picks the kind of
+// editor, Control names the form's editor control; Items gives a combo's choices "code:text|..."
+// when the field has no list of its own (D[field].L).
+// In a .resx (built with GenerateResourceUsePreserializedResources and System.Resources.Extensions):
+//   <data name="rowList1.MeisaiCells3" type="Hand.Fendevio.Lambda.Controls.Cell, Hand.Fendevio.Lambda.Stub">
+//     <value>FieldName=KSYAIN_D_1_C14;Location=10, 3;Size=30, 3</value></data>
+// (tried under Mono: ResourceManager.GetObject gives the Cell back; a missing name gives null, which
+// the cell collections skip).
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

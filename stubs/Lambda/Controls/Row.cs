@@ -55,7 +55,12 @@ namespace Hand.Fendevio.Lambda.Controls
         /// <summary>While set, the row is not painted.</summary>
         public bool IsStopPaint { get; set; }
         /// <summary>Fields where a minus sign typed is dropped (the value is taken as positive).</summary>
-        public System.Collections.ArrayList MinusCancelFNoList { get; set; } = new System.Collections.ArrayList();
+        public System.Collections.ArrayList MinusCancelFNoList
+        {
+            get { return minusCancelFNoList; }
+            set { minusCancelFNoList = value ?? new System.Collections.ArrayList(); }
+        }
+        private System.Collections.ArrayList minusCancelFNoList = new System.Collections.ArrayList();
 
         /// <summary>Text cut to the width the cell allows (MaxInt half-width units; a full-width character counts 2).</summary>
         public string LimitInputCheckStr(Cell cell_, string text_)
@@ -181,6 +186,27 @@ namespace Hand.Fendevio.Lambda.Controls
             return true;
         }
 
+        /// <summary>What a cell shows: the list text of a combo, the checked button of a radio group, a box for a check box.</summary>
+        private string ShownText(Cell c, int r)
+        {
+            switch (c.ControlType)
+            {
+                case CellControl.ComboBox: return ListText(c, r);
+                case CellControl.CheckBox: { string v = GetData(c.FieldName, r); return v != "" && v != "0" && v != "False" ? "■" : "□"; }
+                case CellControl.RadioGroup:
+                    {
+                        string v = GetData(c.FieldName, r);
+                        var f = FindForm();
+                        Control[] found = f != null && c.Control != "" ? f.Controls.Find(c.Control, true) : new Control[0];
+                        int i;
+                        if (found.Length > 0 && found[0] is laRadioGroup && int.TryParse(v, out i) && i >= 0 && i < ((laRadioGroup)found[0]).RadioButton.Count)
+                            return ((laRadioGroup)found[0]).RadioButton[i].Text;
+                        return v;
+                    }
+                default: return GetDisplayValue(c, GetData(c.FieldName, r));
+            }
+        }
+
         /// <summary>The list text of the code a combo-box cell holds.</summary>
         private string ListText(Cell c, int r)
         {
@@ -205,7 +231,7 @@ namespace Hand.Fendevio.Lambda.Controls
             shown.Clear();
             for (int r = 0; r < Math.Max(1, RowsCount); r++)
                 foreach (var c in cells)
-                    shown[c.FieldName + "#" + r] = c.ControlType == CellControl.ComboBox ? ListText(c, r) : GetDisplayValue(c, GetData(c.FieldName, r));
+                    shown[c.FieldName + "#" + r] = ShownText(c, r);
             var ed = Editor as IInputCompo;
             if (ed != null) { try { ed.RefreshCell(); } catch { } }
             Invalidate();
@@ -236,7 +262,7 @@ namespace Hand.Fendevio.Lambda.Controls
                     string s;
                     if (!shown.TryGetValue(c.FieldName + "#" + r, out s)) continue;
                     var flags = TextFormatFlags.VerticalCenter | (c.ValueType == ValueType.String ? TextFormatFlags.Left : TextFormatFlags.Right);
-                    bool entered = GetAttribute(c.FieldName, r) == FieldAttribute.Edit || !IsAtrCalc;
+                    bool entered = !IsAtrCalc || GetAttribute(c.FieldName, r) != FieldAttribute.UnWritable;
                     TextRenderer.DrawText(e.Graphics, s, Font, rc, entered ? LaColors.ToColor(c.ForeColor) : LaColors.ToColor(CalcColor), flags);
                 }
             }

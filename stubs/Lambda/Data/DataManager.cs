@@ -471,7 +471,10 @@ namespace Hand.Fendevio.Lambda
             try { proc(this); }
             finally { InvokeEvent = inv; }
             ForcedInvokeCalculate();
-            if (AfterCalculateCheckProc != null) AfterCalculateCheckProc(this, dialog, MessageManKobetu);
+            // The checks recalculate themselves (ForcedInvokeCalculate) when they change something.
+            InvokeEvent = false;
+            try { if (AfterCalculateCheckProc != null) AfterCalculateCheckProc(this, dialog, MessageManKobetu); }
+            finally { InvokeEvent = inv; }
             Modified = true;
         }
         #endregion

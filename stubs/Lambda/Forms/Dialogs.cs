@@ -19,13 +19,20 @@ namespace Hand.Fendevio.Lambda
         private readonly Label copySize = new Label { Dock = DockStyle.Bottom, Height = 18 };
         private readonly Button cancel = new Button { Text = "キャンセル", Dock = DockStyle.Bottom };
         private Thread thread;
+        private bool completedOpened;
+        /// <summary>Set when the user pressed キャンセル; the worker looks at it between steps.</summary>
+        public bool _CancelFlag;
 
         public DialogProgress1()
         {
             Size = new Size(380, 180);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             Controls.Add(fileName); Controls.Add(copySize); Controls.Add(bar); Controls.Add(cancel);
-            cancel.Click += (s, e) => { IsCanceled = true; };
+            cancel.Click += (s, e) =>
+            {
+                if (completedOpened) { DialogResult = DialogResult.OK; return; }
+                IsCanceled = true; _CancelFlag = true;
+            };
         }
 
         /// <summary>The work to run; it receives this dialog.</summary>
@@ -44,6 +51,15 @@ namespace Hand.Fendevio.Lambda
         public void SetMessageText(string text_) { OnUi(() => fileName.Text = text_); }
         public void SetCopySize(string text_) { OnUi(() => copySize.Text = text_); }
         public void SetCancelButtonVisible(bool visible_) { OnUi(() => cancel.Visible = visible_); }
+        public void SetMessage1(string text_) { OnUi(() => fileName.Text = text_); }
+        /// <summary>The message shown when the work is done (e.g. 出力完了).</summary>
+        public void SetCompletedMessage(string text_) { OnUi(() => copySize.Text = text_); }
+        /// <summary>Turns the cancel button into 閉じる: the dialog then stays until the user closes it.</summary>
+        public void OpenCompletedButton()
+        {
+            completedOpened = true;
+            OnUi(() => { cancel.Text = "閉じる"; cancel.Visible = true; cancel.Enabled = true; });
+        }
 
         /// <summary>Shows a message over the dialog (from the worker thread too) and returns the answer.</summary>
         public string MessageShow(Hand.Fendevio.MahoujinCommon2.MessageManager messageManager_, string id_, params string[] args_)
@@ -59,7 +75,7 @@ namespace Hand.Fendevio.Lambda
             thread = new Thread(() =>
             {
                 try { Worker(this); }
-                finally { OnUi(() => { if (Visible && Modal && DialogResult == DialogResult.None) DialogResult = DialogResult.OK; else if (Visible && !Modal) Close(); }); }
+                finally { if (!completedOpened) OnUi(() => { if (Visible && Modal && DialogResult == DialogResult.None) DialogResult = DialogResult.OK; else if (Visible && !Modal) Close(); }); }
             });
             thread.IsBackground = true;
             thread.Start();

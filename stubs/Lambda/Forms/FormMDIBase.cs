@@ -243,6 +243,9 @@ namespace Hand.Fendevio.Lambda
                 var rec = row_.RecordAt(rowNum_);
                 if (rec != null && D != null) { try { D.SetCurrentRow(rec); } catch { } }
                 if (ic != null) ic.LoadCell();
+                // A closed field (attribute 1) or read-only data shows its value and takes no input.
+                bool closed = (D != null && D.IsReadOnly) || cell_.ReadOnly || row_.GetAttribute(cell_.FieldName, rowNum_) == FieldAttribute.UnWritable;
+                if (ed is TextBoxBase) ((TextBoxBase)ed).ReadOnly = closed;
                 if (ed != null && ed.CanFocus) ed.Focus();
             }
             finally { enterDepth--; }
@@ -258,7 +261,7 @@ namespace Hand.Fendevio.Lambda
             string newText = editor_.GetEditValue();
             string oldText = row_.GetData(fno, editor_.CurrentRecordNum);
             if (Same(editor_.Cell, oldText, newText)) return;
-            if (D != null && D.IsReadOnly) { editor_.RefreshCell(); return; }
+            if ((D != null && D.IsReadOnly) || editor_.Cell.ReadOnly || row_.GetAttribute(fno, editor_.CurrentRecordNum) == FieldAttribute.UnWritable) { editor_.RefreshCell(); return; }
             var e = new CalcEventArgs(fno, newText, row_.RecordAt(editor_.CurrentRecordNum));
             enterDepth++;
             try
@@ -272,7 +275,8 @@ namespace Hand.Fendevio.Lambda
                     {
                         var rec = row_.RecordAt(editor_.CurrentRecordNum);
                         if (rec != null) D.SetCurrentRow(rec);
-                        try { D[fno].A = v.Trim() == "" ? FieldAttribute.None : FieldAttribute.Edit; } catch { }
+                        // 3 (Select) = kept as typed: the calculations leave it; cleared, the field is theirs again.
+                        try { D[fno].A = v.Trim() == "" ? FieldAttribute.None : FieldAttribute.Select; } catch { }
                     }
                     try { SetFieldValue(fno, row_.RecordAt(editor_.CurrentRecordNum), v); }
                     catch (FormatException) { }
@@ -481,6 +485,13 @@ namespace Hand.Fendevio.Lambda
 
         #endregion
 
+        /// <summary>Back on the screen: the screen is told which cell was active (AfterEnterCell).</summary>
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            if (row != null && row.CurrentCell != null) AfterEnterCell(GetActiveFldNo(), GetActiveRowIndex());
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
@@ -497,7 +508,8 @@ namespace Hand.Fendevio.Lambda
         {
             EnsureSetting();
             base.OnLoad(e);
-            ReDraw();
+            // The screen shows its data once its own Load steps (the record list) have run.
+            DBReDraw();
             if (!string.IsNullOrEmpty(DefaultFieldNo) && row == null) MoveFieldNo(DefaultFieldNo, 0);
         }
 

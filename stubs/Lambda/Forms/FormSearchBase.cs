@@ -10,7 +10,7 @@ namespace Hand.Fendevio.Lambda
 {
     public partial class FormSearchBase : FormDialogBase
     {
-        protected Panel panel_LastWriteTime = new Panel(), panel_EndDate = new Panel(), panel_StartDate = new Panel(),
+        public Panel panel_LastWriteTime = new Panel(), panel_EndDate = new Panel(), panel_StartDate = new Panel(),
             panel_SinkokuKubun = new Panel(), panel_HojinName = new Panel(), panel_SinkokuKind = new Panel(),
             panel_Aosiro = new Panel(), panel_Number = new Panel(), panel_HojinKubun = new Panel(), panel_Date = new Panel(),
             panel_SubDirectoryCheck = new Panel(), panel_SosinKubun = new Panel();

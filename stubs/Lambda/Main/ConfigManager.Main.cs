@@ -202,6 +202,7 @@ namespace Hand.Fendevio.MahoujinCommon2
         public int GensenTokushin { get; set; }
         public int Ouin { get; set; }
         public int Color1Genhyo { get; set; }
+        public int Color2Genhyo { get; set; }
         public int Anatanoshimei { get; set; }
         public int Souinai { get; set; }
         public int Idounashi { get; set; }

@@ -242,7 +242,7 @@ namespace Hand.Fendevio.Lambda
         }
 
         /// <summary>Closes the child of the name.</summary>
-        protected void ChildFormClose(string name_)
+        public void ChildFormClose(string name_)
         {
             Form f = this.MdiChildren.FirstOrDefault(x => x.Name == name_);
             if (f != null) f.Close();

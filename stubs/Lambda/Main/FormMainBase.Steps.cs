@@ -61,7 +61,7 @@ namespace Hand.Fendevio.Lambda
             SetHojinJohoBarCaption("データ", "データ", string.IsNullOrEmpty(_dataManager.FilePath) ? "(新規)" : Path.GetFileNameWithoutExtension(_dataManager.FilePath));
             SetHojinJohoBarCaption("ステータス", "ステータス", _dataManager["X_STATUS"].S);
             SetHojinJohoBarCaption("年分", LambdaMainProperty.JigyoNendoCaption, LambdaMainProperty.JigyoNendoFormatedString(_dataManager));
-            this.Text = Application.ProductName + (_dataManager.Modified ? " *" : "");
+            this.Text = ProductTitle + (_dataManager.Modified ? " *" : "");
         }
         #endregion
 

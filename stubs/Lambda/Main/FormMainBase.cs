@@ -106,6 +106,18 @@ namespace Hand.Fendevio.Lambda
         /// <summary>The tree of forms.</summary>
         public UltraTree TreeTyohyo { get { return ultraTree1; } }
 
+        /// <summary>Title of the window: the product name of the product's assembly (its name when it has none).</summary>
+        public string ProductTitle
+        {
+            get
+            {
+                System.Reflection.Assembly a = this.GetType().Assembly;
+                object[] p = a.GetCustomAttributes(typeof(System.Reflection.AssemblyProductAttribute), false);
+                string name = p.Length > 0 ? ((System.Reflection.AssemblyProductAttribute)p[0]).Product : "";
+                return string.IsNullOrEmpty(name) ? a.GetName().Name : name;
+            }
+        }
+
         /// <summary>The data manager of the window.</summary>
         public DataManager DataManager { get { return _dataManager; } }
 
@@ -131,7 +143,7 @@ namespace Hand.Fendevio.Lambda
             licenseDataManager = CreateLicenseDataManager();
 
             this.IsMdiContainer = true;
-            this.Text = Application.ProductName;
+            this.Text = ProductTitle;
             this.Font = new Font(SystemFonts.DefaultFont.FontFamily, 9f);
             this.StartPosition = FormStartPosition.WindowsDefaultBounds;
 

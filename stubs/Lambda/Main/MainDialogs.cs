@@ -23,10 +23,11 @@ namespace Hand.Fendevio.Lambda
         public MahoujinData(string path_)
         {
             FilePath = path_;
-            LastWriteTime = File.Exists(path_) ? File.GetLastWriteTime(path_) : DateTime.MinValue;
+            LastWriteTime = File.Exists(path_) ? File.GetLastWriteTime(path_).ToString("yyyy/MM/dd HH:mm:ss") : "";
         }
         public string FilePath { get; private set; }
-        public DateTime LastWriteTime { get; private set; }
+        /// <summary>Last write time of the file as text ("yyyy/MM/dd HH:mm:ss"; "" when there is no file).</summary>
+        public string LastWriteTime { get; private set; }
         /// <summary>Header fields read from the file (field name to text).</summary>
         public Hashtable ItItems { get; } = new Hashtable();
         /// <summary>A header field ("" when the file does not hold it).</summary>
@@ -146,7 +147,7 @@ namespace Hand.Fendevio.Lambda
             listViewFiles.Items.Clear();
             foreach (MahoujinData d in Datas)
             {
-                ListViewItem i = new ListViewItem(new[] { d.ToString(), d.LastWriteTime.ToString("yyyy/MM/dd HH:mm"), Path.GetDirectoryName(d.FilePath) }) { Tag = d };
+                ListViewItem i = new ListViewItem(new[] { d.ToString(), d.LastWriteTime, Path.GetDirectoryName(d.FilePath) }) { Tag = d };
                 listViewFiles.Items.Add(i);
             }
             if (listViewFiles.Items.Count > 0) listViewFiles.Items[0].Selected = true;
@@ -419,6 +420,15 @@ namespace Hand.Fendevio.Lambda
 
         private static string VersionOf(Assembly a_) { return a_ == null ? "" : a_.GetName().Version.ToString(); }
 
+        /// <summary>Product name of the assembly of the product's licence manager.</summary>
+        private static string ProductOf(object productObject_)
+        {
+            if (productObject_ == null) return "";
+            Assembly a = productObject_.GetType().Assembly;
+            object[] p = a.GetCustomAttributes(typeof(AssemblyProductAttribute), false);
+            return p.Length > 0 ? ((AssemblyProductAttribute)p[0]).Product : a.GetName().Name;
+        }
+
         /// <summary>Version of the program (the started assembly).</summary>
         public static string ProgramVersion { get { return VersionOf(Assembly.GetEntryAssembly()); } }
         /// <summary>Version of the framework library.</summary>
@@ -433,7 +443,7 @@ namespace Hand.Fendevio.Lambda
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            _text.Text = Application.ProductName + Environment.NewLine
+            _text.Text = ProductOf(LicenseDataManager) + Environment.NewLine
                 + "プログラム " + ProgramVersion + Environment.NewLine
                 + "Lambda " + LambdaDLLVersion + Environment.NewLine
                 + "DenshiMaster " + DenshiMasterDLLVersion + Environment.NewLine

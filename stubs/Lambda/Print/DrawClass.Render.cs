@@ -203,7 +203,7 @@ namespace Hand.Fendevio.Lambda.Print
                             float x = r.X + labelWidth;
                             if (rec_.Position.Alignment == StringAlignment.Far) x += Math.Max(0f, avail - textWidth);
                             else if (rec_.Position.Alignment == StringAlignment.Center) x += Math.Max(0f, (avail - textWidth) / 2);
-                            g_.DrawString(text, font, brush, x, r.Y);
+                            g_.DrawString(text, font, brush, x, r.Y + Math.Max(0f, r.Height - font.GetHeight(g_)));
                         }
                         break;
                 }

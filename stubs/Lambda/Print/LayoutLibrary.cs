@@ -1,8 +1,8 @@
 // Stand-in for the maker's library of report layouts (HoteiPrn37.dll), which cannot be had.
 // It serves each print ID a plain layout: the fields that the product's Draw class names in its
 // code (the string constants its methods compare a field name with: switch cases such as
-// "KSYAIN_D_1_C14", "KKIHON_T_3_1_1", "X_NENBUN") and the columns of the data rows it has picked, placed in reading
-// order as text lines on an A4 page. Slots with more rows than one page holds repeat as a table,
+// "KSYAIN_D_1_C14", "KKIHON_T_3_1_1", "X_NENBUN") and the columns of the data rows it has picked
+// that hold a value, placed in reading order as text lines on an A4 page. Slots with more rows than one page holds repeat as a table,
 // so records run on over the pages the Draw class counts (MaxPageNo).
 using System;
 using System.Collections.Generic;
@@ -91,8 +91,10 @@ namespace Hand.Fendevio.Lambda.Print
                 if (table != null)
                 {
                     if (tag == null) tag = Regex.Replace(table.TableName, @"\d+$", "");
+                    // The columns that hold a value in some record of the table (an all-empty column
+                    // shows nothing on any sheet).
                     foreach (DataColumn c in table.Columns)
-                        if (Regex.IsMatch(c.ColumnName, @"^C\d+$") && !cols.Contains(c.ColumnName)) cols.Add(c.ColumnName);
+                        if (Regex.IsMatch(c.ColumnName, @"^C\d+$") && !cols.Contains(c.ColumnName) && HasValue(table, c)) cols.Add(c.ColumnName);
                 }
                 if (cols.Count == 0) continue;
                 cols.Sort((a, b) => int.Parse(a.Substring(1)).CompareTo(int.Parse(b.Substring(1))));
@@ -133,6 +135,25 @@ namespace Hand.Fendevio.Lambda.Print
             }
             items.Clear();
             return result;
+        }
+
+        private static bool HasValue(DataTable table_, DataColumn column_)
+        {
+            foreach (DataRow r in table_.Rows)
+            {
+                if (r.RowState == DataRowState.Deleted) continue;
+                object v = r[column_];
+                if (v == null || v == DBNull.Value) continue;
+                if (v is string) { if (((string)v).Length > 0) return true; continue; }
+                if (v is bool) { if ((bool)v) return true; continue; }
+                if (v is IConvertible && Type.GetTypeCode(v.GetType()) >= TypeCode.SByte && Type.GetTypeCode(v.GetType()) <= TypeCode.Decimal)
+                {
+                    if (Convert.ToDecimal(v) != 0m) return true;
+                    continue;
+                }
+                return true;
+            }
+            return false;
         }
 
         private static OutRecClass TextItem(string name_, Type type_)
