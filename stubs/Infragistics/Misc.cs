@@ -1,49 +1,50 @@
 // Stand-in for the Infragistics Misc controls (UltraButton, UltraLabel, UltraGroupBox) on their Windows Forms counterparts.
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-    public enum GroupBoxBorderStyle { Default, None, Rectangular3D, RectangularSolid, Rounded, Style3D, HeaderSolid }
+    public enum GroupBoxBorderStyle { Style3D }
 
     /// <summary>A push button that takes its look from an Appearance.</summary>
-    public partial class UltraButton : Button, System.ComponentModel.ISupportInitialize
+    public partial class UltraButton : Button, ISupportInitialize
     {
-        void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
-        private Appearance _appearance;
-        public Appearance Appearance { get { return _appearance ?? (_appearance = new Appearance()); } set { _appearance = value; _appearance?.ApplyTo(this); } }
-        public Appearance HotTrackAppearance { get; set; }
+        private readonly AppearanceSlot _appearance;
+        public UltraButton() { _appearance = new AppearanceSlot(this); }
+        public Appearance Appearance { get { return _appearance.Value; } set { _appearance.Value = value; } }
         /// <summary>The image list that an Appearance image key or index refers to.</summary>
-        public new ImageList ImageList { get { return base.ImageList; } set { base.ImageList = value; _appearance?.ApplyTo(this); } }
-        public UIElementButtonStyle ButtonStyle { get; set; }
-        public Size ImageSize { get; set; }
-        public Image ShapeImage { get; set; }
-        public bool ShowOutline { get; set; } = true;
-        public bool ShowFocusRect { get; set; } = true;
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
-        public DefaultableBoolean UseHotTracking { get; set; }
+        public new ImageList ImageList { get { return base.ImageList; } set { base.ImageList = value; _appearance.Reapply(); } }
         public DefaultableBoolean UseFlatMode
         {
             get { return FlatStyle == FlatStyle.Flat ? DefaultableBoolean.True : DefaultableBoolean.Default; }
             set { FlatStyle = value == DefaultableBoolean.True ? FlatStyle.Flat : FlatStyle.Standard; }
         }
+        public Appearance HotTrackAppearance { get; set; }
+        public UIElementButtonStyle ButtonStyle { get; set; }
+        public Size ImageSize { get; set; }
+        public Image ShapeImage { get; set; }
+        public bool ShowOutline { get; set; }
+        public bool ShowFocusRect { get; set; }
+        public bool UseAppStyling { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public DefaultableBoolean UseHotTracking { get; set; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     /// <summary>A label that takes its look from an Appearance.</summary>
-    public partial class UltraLabel : Label, System.ComponentModel.ISupportInitialize
+    public partial class UltraLabel : Label, ISupportInitialize
     {
-        void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
-        private Appearance _appearance;
-        public Appearance Appearance { get { return _appearance ?? (_appearance = new Appearance()); } set { _appearance = value; _appearance?.ApplyTo(this); } }
+        private readonly AppearanceSlot _appearance;
+        public UltraLabel() { _appearance = new AppearanceSlot(this); }
+        public Appearance Appearance { get { return _appearance.Value; } set { _appearance.Value = value; } }
+        /// <summary>Solid draws a single line around the label.</summary>
         public UIElementBorderStyle BorderStyleOuter
         {
             get { return BorderStyle == BorderStyle.FixedSingle ? UIElementBorderStyle.Solid : UIElementBorderStyle.None; }
-            set { BorderStyle = value == UIElementBorderStyle.Solid ? BorderStyle.FixedSingle : (value == UIElementBorderStyle.None || value == UIElementBorderStyle.Default ? BorderStyle.None : BorderStyle.Fixed3D); }
+            set { BorderStyle = value == UIElementBorderStyle.Solid ? BorderStyle.FixedSingle : BorderStyle.None; }
         }
-        public UIElementBorderStyle BorderStyleInner { get; set; }
         /// <summary>The space around the text: Width at the left and right, Height at the top and bottom.</summary>
         public new Size Padding
         {
@@ -52,22 +53,25 @@ namespace Infragistics.Win.Misc
         }
         public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
         public TextRenderingMode TextRenderingMode { get { return UseCompatibleTextRendering ? TextRenderingMode.GDIPlus : TextRenderingMode.Default; } set { UseCompatibleTextRendering = value == TextRenderingMode.GDIPlus; } }
-        public bool UseAppStyling { get; set; } = true;
+        public UIElementBorderStyle BorderStyleInner { get; set; }
+        public bool UseAppStyling { get; set; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     /// <summary>A group box that takes its look from an Appearance.</summary>
-    public partial class UltraGroupBox : GroupBox, System.ComponentModel.ISupportInitialize
+    public partial class UltraGroupBox : GroupBox, ISupportInitialize
     {
-        void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
-        private Appearance _appearance;
-        public Appearance Appearance { get { return _appearance ?? (_appearance = new Appearance()); } set { _appearance = value; _appearance?.ApplyTo(this); } }
+        private readonly AppearanceSlot _appearance;
+        public UltraGroupBox() { _appearance = new AppearanceSlot(this); ContentPadding = new GroupBoxPadding(this); }
+        public Appearance Appearance { get { return _appearance.Value; } set { _appearance.Value = value; } }
+        /// <summary>The space between the border and the contents.</summary>
+        public GroupBoxPadding ContentPadding { get; }
         public Appearance HeaderAppearance { get; set; }
-        public new GroupBoxBorderStyle BorderStyle { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        /// <summary>The space between the border and the contents; its sides set the group box's Padding.</summary>
-        public GroupBoxPadding ContentPadding { get { return _contentPadding ?? (_contentPadding = new GroupBoxPadding(this)); } }
-        private GroupBoxPadding _contentPadding;
+        public GroupBoxBorderStyle BorderStyle { get; set; }
+        public bool UseAppStyling { get; set; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     public partial class GroupBoxPadding
@@ -75,8 +79,5 @@ namespace Infragistics.Win.Misc
         private readonly Control _owner;
         internal GroupBoxPadding(Control owner) { _owner = owner; }
         public int Left { get { return _owner.Padding.Left; } set { Padding p = _owner.Padding; p.Left = value; _owner.Padding = p; } }
-        public int Top { get { return _owner.Padding.Top; } set { Padding p = _owner.Padding; p.Top = value; _owner.Padding = p; } }
-        public int Right { get { return _owner.Padding.Right; } set { Padding p = _owner.Padding; p.Right = value; _owner.Padding = p; } }
-        public int Bottom { get { return _owner.Padding.Bottom; } set { Padding p = _owner.Padding; p.Bottom = value; _owner.Padding = p; } }
     }
 }

@@ -1,10 +1,5 @@
-// Stand-in for the Infragistics Shared namespace (the base of the keyed collections' items).
+// Stand-in for the Infragistics Shared namespace, which first-commit files import but take nothing from.
 namespace Infragistics.Shared
 {
-    /// <summary>An object with a key and a tag.</summary>
-    public partial class KeyedSubObjectBase
-    {
-        public string Key { get; set; }
-        public object Tag { get; set; }
-    }
+    internal static class NamespaceMarker { }
 }

@@ -1,23 +1,18 @@
 // Stand-in for the Infragistics UltraWinTabbedMdi manager: a Windows Forms tab strip over the MDI area with a tab per child form.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabs;
 
 namespace Infragistics.Win.UltraWinTabbedMdi
 {
-    public enum ViewStyle { Default, Standard, Office2003, Office2007, VisualStudio2005 }
-
     public partial class MdiTabSettings
     {
-        public Appearance TabAppearance { get; set; }
-        public Appearance ActiveTabAppearance { get; set; }
-        public Appearance SelectedTabAppearance { get; set; }
-        public Appearance HotTrackTabAppearance { get; set; }
+        /// <summary>Anything but False lets a tab's window be closed from the tab's menu.</summary>
         public DefaultableBoolean AllowClose { get; set; }
+        public Appearance ActiveTabAppearance { get; set; }
+        public Appearance HotTrackTabAppearance { get; set; }
         public DefaultableBoolean DisplayFormIcon { get; set; }
         public DefaultableBoolean HotTrack { get; set; }
     }
@@ -28,61 +23,15 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public UIElementButtonStyle TabButtonStyle { get; set; }
         public TabCloseButtonLocation CloseButtonLocation { get; set; }
         public TabStyle TabStyle { get; set; }
-        public DefaultableBoolean ShowCloseButton { get; set; }
     }
 
-    /// <summary>The tab of one MDI child form.</summary>
-    public partial class MdiTab
-    {
-        internal MdiTab(Form form) { Form = form; }
-        public Form Form { get; }
-        public string Text { get { return Form.Text; } }
-        public string Key { get { return Form.Name; } }
-        public MdiTabSettings Settings { get; } = new MdiTabSettings();
-        public void Activate() { Form.Activate(); }
-        public void Close() { Form.Close(); }
-    }
-
-    public partial class MdiTabsCollection : IEnumerable<MdiTab>
-    {
-        internal readonly List<MdiTab> List = new List<MdiTab>();
-        public int Count { get { return List.Count; } }
-        public MdiTab this[int index] { get { return List[index]; } }
-        public IEnumerator<MdiTab> GetEnumerator() { return List.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return List.GetEnumerator(); }
-    }
-
-    /// <summary>A row of tabs; all tabs are in one group here.</summary>
-    public partial class MdiTabGroup
-    {
-        internal MdiTabGroup(MdiTabsCollection tabs) { Tabs = tabs; }
-        public MdiTabsCollection Tabs { get; }
-    }
-
-    public partial class MdiTabGroupsCollection : IEnumerable<MdiTabGroup>
+    /// <summary>The rows of tabs: one while the manager shows any tab, else none.</summary>
+    public partial class MdiTabGroupsCollection
     {
         private readonly UltraTabbedMdiManager _manager;
         internal MdiTabGroupsCollection(UltraTabbedMdiManager manager) { _manager = manager; }
-        private List<MdiTabGroup> Current() { List<MdiTabGroup> l = new List<MdiTabGroup>(); if (_manager.Enabled && _manager.Tabs.Count > 0) l.Add(_manager.Group); return l; }
-        public int Count { get { return Current().Count; } }
-        public MdiTabGroup this[int index] { get { return Current()[index]; } }
-        public IEnumerator<MdiTabGroup> GetEnumerator() { return Current().GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+        public int Count { get { return _manager.Enabled && _manager.TabForms.Count > 0 ? 1 : 0; } }
     }
-
-    public partial class MdiTabEventArgs : EventArgs
-    {
-        public MdiTabEventArgs(MdiTab tab) { Tab = tab; }
-        public MdiTab Tab { get; }
-    }
-    public delegate void MdiTabEventHandler(object sender, MdiTabEventArgs e);
-
-    public partial class CancelableMdiTabEventArgs : CancelEventArgs
-    {
-        public CancelableMdiTabEventArgs(MdiTab tab) { Tab = tab; }
-        public MdiTab Tab { get; }
-    }
-    public delegate void CancelableMdiTabEventHandler(object sender, CancelableMdiTabEventArgs e);
 
     /// <summary>
     /// Shows the MDI children of MdiParent as tabs over the MDI area: picking a tab activates its
@@ -92,57 +41,36 @@ namespace Infragistics.Win.UltraWinTabbedMdi
     {
         private Form _parent;
         private bool _enabled = true, _syncing;
-        private readonly TabControl _strip = new TabControl();
+        private Form _menuForm;
+        private readonly TabControl _strip = new TabControl { Dock = DockStyle.Top, Height = 22, Visible = false };
         private readonly ContextMenuStrip _menu = new ContextMenuStrip();
-        internal readonly MdiTabsCollection Tabs = new MdiTabsCollection();
-        internal readonly MdiTabGroup Group;
+        internal readonly List<Form> TabForms = new List<Form>();
 
-        public event MdiTabEventHandler TabActivated;
-        public event MdiTabEventHandler InitializeTab;
-        public event CancelableMdiTabEventHandler TabClosing;
-        public event MdiTabEventHandler TabClosed;
-
-        public UltraTabbedMdiManager()
+        public UltraTabbedMdiManager(IContainer container)
         {
-            Group = new MdiTabGroup(Tabs);
+            container?.Add(this);
             TabGroups = new MdiTabGroupsCollection(this);
-            _strip.Dock = DockStyle.Top;
-            _strip.Height = 22;
-            _strip.Visible = false;
             _strip.SelectedIndexChanged += (s, e) =>
             {
-                if (_syncing || _strip.SelectedIndex < 0 || _strip.SelectedIndex >= Tabs.Count) return;
-                Tabs[_strip.SelectedIndex].Form.Activate();
+                if (!_syncing && _strip.SelectedIndex >= 0 && _strip.SelectedIndex < TabForms.Count) TabForms[_strip.SelectedIndex].Activate();
             };
             ToolStripMenuItem close = new ToolStripMenuItem("閉じる");
-            close.Click += (s, e) => CloseTab(_menuTab);
+            close.Click += (s, e) => _menuForm?.Close();
             _menu.Items.Add(close);
             _strip.MouseUp += (s, e) =>
             {
-                for (int i = 0; i < _strip.TabCount; i++)
-                {
-                    if (!_strip.GetTabRect(i).Contains(e.Location)) continue;
-                    if (e.Button == MouseButtons.Middle) CloseTab(Tabs[i]);
-                    else if (e.Button == MouseButtons.Right && TabSettings.AllowClose != DefaultableBoolean.False) { _menuTab = Tabs[i]; _menu.Show(_strip, e.Location); }
-                    break;
-                }
+                if (e.Button != MouseButtons.Right || TabSettings.AllowClose == DefaultableBoolean.False) return;
+                for (int i = 0; i < _strip.TabCount && i < TabForms.Count; i++)
+                    if (_strip.GetTabRect(i).Contains(e.Location)) { _menuForm = TabForms[i]; _menu.Show(_strip, e.Location); break; }
             };
         }
-        public UltraTabbedMdiManager(IContainer container) : this() { container?.Add(this); }
-        private MdiTab _menuTab;
 
         public MdiTabGroupsCollection TabGroups { get; }
         public MdiTabSettings TabSettings { get; } = new MdiTabSettings();
         public MdiTabGroupSettings TabGroupSettings { get; } = new MdiTabGroupSettings();
-        public ViewStyle ViewStyle { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public ImageList ImageList { get; set; }
 
-        public bool Enabled
-        {
-            get { return _enabled; }
-            set { _enabled = value; Sync(); }
-        }
+        /// <summary>False hides the tabs (the windows stay as they are).</summary>
+        public bool Enabled { get { return _enabled; } set { _enabled = value; Sync(); } }
 
         public Form MdiParent
         {
@@ -151,37 +79,19 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             {
                 if (_parent != null) { _parent.MdiChildActivate -= OnChildActivate; _parent.Controls.Remove(_strip); }
                 _parent = value;
-                if (_parent != null)
-                {
-                    _parent.MdiChildActivate += OnChildActivate;
-                    _parent.Controls.Add(_strip);
-                }
+                if (_parent != null) { _parent.MdiChildActivate += OnChildActivate; _parent.Controls.Add(_strip); }
                 Sync();
             }
         }
 
-        /// <summary>The tab of a child form, or null when the form has none.</summary>
-        public MdiTab TabFromForm(Form form) { return Tabs.List.Find(t => t.Form == form); }
-        public MdiTab ActiveTab { get { return _parent?.ActiveMdiChild == null ? null : TabFromForm(_parent.ActiveMdiChild); } }
-
-        private void CloseTab(MdiTab tab)
-        {
-            if (tab == null) return;
-            CancelableMdiTabEventArgs e = new CancelableMdiTabEventArgs(tab);
-            TabClosing?.Invoke(this, e);
-            if (e.Cancel) return;
-            tab.Form.Close();
-        }
-
-        private void OnChildActivate(object sender, EventArgs e) { Sync(); MdiTab t = ActiveTab; if (t != null) TabActivated?.Invoke(this, new MdiTabEventArgs(t)); }
+        private void OnChildActivate(object sender, EventArgs e) { Sync(); }
 
         private void OnChildClosed(object sender, FormClosedEventArgs e)
         {
             Form f = (Form)sender;
-            MdiTab t = TabFromForm(f);
             f.FormClosed -= OnChildClosed;
             f.TextChanged -= OnChildTextChanged;
-            if (t != null) { Tabs.List.Remove(t); TabClosed?.Invoke(this, new MdiTabEventArgs(t)); }
+            TabForms.Remove(f);
             Sync();
         }
 
@@ -193,25 +103,24 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             if (_parent == null) return;
             foreach (Form f in _parent.MdiChildren)
             {
-                if (f.IsDisposed || TabFromForm(f) != null) continue;
-                MdiTab t = new MdiTab(f);
-                Tabs.List.Add(t);
+                if (f.IsDisposed || TabForms.Contains(f)) continue;
+                TabForms.Add(f);
                 f.FormClosed += OnChildClosed;
                 f.TextChanged += OnChildTextChanged;
-                InitializeTab?.Invoke(this, new MdiTabEventArgs(t));
             }
-            Tabs.List.RemoveAll(t => t.Form.IsDisposed);
+            TabForms.RemoveAll(f => f.IsDisposed);
             _syncing = true;
             try
             {
-                while (_strip.TabPages.Count > Tabs.Count) _strip.TabPages.RemoveAt(_strip.TabPages.Count - 1);
-                while (_strip.TabPages.Count < Tabs.Count) _strip.TabPages.Add(new TabPage());
-                for (int i = 0; i < Tabs.Count; i++) _strip.TabPages[i].Text = Tabs[i].Form.Text;
-                MdiTab active = ActiveTab;
-                if (active != null) _strip.SelectedIndex = Tabs.List.IndexOf(active);
-                bool show = _enabled && Tabs.Count > 0;
+                while (_strip.TabPages.Count > TabForms.Count) _strip.TabPages.RemoveAt(_strip.TabPages.Count - 1);
+                while (_strip.TabPages.Count < TabForms.Count) _strip.TabPages.Add(new TabPage());
+                for (int i = 0; i < TabForms.Count; i++) _strip.TabPages[i].Text = TabForms[i].Text;
+                int active = TabForms.IndexOf(_parent.ActiveMdiChild);
+                if (active >= 0) _strip.SelectedIndex = active;
+                bool show = _enabled && TabForms.Count > 0;
                 if (show && !_strip.Visible)
                 {
+                    // Docked after the menus and panes, before the MDI area that fills the rest.
                     _strip.BringToFront();
                     foreach (Control c in _parent.Controls) if (c is MdiClient) c.BringToFront();
                 }
@@ -222,8 +131,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { Sync(); }
-        public void BeginInit() { }
-        public void EndInit() { Sync(); }
 
         protected override void Dispose(bool disposing)
         {

@@ -16,29 +16,22 @@ namespace Infragistics.Win.UltraWinToolTip
         public UltraToolTipInfo() { }
         public UltraToolTipInfo(string toolTipText, ToolTipImage toolTipImage, string toolTipTitle, DefaultableBoolean enabled)
         {
-            _text = toolTipText; ToolTipImage = toolTipImage; _title = toolTipTitle; _enabled = enabled;
+            _text = toolTipText; _title = toolTipTitle; _enabled = enabled;
         }
         public string ToolTipText { get { return _text; } set { _text = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public string ToolTipTitle { get { return _title; } set { _title = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public DefaultableBoolean Enabled { get { return _enabled; } set { _enabled = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public ToolTipImage ToolTipImage { get; set; }
     }
 
     /// <summary>Shows an UltraToolTipInfo's text and title when the mouse rests on its control.</summary>
     public partial class UltraToolTipManager : Component, ISupportInitialize
     {
-        void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private readonly ToolTip _toolTip = new ToolTip();
         private readonly Dictionary<Control, UltraToolTipInfo> _infos = new Dictionary<Control, UltraToolTipInfo>();
 
         public UltraToolTipManager() { _toolTip.Popup += OnPopup; }
-        public UltraToolTipManager(IContainer container) : this() { container?.Add(this); }
 
         public bool Enabled { get { return _toolTip.Active; } set { _toolTip.Active = value; } }
-        public int InitialDelay { get { return _toolTip.InitialDelay; } set { _toolTip.InitialDelay = value; } }
-        public int AutoPopDelay { get { return _toolTip.AutoPopDelay; } set { _toolTip.AutoPopDelay = value; } }
-        public Form ContainingControl { get; set; }
 
         public void SetUltraToolTip(Control control, UltraToolTipInfo info)
         {
@@ -78,6 +71,9 @@ namespace Infragistics.Win.UltraWinToolTip
             if (e.AssociatedControl != null && _infos.TryGetValue(e.AssociatedControl, out info))
                 _toolTip.ToolTipTitle = info.ToolTipTitle ?? string.Empty;
         }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
 
         protected override void Dispose(bool disposing)
         {

@@ -370,7 +370,7 @@ namespace Hand.Fendevio.Lambda
             catch (ReflectionTypeLoadException ex) { types = ex.Types; }
             foreach (Type t in types)
             {
-                if (t == null || t.IsAbstract || !typeof(CalcManager).IsAssignableFrom(t)) continue;
+                if (t == null || t.IsAbstract || t == typeof(CalcManager) || !typeof(CalcManager).IsAssignableFrom(t)) continue;
                 ConstructorInfo ci = t.GetConstructor(new Type[] { typeof(DataManager) });
                 if (ci == null) continue;
                 CalcManager c = (CalcManager)ci.Invoke(new object[] { this });

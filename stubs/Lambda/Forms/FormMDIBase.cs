@@ -40,7 +40,7 @@ namespace Hand.Fendevio.Lambda
     {
         public GridColumn(bool isVisible_, int width_, string name_, string columnName_, DataGridViewContentAlignment alignment_)
         {
-            IsVisible = isVisible_; Width = width_; Name = name_; ColumnName = columnName_; Alignment = alignment_; ColumnIndex = -1;
+            IsVisible = isVisible_; Width = width_; Name = name_; ColumnName = columnName_; Alignment = alignment_;
         }
         public bool IsVisible { get; set; }
         public int Width { get; set; }

@@ -278,16 +278,11 @@ namespace Hand.Fendevio.Lambda
         #endregion
 
         #region F8
-        /// <summary>F8: moves to the next (Shift: previous) child window.</summary>
-        public virtual void ExecuteF8(bool isShift_)
-        {
-            if (isShift_) this.ActivateMdiChild(null);
-            Form[] children = this.MdiChildren;
-            if (children.Length < 2 || this.ActiveMdiChild == null) return;
-            int i = Array.IndexOf(children, this.ActiveMdiChild);
-            int n = isShift_ ? (i + children.Length - 1) % children.Length : (i + 1) % children.Length;
-            children[n].Activate();
-        }
+        /// <summary>
+        /// F8 (Shift+F8): the active screen moves to its next (previous) record. The framework's
+        /// screens have no record selector of their own; the product's override moves its screens.
+        /// </summary>
+        public virtual void ExecuteF8(bool isShift_) { }
         #endregion
 
         #region マイナンバー

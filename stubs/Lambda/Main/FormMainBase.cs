@@ -128,6 +128,16 @@ namespace Hand.Fendevio.Lambda
             this.Load += new EventHandler(FormMainBase_Load);
             this.FormClosing += new FormClosingEventHandler(FormMainBase_FormClosing);
             this.MdiChildActivate += new EventHandler(FormMainBase_MdiChildActivate);
+            this.KeyPreview = true;
+            this.KeyDown += new KeyEventHandler(FormMainBase_KeyDown);
+        }
+
+        /// <summary>F8 (Shift+F8) moves between the child windows.</summary>
+        private void FormMainBase_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.F8) return;
+            ExecuteF8(e.Shift);
+            e.Handled = true;
         }
 
         private void InitializeBase()
@@ -228,6 +238,8 @@ namespace Hand.Fendevio.Lambda
             }
             // The licence server is asked once; its answer is read by the product's Shown step.
             if (licenseDataManager.IsDownLoadHantei) licenseDataManager.LicenseCheck();
+            // Lists kept by an older edition are moved to this one's (the product decides how).
+            OldListMove();
         }
 
         private void FormMainBase_FormClosing(object sender, FormClosingEventArgs e)
@@ -237,9 +249,18 @@ namespace Hand.Fendevio.Lambda
             try { configManager.Save(); } catch { }
         }
 
+        private readonly HashSet<Form> _f8Children = new HashSet<Form>();
+
         private void FormMainBase_MdiChildActivate(object sender, EventArgs e)
         {
             UCDataListRecentOpen.Visible = false;
+            // The keys of a child go to the child: F8 is taken from each child once it is active.
+            Form child = this.ActiveMdiChild;
+            if (child != null && _f8Children.Add(child))
+            {
+                child.KeyDown += new KeyEventHandler(FormMainBase_KeyDown);
+                child.FormClosed += (s, a) => _f8Children.Remove(child);
+            }
         }
 
         /// <summary>Sends a window message (Windows only: there is no user32 elsewhere).</summary>

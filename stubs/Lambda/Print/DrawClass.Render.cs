@@ -23,7 +23,7 @@ namespace Hand.Fendevio.Lambda.Print
 
         /// <summary>Sets the text of an item from the data: a data-row cell for "TAG_D_n_Ccol", a
         /// DataManager field for other names. A zero prints only where the item asks for zeros or the
-        /// form's onJyokenZero handler says so.</summary>
+        /// form's onJyokenZero handler says so; a personal-number ID prints as the number.</summary>
         public virtual void OnDataManager(ref OutRecClass outrec_, int recno_)
         {
             FieldNameClass f = outrec_.FieldName;
@@ -62,9 +62,30 @@ namespace Hand.Fendevio.Lambda.Print
                     return;
                 }
             }
+            // A personal-number ID (one the number store knows) prints as its number: the form fetches
+            // it (onGetMynumber) and masks or hides it as its settings say.
+            string idText = v as string;
+            if (!string.IsNullOrEmpty(idText) && onGetMynumber != null && IsMynumberId(idText))
+            {
+                outrec_.Code = DrawCode.Text11;
+                string number = onGetMynumber(ref outrec_, idText, DataManager.CipherD);
+                outrec_.Text = new string[] { number ?? "" };
+                onMyNumberPrintIsPrintSetting(ref outrec_, number ?? "", recno_);
+                return;
+            }
             string text = string.Format(outrec_.OutFormat.FormatString, v);
             if (outrec_.OutFormat.固定桁数 > 0) text = text.PadLeft(outrec_.OutFormat.固定桁数);
             outrec_.Text = new string[] { text };
+        }
+
+        private bool IsMynumberId(string id_)
+        {
+            if (DataManager == null || DataManager.CipherD == null || DataManager.CipherD.T == null) return false;
+            DataTable numbers = DataManager.CipherD.T.Tables["NUMBER1"];
+            if (numbers == null || !numbers.Columns.Contains("mynumber_id")) return false;
+            foreach (DataRow r in numbers.Rows)
+                if (r.RowState != DataRowState.Deleted && id_ == Convert.ToString(r["mynumber_id"])) return true;
+            return false;
         }
 
         private static bool IsZero(object v_)
@@ -150,6 +171,7 @@ namespace Hand.Fendevio.Lambda.Print
                     if (rec.Jyoken.税務署印字項目 && IsZeimu) rec.IsPrint = false;
                     if (onProcessData != null) onProcessData(ref rec);
                     OnEditData(ref rec);
+                    if (rec.Code == DrawCode.Text11 && rec.IsPrint && !IsMyNumberWrite) IsMyNumberWrite = onMyNumberPrintLogFlgSet(ref rec, recno);
                 }
                 if (rec.IsPrint && onInjiColor != null) onInjiColor(ref rec);
                 drawn.Add(rec);
@@ -186,11 +208,13 @@ namespace Hand.Fendevio.Lambda.Print
                         if (rec_.Pos.Length > 1) g_.DrawPolygon(pen, Array.ConvertAll(rec_.Pos, p => new PointF(p.X * kx, p.Y * ky)));
                         break;
                     default:
-                        string text = string.Join(" ", rec_.Text ?? new string[0]);
-                        if (rec_.IsMinus) text = "-" + text;
-                        if (rec_.Jyoken.丸括弧) text = "(" + text + ")";
+                        // Each entry of Text (and each line in it) is a line of its own, downwards.
+                        string[] lines = string.Join("\n", rec_.Text ?? new string[0]).Split('\n');
+                        if (rec_.IsMinus) lines[0] = "-" + lines[0];
+                        if (rec_.Jyoken.丸括弧) { lines[0] = "(" + lines[0]; lines[lines.Length - 1] += ")"; }
                         string label = rec_.FieldName.ToString();
-                        if (label.StartsWith("<")) label = "";
+                        // Items bound to a data field show its name before the text; the others only their text.
+                        if (label.StartsWith("<") || rec_.Jyoken.実体なし) label = "";
                         float mm = rec_.Font.SizeInPoints * 25.4f / 72f;
                         using (var font = new Font(rec_.Font.FontFamily, Math.Max(1f, mm * ky), rec_.Font.Style, GraphicsUnit.Pixel))
                         using (var small = new Font(FontFamily.GenericSansSerif, Math.Max(1f, r.Height * 0.45f), FontStyle.Regular, GraphicsUnit.Pixel))
@@ -199,11 +223,17 @@ namespace Hand.Fendevio.Lambda.Print
                             float labelWidth = label.Length == 0 ? 0 : Math.Min(r.Width * 0.45f, g_.MeasureString(label, small).Width);
                             if (label.Length > 0) g_.DrawString(label, small, Brushes.Gray, r.X, r.Y + Math.Max(0f, r.Height - small.GetHeight(g_)));
                             float avail = Math.Max(0f, r.Width - labelWidth);
-                            float textWidth = g_.MeasureString(text, font).Width * rec_.Stretch;
-                            float x = r.X + labelWidth;
-                            if (rec_.Position.Alignment == StringAlignment.Far) x += Math.Max(0f, avail - textWidth);
-                            else if (rec_.Position.Alignment == StringAlignment.Center) x += Math.Max(0f, (avail - textWidth) / 2);
-                            g_.DrawString(text, font, brush, x, r.Y + Math.Max(0f, r.Height - font.GetHeight(g_)));
+                            float lineHeight = font.GetHeight(g_);
+                            float y = lines.Length == 1 ? r.Y + Math.Max(0f, r.Height - lineHeight) : r.Y;
+                            foreach (string line in lines)
+                            {
+                                float textWidth = g_.MeasureString(line, font).Width * rec_.Stretch;
+                                float x = r.X + labelWidth;
+                                if (rec_.Position.Alignment == StringAlignment.Far) x += Math.Max(0f, avail - textWidth);
+                                else if (rec_.Position.Alignment == StringAlignment.Center) x += Math.Max(0f, (avail - textWidth) / 2);
+                                g_.DrawString(line, font, brush, x, y);
+                                y += lineHeight;
+                            }
                         }
                         break;
                 }

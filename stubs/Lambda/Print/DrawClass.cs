@@ -37,6 +37,7 @@ namespace Hand.Fendevio.Lambda.Print
         public DataRow[][] DataRows = new DataRow[0][];
         private List<string> drawItems = new List<string>();
         private bool layoutPending;
+        private string layoutId;
         public int MaxPageNo = 1;
         public int CurPageNo = 1;
         public string TableName = "";
@@ -84,7 +85,13 @@ namespace Hand.Fendevio.Lambda.Print
             set
             {
                 id = value;
-                layoutPending = !string.IsNullOrEmpty(printDll);
+                // The layout is the one of the ID the form was made with; a later ID (a form
+                // renamed for its log or its records) keeps it.
+                if (layoutId == null && !string.IsNullOrEmpty(printDll))
+                {
+                    layoutId = value;
+                    layoutPending = true;
+                }
             }
         }
 
@@ -125,7 +132,7 @@ namespace Hand.Fendevio.Lambda.Print
         /// <summary>Loads the layout items of the current ID from the layout stand-in.</summary>
         protected virtual void LoadLayout()
         {
-            drawItems = LayoutLibrary.GetLayout(printDll, id, this);
+            drawItems = LayoutLibrary.GetLayout(printDll, layoutId ?? id, this);
         }
 
         /// <summary>The print ID of this form.</summary>

@@ -88,6 +88,10 @@ namespace Hand.Fendevio.Lambda.Print
             GraphicsState state = g_.Save();
             try
             {
+                // The offset kept for this kind of print (位置調整), and the 72% of the A5 print.
+                PointF offset = new PrinterConfig(PrintMode).PageLocation;
+                g_.TranslateTransform(offset.X * g_.DpiX / 25.4f, offset.Y * g_.DpiY / 25.4f);
+                if (PrintMode == PrintMode.MAGNIFICATION_HYOU_N) g_.ScaleTransform(0.72f, 0.72f);
                 Pages.Add(d.DrawPage(g_, copies[current].Value));
             }
             finally

@@ -28,6 +28,9 @@ namespace Hand.Fendevio.Lambda.Print
         /// <summary>The layout of one form: its items as text (OutRecClass.ToString()).</summary>
         public static List<string> GetLayout(string printDll_, string id_, DrawClass owner_)
         {
+            if (id_ == "ATHENA_0") return LabelLayout(12);
+            if (id_ == "ATHENA_1") return LabelLayout(24);
+
             var items = new List<OutRecClass>();
             // Header: the print ID with the page numbering, and the form's own header and footer lines.
             items.Add(new OutRecClass { FieldName = new FieldNameClass("<PAGE>"), Code = DrawCode.String, Range = new RectangleF(Left, 3f, 120f, 4f) });
@@ -134,6 +137,35 @@ namespace Hand.Fendevio.Lambda.Print
                 }
             }
             items.Clear();
+            return result;
+        }
+
+        /// <summary>Address labels (あて名ラベル): 12 labels of 86.4 x 42.3 mm (2 x 6) or 24 of 70.0 x 33.9 mm
+        /// (3 x 8) on A4, as the label dialog describes them; each label has the postcode, address and
+        /// name fields the label form fills (Athena_Yubin/Address/Name), its number in 個別判定要素.</summary>
+        private static List<string> LabelLayout(int count_)
+        {
+            int cols = count_ == 12 ? 2 : 3, rows = count_ / cols;
+            float w = count_ == 12 ? 86.4f : 70.0f, h = count_ == 12 ? 42.3f : 33.9f;
+            float left = (PageWidth - cols * w) / 2, top = (PageHeight - rows * h) / 2;
+            float size = count_ == 12 ? 3.6f : 3.0f;
+            var result = new List<string>();
+            for (int n = 1; n <= count_; n++)
+            {
+                float x = left + ((n - 1) % cols) * w + 4f, y = top + ((n - 1) / cols) * h + 3f;
+                string[] names = { "Athena_Yubin", "Athena_Address", "Athena_Name" };
+                float[] offsets = { 0f, h * 0.2f, h * 0.6f };
+                for (int i = 0; i < names.Length; i++)
+                {
+                    var o = new OutRecClass { Code = DrawCode.Text, FieldName = new FieldNameClass(names[i]) };
+                    o.Jyoken.条件あり = true;
+                    o.Jyoken.実体なし = true;
+                    o.Jyoken.個別判定要素 = n.ToString();
+                    o.Range = new RectangleF(x, y + offsets[i], w - 8f, h * 0.2f);
+                    o.Font = new Font(FontFamily.GenericSansSerif, i == 2 ? size + 0.6f : size, FontStyle.Regular, GraphicsUnit.Millimeter);
+                    result.Add(o.ToString());
+                }
+            }
             return result;
         }
 

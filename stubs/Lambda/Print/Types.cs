@@ -1,13 +1,5 @@
-// Stand-in for the maker's print library (Hand.Fendevio.Lambda.Print): the print dialogs, the
-// preview window, the printer wrapper, the print document and the grid parts the product's print
-// screens derive from or place. Written from the product's callers.
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Drawing.Printing;
-using System.Windows.Forms;
-
+// Stand-in for the maker's print library (Hand.Fendevio.Lambda.Print): the target flag constant of
+// the list forms and the numeric editor of the print dialogs (copies, label offsets, first label).
 namespace Hand.Fendevio.Lambda.Print
 {
     /// <summary>Target flags of a DrawClass.</summary>
@@ -16,6 +8,6 @@ namespace Hand.Fendevio.Lambda.Print
         public const int TRGT_PRINTER = 1;
     }
 
+    /// <summary>The numeric editor of the print dialogs (an UltraNumericEditor).</summary>
     public partial class HandNumericEditor : Infragistics.Win.UltraWinEditors.UltraNumericEditor { }
-    public static partial class PrintUtility { }
 }
