@@ -100,8 +100,10 @@ namespace Hand.Fendevio.Hotei37
             // form placed later is recalculated whenever an earlier form changes.
             try
             {
-                // The lists are static and shared by every instance. Each constructor call appends
-                // another full set of entries.
+                // The lists are static and shared by every instance: each constructor fills them anew, so a
+                // second instance does not append a second set (which made an edit rerun earlier forms).
+                calculateOrder.Clear();
+                calculateOrderZeirishi.Clear();
                 calculateOrder.Add(new CalculateKKIHON());	//基本情報
                 calculateOrder.Add(new CalculateKSITYO());	//支払者情報
                 calculateOrder.Add(new CalculateKSYAIN());	//社員情報

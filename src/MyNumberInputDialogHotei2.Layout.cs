@@ -35,6 +35,7 @@ namespace Hand.Fendevio.Hotei37
             this.viewIndexOfDependentsInColumnD = "12";
             this.viewIndexOfDependentsInRetirementAllowance = "13";
             this.messageManagerKobetu = messageManagerKobetu_;
+            this.unityMynumberInfoList = new List<UnityMynumberInfo>();
             InitializeComponent();
         }
 
@@ -107,6 +108,9 @@ namespace Hand.Fendevio.Hotei37
             this.dataGridView1.Columns.Add("Name", "氏名");
             this.dataGridView1.Columns.Add(this.key);
             this.splitContainer1.Dock = DockStyle.Fill;
+            this.splitContainer1.Size = new Size(940, 520);
+            this.splitContainer1.FixedPanel = FixedPanel.Panel1;
+            this.splitContainer1.SplitterDistance = 240;
             this.splitContainer1.Panel1.Controls.Add(this.dataGridView1);
             FlowLayoutPanel syainInfo = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28 };
             foreach (Label l in new[] { labelNo1, labelSyozoku1, labelFuri1, labelMei1, labelTaisyokuDay }) { l.AutoSize = true; l.Text = Colon; syainInfo.Controls.Add(l); }
@@ -152,10 +156,45 @@ namespace Hand.Fendevio.Hotei37
             this.Shown += new EventHandler(this.MyNumberInputDialogHotei2_Shown);
             this.Load += new EventHandler(this.MyNumberInputDialogHotei2_Load);
 
+            foreach (MynumberGrid g in new MynumberGrid[] { mynumberGrid3, mynumberGrid1, mynumberGrid4, mynumberGrid5, mynumberGrid6, mynumberGrid7, mynumberGrid8, mynumberGrid2 })
+            {
+                g.AfterCellUpdate += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.mynumberGrid_AfterCellUpdate);
+            }
+
             this.activeGrid = this.mynumberGrid3;
             this.Name = "MyNumberInputDialogHotei2";
             this.Text = "マイナンバー入力";
             this.ResumeLayout(false);
+        }
+
+        /// <summary>各行の変更前の番号（未変更の行は登録済みの番号）</summary>
+        private readonly Dictionary<Infragistics.Win.UltraWinGrid.UltraGridRow, string> oldNumbers = new Dictionary<Infragistics.Win.UltraWinGrid.UltraGridRow, string>();
+
+        private string GetOldNumber(Infragistics.Win.UltraWinGrid.UltraGridRow row_)
+        {
+            string old;
+            if (oldNumbers.TryGetValue(row_, out old)) return old;
+            System.Data.DataRow[] dr = IsNUMBER1Table ? D.CipherD.T.Tables["NUMBER1"].Select(string.Format("mynumber_id = '{0}'", row_.Cells["Key"].Text)) : new System.Data.DataRow[0];
+            return dr.Length != 0 ? dr[0]["mynumber"].ToString() : "";
+        }
+
+        /// <summary>
+        /// 番号・削除予定日が変更されたら、同じ者の他の行と番号の結合を確認する
+        /// </summary>
+        private void mynumberGrid_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
+        {
+            MynumberGrid grid = (MynumberGrid)sender;
+            switch (e.Cell.Column.Key)
+            {
+                case "Number":
+                    string old = GetOldNumber(e.Cell.Row);
+                    oldNumbers[e.Cell.Row] = e.Cell.Text;
+                    if (e.Cell.Text != old) UnityNumberIdKobetu(e.Cell.Row, e.Cell.Text, old, grid.Rows, grid.Name);
+                    break;
+                case "DeleteDay":
+                    UnityDeleteDayKobetu(e.Cell.Row, e.Cell.Text, grid.Rows);
+                    break;
+            }
         }
 
         /// <summary>

@@ -66,5 +66,27 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal("123456789018", e.CipherD.T.Tables["NUMBER1"].Select("mynumber_id = 'id-1'")[0]["mynumber"]);
             Assert.False(e.Modified);
         }
+
+        [Fact]
+        public void OpeningLastEditionsFile_MovesItsDataIntoThisEditionsDataSet()
+        {
+            DataManager old = NewManager();
+            old.Edition = 2024;
+            old.Version = "1.0";
+            old.NewData();
+            old["X_TYOSYUGIMUSYANM"].S = "株式会社前年";
+            old.CreateInitDBRows("KSYAIN1", 1);
+            old.T.Tables["KSYAIN1"].Rows[0]["C12"] = "鈴木花子";
+            string path = Path.Combine(_dir, "last.hotei");
+            old.Save(path);
+
+            DataManager d = NewManager();
+            d.Load(path);
+
+            Assert.Equal("2024", d.FileEdition);
+            Assert.Equal("株式会社前年", d["X_TYOSYUGIMUSYANM"].S);
+            Assert.Equal("鈴木花子", d.T.Tables["KSYAIN1"].Rows[0]["C12"]);
+            Assert.NotEqual(0, d.T.Tables["MainMenu"].Rows.Count);
+        }
     }
 }

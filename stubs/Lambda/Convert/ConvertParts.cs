@@ -69,33 +69,59 @@ namespace Hand.Fendevio.Lambda
         public SystemFilter SystemFilter { get; } = new SystemFilter();
         public bool MultiSelect { get; set; }
         public bool PropertyPanelVisible { get; set; }
-        /// <summary>Paths of all listed files (the filter in force applied).</summary>
-        public List<string> Datas { get; } = new List<string>();
-        /// <summary>Paths of the selected files.</summary>
-        public List<string> SelectDatas { get; } = new List<string>();
-        /// <summary>The listed files' summaries by path.</summary>
-        public Dictionary<string, MahoujinData> DataSummaries { get; } = new Dictionary<string, MahoujinData>();
+        /// <summary>Paths of the listed files that pass the filter in force (the files of the dialog this list is on).</summary>
+        public List<string> Datas
+        {
+            get
+            {
+                FormOpenBase f = FindForm() as FormOpenBase;
+                FilterItem filter = SystemFilter.Selected;
+                List<string> l = new List<string>();
+                if (f == null) return l;
+                foreach (MahoujinData md in f.ListedData())
+                    if (filter == null || filter.IsMatch(md)) l.Add(md.FilePath);
+                return l;
+            }
+        }
+        /// <summary>Paths of the files selected in the dialog this list is on.</summary>
+        public List<string> SelectDatas
+        {
+            get
+            {
+                FormOpenBase f = FindForm() as FormOpenBase;
+                return f == null ? new List<string>() : f.SelectedData().Select(md => md.FilePath).ToList();
+            }
+        }
 
-        /// <summary>Lists the given files again through the filter in force; the selection keeps only listed files.</summary>
+        /// <summary>Shows the list again (the dialog lists its folder again).</summary>
         public void Redraw()
         {
-            Datas.Clear();
-            FilterItem f = SystemFilter.Selected;
-            foreach (KeyValuePair<string, MahoujinData> p in DataSummaries)
-                if (f == null || f.IsMatch(p.Value)) Datas.Add(p.Key);
-            SelectDatas.RemoveAll(s => !Datas.Contains(s));
+            FormOpenBase f = FindForm() as FormOpenBase;
+            if (f != null) f.RefillList();
         }
     }
 
-    /// <summary>The conversion dialog's access to a listed file's summary.</summary>
+    /// <summary>The conversion dialog's access to the listed files' summaries.</summary>
     public partial class FormOpenBase
     {
-        /// <summary>The summary of a listed file (id = its path); null when it is not a file.</summary>
+        /// <summary>The summaries of the files listed.</summary>
+        internal IEnumerable<MahoujinData> ListedData()
+        {
+            foreach (ListViewItem i in listViewFiles.Items) if (i.Tag is MahoujinData md) yield return md;
+        }
+
+        /// <summary>The summaries of the files selected.</summary>
+        internal IEnumerable<MahoujinData> SelectedData()
+        {
+            foreach (ListViewItem i in listViewFiles.SelectedItems) if (i.Tag is MahoujinData md) yield return md;
+        }
+
+        internal void RefillList() { FillList(); }
+
+        /// <summary>The summary of a listed file (id = its path); null when it is not listed.</summary>
         protected MahoujinData GetMahoujinData(string id_)
         {
-            MahoujinData md;
-            if (userControlDataList1 != null && userControlDataList1.DataSummaries.TryGetValue(id_, out md)) return md;
-            return System.IO.File.Exists(id_) ? new MahoujinData(id_) : null;
+            return ListedData().FirstOrDefault(md => md.FilePath == id_);
         }
     }
 

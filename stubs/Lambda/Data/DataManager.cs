@@ -34,6 +34,8 @@ namespace Hand.Fendevio.Lambda
         private bool _eventsEntered;
         private bool _calculating;
         private bool _calcSearched;
+        private bool _valueChanges;
+        private bool _initializingRows;
 
         public DataManager() { }
         public DataManager(IContainer container) : this() { if (container != null) container.Add(this); }
@@ -418,6 +420,7 @@ namespace Hand.Fendevio.Lambda
             foreach (DataTable t in _t.Tables)
             {
                 if (!IsDetailTable(t)) continue;
+                t.ColumnChanging += Table_ColumnChanging;
                 t.ColumnChanged += Table_ColumnChanged;
                 t.RowChanged += Table_RowChanged;
                 t.RowDeleted += Table_RowDeleted;
@@ -431,6 +434,7 @@ namespace Hand.Fendevio.Lambda
             if (!_eventsEntered || _t == null) { _eventsEntered = false; return; }
             foreach (DataTable t in _t.Tables)
             {
+                t.ColumnChanging -= Table_ColumnChanging;
                 t.ColumnChanged -= Table_ColumnChanged;
                 t.RowChanged -= Table_RowChanged;
                 t.RowDeleted -= Table_RowDeleted;
@@ -443,17 +447,23 @@ namespace Hand.Fendevio.Lambda
             return t.TableName.Length >= 6 && t.TableName != MainTableName && t.TableName != "MainMenu" && t.TableName != "NUMBER1";
         }
 
+        private void Table_ColumnChanging(object sender, DataColumnChangeEventArgs e)
+        {
+            _valueChanges = e.Row.RowState == DataRowState.Detached || !Equals(e.Row[e.Column], e.ProposedValue);
+        }
+
         private void Table_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
             if (e.Row.RowState == DataRowState.Detached) return;
-            Modified = true;
+            // Writing the value a field already holds does not change the data.
+            if (_valueChanges && !_initializingRows) Modified = true;
             if (InvokeEvent && !e.Column.ColumnName.StartsWith("A_") && e.Column.ColumnName != "VIEWIDX") RunCalc(sender, e);
         }
 
         private void Table_RowChanged(object sender, DataRowChangeEventArgs e)
         {
             if (e.Action != DataRowAction.Add) return;
-            Modified = true;
+            if (!_initializingRows) Modified = true;
             if (InvokeEvent) RunCalc(sender, e);
         }
 
@@ -496,6 +506,8 @@ namespace Hand.Fendevio.Lambda
         {
             if (t == null) return;
             bool inv = InvokeEvent; InvokeEvent = false;
+            // The empty rows a screen needs are no change of the data.
+            _initializingRows = true;
             try
             {
                 while (t.Rows.Count < count)
@@ -505,7 +517,7 @@ namespace Hand.Fendevio.Lambda
                     t.Rows.Add(r);
                 }
             }
-            finally { InvokeEvent = inv; }
+            finally { InvokeEvent = inv; _initializingRows = false; }
         }
 
         /// <summary>Display index of a new last row: rows are numbered from 1 (as the product numbers them).</summary>

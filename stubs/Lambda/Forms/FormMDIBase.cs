@@ -504,6 +504,27 @@ namespace Hand.Fendevio.Lambda
             MDIScrollControl();
         }
 
+        /// <summary>
+        /// Empties the screen's grids before the window goes: under Mono a grid re-creates its handle
+        /// while it is destroyed and enters its current cell again, running the screen's cell-entry
+        /// steps on a form that has already left its main window.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) ClearGrids(Controls);
+            base.Dispose(disposing);
+        }
+
+        private static void ClearGrids(Control.ControlCollection controls_)
+        {
+            foreach (Control c in controls_)
+            {
+                var g = c as DataGridView;
+                if (g != null && g.DataSource == null) { try { g.Rows.Clear(); } catch (InvalidOperationException) { } }
+                ClearGrids(c.Controls);
+            }
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             EnsureSetting();

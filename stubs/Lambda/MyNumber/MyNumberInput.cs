@@ -38,7 +38,7 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 
         protected System.ComponentModel.IContainer components = new System.ComponentModel.Container();
         protected SplitContainer splitContainer1;
-        protected Button buttonFirst, buttonPrev, buttonNext, buttonLast, buttonKensaku, buttonCSV, buttonSave, buttonClose, buttonHelp;
+        protected Button buttonFirst, buttonPrev, buttonNext, buttonLast, buttonKensaku, buttonCSV, buttonList, buttonSave, buttonClose, buttonHelp;
         /// <summary>Panel above the buttons where the product's dialog puts its tabs.</summary>
         protected Panel panelMain;
 
@@ -100,14 +100,27 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
             buttonLast = B("最終(&R)", "buttonLast");
             buttonKensaku = B("検索(&F)", "buttonKensaku");
             buttonCSV = B("CSV入出力(&I)", "buttonCSV");
+            buttonList = B("確認リスト(&P)", "buttonList");
             buttonSave = B("保存(&S)", "buttonSave");
             buttonHelp = B("ヘルプ", "buttonHelp");
             buttonClose = B("閉じる", "buttonClose");
             buttonClose.Click += (s, e) => Close();
             buttonHelp.Click += buttonHelp_Click;
+            buttonList.Click += (s, e) => ShowConfirmationList();
             Controls.Add(panelMain);
             Controls.Add(buttons);
             CancelButton = buttonClose;
+        }
+
+        /// <summary>確認リスト: the product fills the list's data set from its grids and previews it.</summary>
+        protected void ShowConfirmationList()
+        {
+            foreach (MynumberGrid g in GetFormGrids()) g.UpdateData();
+            using (DataSet ds = new DataSet())
+            {
+                MakeDataSet(ds);
+                MynumberCfmListPreview(ds);
+            }
         }
 
         /// <summary>Help of the dialog (the product's help has no page here).</summary>
@@ -130,7 +143,7 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
 
         /// <summary>
         /// Saves: the product's pre-save work, its grids into NUMBER1, the change log; then the data
-        /// and the store count as modified. False when the store is read-only or the save throws.
+        /// and the store count as modified. False when the store is read-only; a failure is thrown.
         /// </summary>
         protected bool Save()
         {
@@ -149,11 +162,6 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
                 D.Modified = true;
                 IsSaved = true;
                 return true;
-            }
-            catch (Exception ex)
-            {
-                MessageManager.SimpleMessageShow("保存エラー", "マイナンバーの保存でエラーが発生しました", ex.ToString(), Name + "－Save", MessageIconType.Error);
-                return false;
             }
             finally
             {

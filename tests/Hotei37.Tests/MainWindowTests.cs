@@ -1,0 +1,165 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.MahoujinCommon2;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace Hand.Fendevio.Hotei37.Tests
+{
+    /// <summary>
+    /// The main window behind the licence check: the tests start FormMain (its settings in a temporary
+    /// folder) and call its own tool-click handler, as the toolbars stay hidden for a refused licence.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "Hotei37Main_" + Guid.NewGuid().ToString("N"));
+        private FormMain _main;
+
+        public MainWindowTests()
+        {
+            Directory.CreateDirectory(_dir);
+            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
+        }
+
+        public void Dispose()
+        {
+            if (_main != null)
+            {
+                _main.DataManager.Modified = false;
+                _main.Dispose();
+            }
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private FormMain Start()
+        {
+            _main = new FormMain();
+            _main.Show();
+            Application.DoEvents();
+            return _main;
+        }
+
+        private static void Click(FormMain f_, string key_)
+        {
+            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            m.Invoke(f_, new object[] { f_, new ToolClickEventArgs(f_.Toolbars.Tools[key_], null) });
+        }
+
+        /// <summary>Answers the next dialog of the type once it is shown (the call that shows it waits for it).</summary>
+        private static void WhenShown<T>(Action<T> answer_) where T : Form
+        {
+            EventHandler h = null;
+            h = (s, e) =>
+            {
+                T d = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
+                if (d == null) return;
+                Application.Idle -= h;
+                answer_(d);
+            };
+            Application.Idle += h;
+        }
+
+        [Fact]
+        public void RefusedLicenceLeavesTheToolbarsHidden()
+        {
+            FormMain f = Start();
+
+            Assert.True(f.Toolbars.Tools.Exists("新規作成"));
+            Assert.True(f.Toolbars.Tools.Exists("読込2"));
+            Assert.False(f.Toolbars.Visible);
+        }
+
+        [Fact]
+        public void NewDataEditedSavedClosedAndOpenedKeepsTheValue()
+        {
+            FormMain f = Start();
+            Click(f, "新規作成");
+            Assert.NotNull(f.SearchChildForm("KKIHON_KIHON"));
+            Assert.Equal(7, f.DataManager["X_NENBUN"].I);
+
+            f.DataManager["X_TYOSYUGIMUSYANM"].S = "株式会社テスト";
+            string path = Path.Combine(_dir, "data" + ConfigManager.DataFileExtension);
+            f.DataManager.FilePath = path;
+            Click(f, "上書き");
+            Assert.True(File.Exists(path));
+            Assert.False(f.DataManager.Modified);
+
+            Click(f, "閉じる");
+            Assert.False(f.DataManager.IsDataAlive);
+            Assert.Empty(f.MdiChildren);
+
+            ConfigManager.GetInstance().Setting.DataFolder = _dir;
+            WhenShown<FormOpen>(d => { d.FileName = path; d.DialogResult = DialogResult.OK; });
+            Click(f, "開く");
+            Assert.Equal("株式会社テスト", f.DataManager["X_TYOSYUGIMUSYANM"].S);
+            Assert.NotNull(f.SearchChildForm("KKIHON_KIHON"));
+        }
+
+        [Fact]
+        public void PdfOutputWaitsForThePayersNameAndReadingForTheStatus()
+        {
+            FormMain f = Start();
+            Click(f, "新規作成");
+            Assert.False(f.Toolbars.Tools["法定調書のPDF出力"].SharedProps.Enabled);
+            Assert.True(f.Toolbars.Tools["読込2"].SharedProps.Enabled);
+
+            f.DataManager["X_TYOSYUGIMUSYANM"].S = "株式会社テスト";
+            f.DataManager["X_STATUS"].S = DataStatusType.Standby.ToString();
+            f.MenuEnableSet();
+            Assert.True(f.Toolbars.Tools["法定調書のPDF出力"].SharedProps.Enabled);
+            Assert.False(f.Toolbars.Tools["読込2"].SharedProps.Enabled);
+        }
+
+        [Fact]
+        public void SystemInfoPutsOneLineOnTheClipboardWithoutWmi()
+        {
+            FormMain f = Start();
+            // The command ends with a message; it is answered as soon as it shows.
+            WhenShown<Form>(d => d.Close());
+            Click(f, "SystemInfo");
+
+            string text = Clipboard.GetText();
+            Assert.StartsWith("Hotei37.exe,", text);
+            Assert.Contains("&br;Windows,", text);
+            Assert.DoesNotContain(Environment.NewLine, text);
+        }
+
+        [Fact]
+        public void HelpPagesFollowTheYearAndTheTab()
+        {
+            Assert.Equal(0, HoteiHelp.GetHelpPage("Mokuji", 0, 1));
+            Assert.Equal(300, HoteiHelp.GetHelpPage("TAISYK_TYOSYO", 0, 7));
+            Assert.Equal(306, HoteiHelp.GetHelpPage("TAISYK_TYOSYO", 0, 8));
+            Assert.Equal(243, HoteiHelp.GetHelpPage("KOBETU_NENTYO", (int)Table_KOBETU.KobetuTabKey.扶養控除等_年分8, 8));
+            Assert.Equal(-1, HoteiHelp.GetHelpPage("KOBETU_NENTYO", 99, 8));
+        }
+
+        [Fact]
+        public void SettingsOfTheLastEditionMoveToThisEditionsColumns()
+        {
+            ConfigManager cm = ConfigManager.GetInstance();
+            cm.Setting = new Setting { Ban = "36", ListVersion = "1.0" };
+            cm.Setting.HoteiSetting.Sityou1.MappingData.Items.Add(new MappingItem(0, 0, "a"));
+            cm.Setting.HoteiSetting.Sityou1.MappingData.Items.Add(new MappingItem(1, 1, "b"));
+            cm.Setting.HoteiSetting.Syain1.MappingData.Items.Add(new MappingItem(19, 2, "c"));
+            cm.Setting.HoteiSetting.Kyuyo1.MappingData.Items.Add(new MappingItem(6, 3, "d"));
+            cm.Setting.HoteiSetting.Kyuyo1.MappingData.Items.Add(new MappingItem(14, 4, "e"));
+            cm.Setting.HoteiSetting.Kyuyo1.MappingData.Items.Add(new MappingItem(15, 5, "f"));
+            cm.Save();
+
+            Start();
+
+            Setting s = ConfigManager.GetInstance().Setting;
+            Assert.Equal("37", s.Ban);
+            Assert.Equal(new[] { 0, 2 }, s.HoteiSetting.Sityou1.MappingData.Items.Cast<MappingItem>().Select(x => x.Index));
+            Assert.Equal(21, ((MappingItem)s.HoteiSetting.Syain1.MappingData.Items[0]).Index);
+            // 14 is dropped and 15 moves to 14, then every column from 7 on moves by one.
+            Assert.Equal(new[] { "d:6", "f:15" }, s.HoteiSetting.Kyuyo1.MappingData.Items.Cast<MappingItem>().Select(x => x.ColumnName + ":" + x.Index));
+        }
+    }
+}

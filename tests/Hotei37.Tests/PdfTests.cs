@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using Hand.Fendevio.Hotei37.PDF;
+using Hand.Fendevio.Lambda.Print;
+using System.Reflection;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.MahoujinCommon2;
+using PdfSharp.Pdf.IO;
+using PdfSharp.Pdf.Security;
+using Xunit;
+
+namespace Hand.Fendevio.Hotei37.Tests
+{
+    /// <summary>
+    /// The PDF output of the reports: a form (DrawClass) goes through ToPdf, HorizontalText and
+    /// FontResolver into a PDF file, read back with pdftotext.
+    /// </summary>
+    public class PdfTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "PdfTests" + Guid.NewGuid().ToString("N"));
+
+        public PdfTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        /// <summary>A form of one data row (name C14, amount C15) with a text item per field.</summary>
+        private static DrawClass Form(string name_, decimal amount_)
+        {
+            var table = new DataTable("KSYAIN1");
+            table.Columns.Add("C14", typeof(string));
+            table.Columns.Add("C15", typeof(decimal));
+            table.Rows.Add(name_, amount_);
+            var name = new OutRecClass { FieldName = new FieldNameClass("KSYAIN_D_1_C14"), Code = DrawCode.Text, Range = new RectangleF(20, 20, 80, 8), Font = new Font("ＭＳ 明朝", 4f, FontStyle.Regular, GraphicsUnit.Millimeter) };
+            var amount = new OutRecClass { FieldName = new FieldNameClass("KSYAIN_D_1_C15"), Code = DrawCode.TextNr, Range = new RectangleF(20, 40, 80, 8), Font = new Font("ＭＳ ゴシック", 4f, FontStyle.Regular, GraphicsUnit.Millimeter) };
+            amount.OutFormat.FormatString = "{0:#,0}";
+            amount.Position.Alignment = StringAlignment.Far;
+            var frame = new OutRecClass { Code = DrawCode.Rectangle, Range = new RectangleF(15, 15, 100, 40), Size = new SizeF(100, 40) };
+            return new DrawClass { DataRows = new[] { new[] { table.Rows[0] } }, DrawItems = new List<string> { name.ToString(), amount.ToString(), frame.ToString() } };
+        }
+
+        internal static string PdfText(string path_)
+        {
+            var psi = new ProcessStartInfo("pdftotext", "\"" + path_ + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(psi))
+            {
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text;
+            }
+        }
+
+        [Fact]
+        public void OutputWritesTheNameAndAmountOfTheForm()
+        {
+            string path = Path.Combine(dir, "slip.pdf");
+            new ToPdf(new List<DrawClass> { Form("山田 太郎", 1234567m) }).Output(path, PdfDefaultEncryption.None, "");
+
+            string text = PdfText(path);
+            Assert.Contains("山田 太郎", text);
+            Assert.Contains("1,234,567", text);
+        }
+
+        [Fact]
+        public void NegativeAmountIsPrintedWithTheTriangleMark()
+        {
+            string path = Path.Combine(dir, "minus.pdf");
+            new ToPdf(new List<DrawClass> { Form("鈴木 花子", -9876m) }).Output(path, PdfDefaultEncryption.None, "");
+
+            string text = PdfText(path);
+            // The mark is drawn at half size, so the text comes out apart from the digits.
+            Assert.Contains("△", text);
+            Assert.Contains("9,876", text);
+            Assert.DoesNotContain("-", text);
+        }
+
+        [Fact]
+        public void VerticalItemIsWrittenDownTheColumn()
+        {
+            DrawClass form = Form("山田 太郎", 1m);
+            var vertical = new OutRecClass { FieldName = new FieldNameClass("KSYAIN_D_1_C14"), Code = DrawCode.Text, IsVert = true, Range = new RectangleF(150, 20, 8, 60), Font = new Font("ＭＳ 明朝", 5f, FontStyle.Regular, GraphicsUnit.Millimeter) };
+            form.DrawItems = new List<string> { vertical.ToString() };
+            string path = Path.Combine(dir, "vertical.pdf");
+            new ToPdf(new List<DrawClass> { form }).Output(path, PdfDefaultEncryption.None, "");
+
+            string[] lines = PdfText(path).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "山", "田", "太", "郎" }, Array.FindAll(lines, l => l.Trim().Length > 0 && l != "\f"));
+        }
+
+        [Fact]
+        public void EncryptionWithoutPasswordIsRefusedBeforeWriting()
+        {
+            string path = Path.Combine(dir, "locked.pdf");
+            Assert.Throws<ArgumentException>(() => new ToPdf(new List<DrawClass> { Form("山田 太郎", 1m) }).Output(path, PdfDefaultEncryption.V4UsingAES, ""));
+            Assert.False(File.Exists(path));
+        }
+
+        [Fact]
+        public void EncryptedOutputOpensOnlyWithItsPassword()
+        {
+            string path = Path.Combine(dir, "locked.pdf");
+            new ToPdf(new List<DrawClass> { Form("山田 太郎", 1m) }).Output(path, PdfDefaultEncryption.V4UsingAES, "secret");
+
+            Assert.ThrowsAny<Exception>(() => PdfReader.Open(path, "wrong", PdfDocumentOpenMode.Import));
+            using (var document = PdfReader.Open(path, "secret", PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(1, document.PageCount);
+            }
+        }
+
+        [Fact]
+        public void LayoutFontsResolveToJapaneseTrueTypeFontsOffWindows()
+        {
+            var resolver = new FontResolver();
+            // System.Drawing on Mono reports ＭＳ 明朝 as its fallback "DejaVu Serif".
+            Assert.Equal("MS Mincho", resolver.ResolveTypeface("DejaVu Serif", false, false).FaceName);
+            Assert.Equal("MS Gothic", resolver.ResolveTypeface("DejaVu Sans", false, false).FaceName);
+            byte[] font = resolver.GetFont("MS PGothic");
+            Assert.Equal(new byte[] { 0, 1, 0, 0 }, new[] { font[0], font[1], font[2], font[3] });
+        }
+    }
+
+    /// <summary>
+    /// The PDF output dialog (HoteiPdfDialog, as the print menu opens it; the licence check before it
+    /// is left out): a checked report with entered data is written, and the dialog's own stops are a
+    /// missing export folder (HOTEI185) and no report chosen (HOTEI179). Messages are taken by a
+    /// message manager that answers with the default button.
+    /// </summary>
+    public class PdfDialogTests
+    {
+        private class Answering : Hand.Fendevio.FendevioCommon2.MessageManager
+        {
+            public string Shown = "";
+            protected override void Show(MessageInfo m) { Shown += m.ID + ";"; m.Result = m.AcceptButton; }
+        }
+
+        private static DataManager NewData()
+        {
+            var D = new DataManager();
+            D.NewData();
+            D.MessageManKobetu = new Answering();
+            return D;
+        }
+
+        /// <summary>Opens the dialog, checks the given reports, exports to folder_ and returns the messages shown.</summary>
+        private static string Export(DataManager D_, string folder_, params string[] ids_)
+        {
+            using (var dialog = new HoteiPdfDialog(D_, null))
+            {
+                dialog.Show();
+                ((Control)typeof(HoteiPdfDialog).GetField("labelExportFolderPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = folder_;
+                var grid = (DataGridView)typeof(HoteiPdfDialog).GetField("handDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    if (Array.IndexOf(ids_, Convert.ToString(row.Cells[3].Value)) >= 0) row.Cells[1].Value = true;
+                }
+                typeof(HoteiPdfDialog).GetMethod("buttonPrintOut_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }
+            return ((Answering)D_.MessageManKobetu).Shown;
+        }
+
+        [Fact]
+        public void EnteredPaymentReportIsWrittenAsPdf()
+        {
+            DataManager D = NewData();
+            // A recipient and the fee paid to them (the fee row comes with the recipient).
+            DataRow recipient = D.T.Tables["KJUKYU1"].NewRow();
+            recipient["VIEWIDX"] = 1;
+            recipient["C1"] = 1;
+            recipient["C11"] = 201m;
+            D.T.Tables["KJUKYU1"].Rows.Add(recipient);
+            D.InvokeEvent = false;
+            recipient["C15"] = "鈴木 花子";
+            DataRow fee = D.T.Tables["HOUSYU1"].Select("VIEWIDX = 1")[0];
+            fee["C15"] = "鈴木 花子";
+            fee["C115"] = 300000m;
+            string dir = Path.Combine(Path.GetTempPath(), "PdfDialogTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Assert.Equal("HOTEI181;", Export(D, dir, "HOUSYU_2"));
+
+                string[] files = Directory.GetFiles(dir, "*.pdf", SearchOption.AllDirectories);
+                Assert.Single(files);
+                Assert.Equal("報酬等の支払調書", Path.GetFileName(Path.GetDirectoryName(files[0])));
+                string text = PdfTests.PdfText(files[0]);
+                Assert.Contains("鈴木 花子", text);
+                Assert.Contains("300,000", text);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void MissingExportFolderEndsWithItsMessage()
+        {
+            Assert.Contains("HOTEI185;", Export(NewData(), Path.Combine(Path.GetTempPath(), "no-such-folder-" + Guid.NewGuid().ToString("N"))));
+        }
+
+        [Fact]
+        public void NoReportChosenEndsWithItsMessage()
+        {
+            Assert.Contains("HOTEI179;", Export(NewData(), Path.GetTempPath()));
+        }
+    }
+}
