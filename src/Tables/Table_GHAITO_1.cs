@@ -1,0 +1,53 @@
+// The product's own input screen Table_GHAITO_1, which FormMain creates and no first-commit file holds (written
+// for this build from how FormMain creates it, its sibling Table_GHOTEI_1 and CalculateGHAITO*/PrintGHAITO*).
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
+
+namespace Hand.Fendevio.Hotei37
+{
+	/// <summary>配当等の支払調書合計表（訂正）: its GHAITO_T_* fields (CalculateMain recalculates the totals on every edit).</summary>
+	public partial class Table_GHAITO_1 : FormMDIBase
+	{
+		private Row row1;
+		private laTextBox laTextBox1;
+		private laComboBox laComboBox1;
+		private Panel panelRows;
+		public TabControl tabControl1;
+		private System.ComponentModel.IContainer components = null;
+
+		public Table_GHAITO_1()
+		{
+			InitializeComponent();
+		}
+
+		public Table_GHAITO_1(DataManager dataManager_)
+		{
+			InitializeComponent();
+			this.D = dataManager_;
+		}
+
+		protected override void MDIScrollControl()
+		{
+			base.MDIScrollControl();
+			DummyScrollControl.Location = new System.Drawing.Point(0, 0);
+		}
+
+		/// <summary>Each tab (the report it prints: FormMain reads SelectedIndex) goes to the first field of its part.</summary>
+		private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			string[] first = { "GHAITO_T_11_1_4", "GHAITO_T_21_1_4", "GHAITO_T_31_1_1" };
+			row1.MoveFieldNo(first[tabControl1.SelectedIndex]);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,238 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace Hand.Fendevio.Hotei37.Tests
+{
+    /// <summary>
+    /// Carry-over, last year's data, amended data and backup, through FormMain's own tool-click
+    /// handler (the toolbars stay hidden behind the refused licence), each dialog answered as it shows.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class ConvertTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "convert-" + Guid.NewGuid().ToString("N"));
+        private FormMain _main;
+
+        public ConvertTests()
+        {
+            Directory.CreateDirectory(_dir);
+            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
+            ConfigManager.GetInstance().Setting.DataFolder = _dir;
+        }
+
+        public void Dispose()
+        {
+            if (_main != null)
+            {
+                _main.DataManager.Modified = false;
+                _main.Dispose();
+            }
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private FormMain Start()
+        {
+            _main = new FormMain();
+            _main.Show();
+            Application.DoEvents();
+            return _main;
+        }
+
+        private static void Click(FormMain f_, string key_)
+        {
+            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            m.Invoke(f_, new object[] { f_, new ToolClickEventArgs(f_.Toolbars.Tools[key_], null) });
+        }
+
+        /// <summary>Answers the next modal dialog that matches once it is shown.</summary>
+        private static void WhenShown(Func<Form, bool> match_, Action<Form> answer_)
+        {
+            EventHandler h = null;
+            h = (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && match_(x));
+                if (d == null) return;
+                Application.Idle -= h;
+                answer_(d);
+            };
+            Application.Idle += h;
+        }
+
+        /// <summary>New data with two employees, saved by 上書き; returns its path.</summary>
+        private string SavedDataWithTwoEmployees(FormMain f_, Action<DataManager> fill_)
+        {
+            Click(f_, "新規作成");
+            DataManager d = f_.DataManager;
+            d.InvokeEvent = false;
+            foreach (string t in new[] { "KSYAIN1", "KOBETU1", "KOBETU2", "KOBETU4", "KOBETU5", "KOBETU6", "KOBETU7", "KOBETU8" })
+                d.CreateInitDBRows(t, 2);
+            DataRow[] emp = d.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            for (int i = 0; i < 2; i++)
+            {
+                emp[i]["C1"] = i + 1;
+                emp[i]["C14"] = i == 0 ? "山田　太郎" : "佐藤　花子";
+            }
+            fill_(d);
+            d.InvokeEvent = true;
+            d.Modified = true;
+            d.FilePath = Path.Combine(_dir, "data" + ConfigManager.DataFileExtension);
+            Click(f_, "上書き");
+            Assert.False(d.Modified);
+            return d.FilePath;
+        }
+
+        private static void ConvertFile(FormMain f_, string key_, string path_)
+        {
+            WhenShown(x => x is FormConvert, d => { ((FormConvert)d).FileName = path_; d.DialogResult = DialogResult.OK; });
+            Click(f_, key_);
+        }
+
+        [Fact]
+        public void CarryOverOfASavedFileKeepsTwoEmployeesAndClearsTheirYearFields()
+        {
+            FormMain f = Start();
+            string path = SavedDataWithTwoEmployees(f, d =>
+            {
+                d["X_NENBUN"].I = 7;
+                d["KKIHON_T_1_1_7"].SS = "1";
+                d["KKIHON_T_3_1_4"].SS = "old";
+                // The second employee lives in a listed municipality (C2 -> KSITYO1.C1), the first does not.
+                d.CreateInitDBRows("KSITYO1", 1);
+                d.T.Tables["KSITYO1"].Rows[0]["C1"] = 5;
+                d.T.Tables["KSITYO1"].Rows[0]["C11"] = "千代田区";
+                DataRow[] emp = d.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+                for (int i = 0; i < 2; i++)
+                {
+                    emp[i]["C2"] = i == 0 ? 9 : 5;
+                    emp[i]["C36"] = "teisei-" + i;
+                    emp[i]["C41"] = (byte)2;
+                }
+                foreach (DataRow r in d.T.Tables["KOBETU4"].Rows) r["C807"] = 1000m;
+            });
+
+            ConvertFile(f, "データ繰越B", path);
+
+            DataManager e = f.DataManager;
+            Assert.Equal("", e.FilePath);
+            Assert.Equal(8, e["X_NENBUN"].I);
+            Assert.Equal("0", e["KKIHON_T_1_1_7"].S);
+            Assert.Equal("", e["KKIHON_T_3_1_4"].S);
+            DataRow[] kept = e.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            Assert.Equal(new[] { "山田　太郎", "佐藤　花子" }, new[] { kept[0]["C14"], kept[1]["C14"] });
+            Assert.Equal(new object[] { "", "" }, new[] { kept[0]["C36"], kept[1]["C36"] });
+            Assert.Equal(new object[] { (byte)0, (byte)0 }, new[] { kept[0]["C41"], kept[1]["C41"] });
+            // The municipality C2 is cleared only for the employee without one (C19 empty).
+            Assert.Equal(0, Convert.ToInt32(kept[0]["C2"]));
+            Assert.Equal(5, Convert.ToInt32(kept[1]["C2"]));
+            foreach (DataRow r in e.T.Tables["KOBETU4"].Rows) Assert.Equal(0m, Convert.ToDecimal(r["C807"]));
+            Assert.True(e.Modified);
+        }
+
+        [Fact]
+        public void LastYearsDataReadFromASavedFileGoesThroughTheConversion()
+        {
+            FormMain f = Start();
+            string path = SavedDataWithTwoEmployees(f, d =>
+            {
+                foreach (DataRow r in d.T.Tables["KOBETU2"].Rows) { r["A_C448"] = (byte)1; r["C448"] = "旧姓"; }
+                d["X_STATUS"].SS = DataStatusType.Standby.ToString();
+            });
+
+            ConvertFile(f, "データ変換", path);
+
+            DataManager e = f.DataManager;
+            Assert.Equal(DataStatusType.edited.ToString(), e["X_STATUS"].S);
+            foreach (DataRow r in e.T.Tables["KOBETU2"].Rows)
+            {
+                Assert.Equal(2, Convert.ToInt32(r["A_C448"]));
+                Assert.Equal("", r["C448"]);
+            }
+            Assert.Equal(1, e[HoteiUtility.PRINT35].I);
+            Assert.Equal(1, e["GHFUDO_T_1_1_6"].I);
+        }
+
+        [Fact]
+        public void AmendedDataOfAFiledFileIsACorrectionBackInInput()
+        {
+            FormMain f = Start();
+            string path = SavedDataWithTwoEmployees(f, d => d["X_STATUS"].SS = DataStatusType.Standby.ToString());
+
+            ConvertFile(f, "修正申告データ作成", path);
+
+            DataManager e = f.DataManager;
+            Assert.Equal(DataStatusType.Input.ToString(), e["X_STATUS"].S);
+            Assert.Equal(1, e["KKIHON_T_1_1_7"].I);
+            Assert.Equal(1, e["X_SOSINKUBUN"].I);
+            Assert.Equal(2, e.T.Tables["KSYAIN1"].Rows.Count);
+        }
+            /// <summary>The text a message box shows (a string field of the dialog, or a label on it).</summary>
+        private static string MessageText(Form d_)
+        {
+            string text = string.Join("\n", d_.Controls.Cast<Control>().Select(c => c.Text));
+            for (Type t = d_.GetType(); t != typeof(Form); t = t.BaseType)
+                foreach (FieldInfo fi in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                    if (fi.FieldType == typeof(string)) text += "\n" + fi.GetValue(d_);
+            return text;
+        }
+
+        [Fact]
+        public void AFileThatIsNotTheProgramsDataIsRefused()
+        {
+            FormMain f = Start();
+            string path = SavedDataWithTwoEmployees(f, d => d["X_TYOSYUGIMUSYANM"].SS = "株式会社テスト");
+            string text = Path.Combine(_dir, "memo" + ConfigManager.DataFileExtension);
+            File.WriteAllText(text, "これはデータではありません");
+            string shown = null;
+            WhenShown(x => x is FormConvert, d =>
+            {
+                WhenShown(x => !(x is FormConvert), m => { shown = MessageText(m); m.Close(); });
+                ((FormConvert)d).FileName = text;
+                d.DialogResult = DialogResult.OK;
+            });
+
+            Click(f, "データ繰越B");
+
+            Assert.Contains("データ繰越できませんでした。", shown);
+            Assert.Equal(path, f.DataManager.FilePath);
+            Assert.Equal("株式会社テスト", f.DataManager["X_TYOSYUGIMUSYANM"].S);
+        }
+
+        [Fact]
+        public void TheBackupLogListsTheBackupJustMade()
+        {
+            FormMain f = Start();
+            string path = SavedDataWithTwoEmployees(f, d => { });
+            string backup = Path.Combine(_dir, "Backup");
+            DataTable listed = null;
+            WhenShown(x => x is FormBackup, b =>
+            {
+                FormBackup fb = (FormBackup)b;
+                fb.TargetFolder = backup;
+                WhenShown(x => !(x is FormBackup), m => m.Close());
+                fb.Execute();
+                WhenShown(x => x is FormBackupLog, l =>
+                {
+                    listed = ((DataSet)typeof(FormBackupLogBase).GetField("backupDB", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(l)).Tables["LOGLST"].Copy();
+                    l.Close();
+                });
+                fb.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).Single(x => x.Text == "ログ").PerformClick();
+                fb.Close();
+            });
+
+            Click(f, "バックアップ");
+
+            Assert.True(File.Exists(Path.Combine(backup, Path.GetFileName(path))));
+            DataRow row = listed.Rows.Cast<DataRow>().Single();
+            Assert.Equal(Path.GetFileName(path), row["FILENAME"]);
+            Assert.Equal("正常終了", row["RESULT"]);
+            Assert.Equal(backup, row["DESTINATION"]);
+        }
+    }
+}
