@@ -97,7 +97,7 @@ for case_only in (True, False):  # first the comments on `case "FIELD":` lines, 
                 continue
             com = re.sub(r'\s+', ' ', com.replace('\u3000', ' ')).strip(' /:：,')
             com = re.sub(r'\s*cell$', '', com)
-            if CJK.search(com) and len(com) >= 2 and not re.search(r'[;{}()=]|バイト|空文字', com):
+            if CJK.search(com) and len(com) >= 2 and not re.search(r'[;{}()=]|バイト|空文字|ポイント|以下は', com):
                 caption[fs[0]] = com[:16]
 
 def label(f):
@@ -224,8 +224,10 @@ def write_screen(cls, files):
             y = (i // ncols) * H
             if i < nf:
                 txt = label(ref[i % len(ref)]) if ref else row
+                # labels beyond the section's cells name its fields again, hidden (no label without its cell)
+                hide = ';Visible=False' if nc and i >= nc else ''
                 out.append((row + '.' + part + 'FixedCells' + (str(i) if i else ''), 'FixedCell',
-                            'Text=%s;Location=%d, %d;Size=%d, %d' % (txt, x, y, LABEL_W, H)))
+                            'Text=%s;Location=%d, %d;Size=%d, %d%s' % ((txt, 0, 0, LABEL_W, H, hide) if hide else (txt, x, y, LABEL_W, H, hide))))
                 stats['fixed'] += 1
             if i < nc:
                 f = fields[i]

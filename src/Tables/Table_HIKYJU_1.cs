@@ -16,6 +16,7 @@ namespace Hand.Fendevio.Hotei37
 			tabControl1 = new TabControl { Name = "tabControl1", Dock = DockStyle.Top, Height = 24 };
 			tabControl1.TabPages.Add("今回提出分", "今回提出分");
 			tabControl1.TabPages.Add("前回提出分", "前回提出分");
+			foreach (Control c in this.splitContainer1.Panel2.Controls) c.Top += tabControl1.Height;   // the tabs above the cells
 			this.splitContainer1.Panel2.Controls.Add(tabControl1);
 		}
 	}

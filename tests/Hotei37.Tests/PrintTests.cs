@@ -1,4 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
+using Hand.Fendevio.MahoujinCommon2;
 using System.Data;
 using System.Linq;
 using Hand.Fendevio.Lambda;
@@ -26,8 +32,15 @@ namespace Hand.Fendevio.Hotei37.Tests
             d.Edition = 2025;
             d.Ban = "37";
             d.NewData();
-            d.InvokeEvent = false;
             d["X_NENBUN"].I = 6;
+            Fill(d);
+            return d;
+        }
+
+        /// <summary>Two employees, one municipality, two recipients and two payment records of the first one, calculated.</summary>
+        internal static void Fill(DataManager d)
+        {
+            d.InvokeEvent = false;
             d["KKIHON_T_3_1_1"].S = "payer-0001";
 
             d.CreateInitDBRows("KSITYO1", 1);
@@ -45,6 +58,7 @@ namespace Hand.Fendevio.Hotei37.Tests
                 Enter(employee, "C13", names[i]);
                 // The personal number's ID; the number itself is in the number store.
                 Enter(employee, "C34", "emp-" + (i + 1));
+                if (d.CipherD == null) continue;
                 DataRow number = d.CipherD.T.Tables["NUMBER1"].NewRow();
                 number["mynumber_id"] = "emp-" + (i + 1);
                 number["mynumber"] = "12345678901" + (i + 1);
@@ -75,7 +89,6 @@ namespace Hand.Fendevio.Hotei37.Tests
             }
             d.InvokeEvent = true;
             d.ForcedInvokeCalculate();
-            return d;
         }
 
         /// <summary>A value typed into a screen cell: the value, and the cell marked as entered.</summary>
@@ -151,6 +164,217 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal("佐藤次郎", Text(second, "HOUSYU_D_1_C12"));
             // No payment: the tax of the line prints no zero.
             Assert.Equal("", Text(second, "HOUSYU_D_1_C117"));
+        }
+    }
+
+    /// <summary>
+    /// The print tools of the main window behind the licence check: FormMain's own tool handler is
+    /// called (the toolbars stay hidden for the refused licence), the dialog it opens modally is
+    /// answered on the UI thread, and every other window that shows is closed and fails the test.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class PrintJobsFromTheMainWindowTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "Hotei37Print_" + Guid.NewGuid().ToString("N"));
+        private readonly FormMain _main;
+        private readonly List<string> _unexpected = new List<string>();
+
+        public PrintJobsFromTheMainWindowTests()
+        {
+            Directory.CreateDirectory(_dir);
+            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
+            PrinterManager.FileFolder = Path.Combine(_dir, "printed");
+            _main = new FormMain();
+            _main.Show();
+            Application.DoEvents();
+            Click("新規作成");
+            PrintTests.Fill(_main.DataManager);
+        }
+
+        public void Dispose()
+        {
+            _main.DataManager.Modified = false;
+            _main.Dispose();
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private void Click(string key_)
+        {
+            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            m.Invoke(_main, new object[] { _main, new ToolClickEventArgs(_main.Toolbars.Tools[key_], null) });
+        }
+
+        /// <summary>Clicks the tool; the dialog of type T that it opens is handed to answer_ and closed; any other window is closed and noted.</summary>
+        private void ClickAndAnswer<T>(string key_, Action<T> answer_) where T : Form
+        {
+            bool answered = false;
+            Exception failure = null;
+            EventHandler h = (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x != _main && !x.IsMdiChild).ToList())
+                {
+                    if (d is T && !answered)
+                    {
+                        // Nothing may leave the dialog's loop by an exception: it is kept and thrown after.
+                        answered = true;
+                        try { answer_((T)d); }
+                        catch (Exception ex) { failure = ex; }
+                        finally { d.Close(); }
+                    }
+                    else if (!(d is T))
+                    {
+                        _unexpected.Add(d.GetType().Name + ": " + string.Join(" ", new[] { d }.Concat(All(d)).Select(c => c.Text)));
+                        d.Close();
+                    }
+                }
+            };
+            Application.Idle += h;
+            try { Click(key_); }
+            finally { Application.Idle -= h; }
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(_unexpected.Count == 0, string.Join("\n", _unexpected));
+            Assert.True(answered, typeof(T).Name + " did not open");
+        }
+
+        private static string Text(List<OutRecClass> page_, string field_)
+        {
+            OutRecClass item = page_.FirstOrDefault(o => o.FieldName.ToString() == field_);
+            Assert.True(item != null, field_ + " is not on the page");
+            return item.IsPrint ? string.Join("", item.Text) : null;
+        }
+
+        /// <summary>Opens a screen as the tree does and previews it with the 印刷プレビュー tool; the pages drawn.</summary>
+        private List<List<OutRecClass>> Preview(string screen_, Action<Form> select_, string shot_ = null)
+        {
+            _main.TyouhyouShow(screen_, screen_);
+            Application.DoEvents();
+            Form child = _main.SearchChildForm(screen_);
+            Assert.NotNull(child);
+            child.Activate();
+            if (select_ != null) select_(child);
+            List<List<OutRecClass>> pages = null;
+            ClickAndAnswer<PrintPreviewDialog>("印刷プレビュー", d =>
+            {
+                Assert.True(d.PreviewControl.PageCount > 0);
+                pages = d.Document.Pages;
+                if (shot_ != null) d.PreviewControl.Pages[0].Save(shot_);
+            });
+            return pages;
+        }
+
+        [Fact]
+        public void PreviewOfTheWithholdingSlipShowsTheEmployeeAndThePayerId()
+        {
+            var pages = Preview("KOBETU_NENTYO", c =>
+            {
+                var k = (Table_KOBETU)c;
+                k.ultraTabControl1.SelectedTab = k.ultraTabControl1.Tabs[Table_KOBETU.KobetuTabKey.源泉徴収票_新規.ToString()];
+            }, Environment.GetEnvironmentVariable("HOTEI37_SHOT"));
+
+            Assert.Equal("山田太郎", Text(pages[0], "KSYAIN_D_1_C13"));
+            Assert.Equal("payer-0001", Text(pages[0], "KOBETU_D_2_C1303"));
+        }
+
+        [Fact]
+        public void PreviewOfTheSummaryShowsTheMunicipality()
+        {
+            var pages = Preview("SOKATU_NENTYO", null);
+
+            Assert.Equal("千代田区", Text(pages[0], "KSITYO_D_1_C11"));
+        }
+
+        [Fact]
+        public void PreviewOfTheFeeStatementShowsThePaymentsAddedUp()
+        {
+            var pages = Preview("HOUSYU_TYOSYO", null);
+
+            Assert.Equal("鈴木一郎", Text(pages[0], "HOUSYU_D_1_C12"));
+            Assert.Equal("500,000", Text(pages[0], "HOUSYU_D_1_C115"));
+        }
+
+        /// <summary>The text of every page the file printer wrote (one string per page).</summary>
+        private List<string> Printed()
+        {
+            Assert.True(Directory.Exists(PrinterManager.FileFolder), "nothing was printed");
+            string dump = Environment.GetEnvironmentVariable("HOTEI37_DUMP");
+            if (dump != null) foreach (string f in Directory.GetFiles(PrinterManager.FileFolder)) File.Copy(f, Path.Combine(dump, Path.GetFileName(f)), true);
+            return Directory.GetFiles(PrinterManager.FileFolder, "*.txt").OrderBy(x => x).Select(File.ReadAllText).ToList();
+        }
+
+        private static IEnumerable<Control> All(Control c_)
+        {
+            return c_.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        /// <summary>Ticks the 提出用 box of a form in the dialog's lists and presses 印刷.</summary>
+        private static void PrintForms(HandPrintDialogBase d_, params string[] ids_)
+        {
+            var rows = All(d_).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>()).ToList();
+            foreach (string id in ids_)
+            {
+                DataGridViewRow row = rows.FirstOrDefault(r => HakushiFormList.IdOf(r) == id);
+                Assert.True(row != null, id + " is not listed: " + string.Join(",", rows.Select(HakushiFormList.IdOf)));
+                row.Cells[HakushiFormList.CellTeishutsu].Value = true;
+                Assert.True(HakushiFormList.TargetsOf(row) != 0, id + " cannot be ticked");
+            }
+            PressPrint(d_);
+        }
+
+        /// <summary>Chooses the print library's file printer (there is no printer here) and presses 印刷.</summary>
+        private static void PressPrint(HandPrintDialogBase d_)
+        {
+            var printers = (ComboBox)typeof(HandPrintDialogBase).GetField("comboBoxPrinters", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d_);
+            printers.SelectedItem = PrinterManager.FilePrinterName;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(printers, new object[] { EventArgs.Empty });
+            var button = (Button)typeof(HandPrintDialogBase).GetField("buttonPrintOut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d_);
+            button.PerformClick();
+        }
+
+        [Fact]
+        public void BlankPaperPrintOfTheFeeStatement()
+        {
+            ClickAndAnswer<PrintHakushiDialog>("白紙印刷", d => PrintForms(d, "HOUSYU"));
+
+            string all = string.Join("\f", Printed());
+            // The recipient with payments (the range starts on those only), their sum and the payer's ID.
+            Assert.Contains("HOUSYU_D_1_C12\t鈴木一郎", all);
+            Assert.Contains("HOUSYU_D_1_C115\t500,000", all);
+            Assert.Contains("HOUSYU_D_1_C176\tpayer-0001", all);
+            Assert.DoesNotContain("佐藤次郎", all);
+        }
+
+        [Fact]
+        public void OcrPrintOfTheTotalsTable()
+        {
+            ClickAndAnswer<PrintOCRDialog>("OCR印刷", PressPrint);
+
+            Assert.Contains("payer-0001", string.Join("\f", Printed()));
+        }
+
+        [Fact]
+        public void AddressLabelsOfTheRecipients()
+        {
+            // The recipients' postcode, address and name (KJUKYU1 C12-C15, as the labels read them).
+            DataRow[] recipients = _main.DataManager.T.Tables["KJUKYU1"].Select("", "VIEWIDX");
+            for (int i = 0; i < 2; i++)
+            {
+                recipients[i]["C12"] = "100";
+                recipients[i]["C13"] = "000" + (i + 1);
+                recipients[i]["C14"] = "東京都千代田区" + (i + 1);
+                recipients[i]["C15"] = new[] { "鈴木一郎", "佐藤次郎" }[i];
+            }
+            ClickAndAnswer<PrintAtenaDialog>("あて名印刷", d =>
+            {
+                ((RadioButton)typeof(PrintAtenaDialog).GetField("radioButtonHousyu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).Checked = true;
+                PressPrint(d);
+            });
+
+            string all = string.Join("\f", Printed());
+            // The labels start on the recipients with payments only.
+            Assert.Contains("〒100－0001", all);
+            Assert.Contains("東京都千代田区1", all);
+            Assert.Contains("鈴木一郎", all);
+            Assert.DoesNotContain("佐藤次郎", all);
         }
     }
 }

@@ -229,6 +229,9 @@ namespace Hand.Fendevio.Lambda
         /// </summary>
         private void FormMainBase_Load(object sender, EventArgs e)
         {
+            // The product's designer gives its data manager (with the personal-number store) to the
+            // recent-files list; the window's data keeps that store.
+            if (_dataManager.CipherD == null && UCDataListRecentOpen.DataManager != null) _dataManager.CipherD = UCDataListRecentOpen.DataManager.CipherD;
             string ngDll = DLLVersionCheck();
             _isStartCheckOK = string.IsNullOrEmpty(ngDll);
             if (!_isStartCheckOK)

@@ -155,11 +155,12 @@ namespace Hand.Fendevio.Lambda
 
         private void AcceptSelected()
         {
-            if (listViewFiles.SelectedItems.Count == 0) return;
-            MahoujinData d = (MahoujinData)listViewFiles.SelectedItems[0].Tag;
+            // A list with check boxes works on every checked file, else on the selected one.
+            List<MahoujinData> ds = (listViewFiles.CheckBoxes ? listViewFiles.CheckedItems.Cast<ListViewItem>() : listViewFiles.SelectedItems.Cast<ListViewItem>()).Select(i => (MahoujinData)i.Tag).ToList();
+            if (ds.Count == 0) return;
             if (BeforeCheckHotei()) return;
-            if (!ExecuteSelected(d.FilePath)) return;
-            FileName = d.FilePath;
+            foreach (MahoujinData d in ds) if (!ExecuteSelected(d.FilePath)) return;
+            FileName = ds[0].FilePath;
             DialogResult = DialogResult.OK;
         }
 
@@ -617,6 +618,7 @@ namespace Hand.Fendevio.Lambda
             Name = "FormZeirishiIkkatu";
             Text = "税理士基本情報一括変更";
             buttonOK.Text = "変更(&C)";
+            listViewFiles.CheckBoxes = true;
         }
 
         /// <summary>The search settings of the list.</summary>
@@ -638,12 +640,12 @@ namespace Hand.Fendevio.Lambda
         }
     }
 
-    /// <summary>The tax accountant master: the tax accountant fields (KZKIHO_T_*, X_ZEIRISHIKBN) kept in the settings folder.</summary>
+    /// <summary>The tax accountant master: the tax accountant fields (X_ZEIRISHI*, KZKIHO_T_*) kept in the settings folder.</summary>
     public partial class FormZeirishiMaster
     {
         public static string MasterFilePath { get { return Path.Combine(ConfigManager.SettingFolder, "ZeirishiMaster.xml"); } }
 
-        private static bool IsMasterField(string name_) { return name_.StartsWith("KZKIHO_T_") || name_ == "X_ZEIRISHIKBN"; }
+        private static bool IsMasterField(string name_) { return name_.StartsWith("KZKIHO_T_") || name_.StartsWith("X_ZEIRISHI"); }
 
         private static Dictionary<string, string> ReadMaster()
         {

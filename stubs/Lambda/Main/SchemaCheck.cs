@@ -1,14 +1,19 @@
 // Stand-in for the maker's e-filing schema check library (Hand.Fendevio.SchemaCheck), written from
-// the product's callers (FormMain). The maker's check definitions (map files) are not here, so
-// SchemaUtility.GetSchemaCheckClass finds none and returns null; the main window then runs without
-// the schema check, as its code allows. The remaining types carry what the callers use.
+// the product's callers (FormMain). The maker's check definitions (map files) are not here: a
+// definition is read from SchemaUtility.DefinitionFile (XML of SchemaCheckClass) when that file
+// exists, else GetSchemaCheckClass returns null and the main window runs without the schema check,
+// as its code allows. The bulk check runs each item over the main fields or, for detail fields
+// (P_D_n_COL), over the product's rows (GetSeqRows/GetDatas/RowKobetuCheck), with the product's
+// required rule (HoteiCheckRequired) and size rule (CheckMojiSize).
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Hand.Fendevio.Lambda;
 using Infragistics.Win.UltraWinTree;
 using MessageManager = Hand.Fendevio.FendevioCommon2.MessageManager;
@@ -47,6 +52,9 @@ namespace Hand.Fendevio.SchemaCheck
         public int SizeN { get; set; }
         /// <summary>Size limit in bytes.</summary>
         public int SizeL { get; set; }
+
+        /// <summary>A copy that the product's ChangeDetailItem may change for one record.</summary>
+        internal Detail Copy() { return (Detail)MemberwiseClone(); }
     }
 
     /// <summary>A value given to a check.</summary>
@@ -85,11 +93,18 @@ namespace Hand.Fendevio.SchemaCheck
     /// <summary>Helpers of the schema check.</summary>
     public static partial class SchemaUtility
     {
+        /// <summary>The definition file (XML of SchemaCheckClass): SchemaCheck.xml beside the program unless set.</summary>
+        public static string DefinitionFile { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SchemaCheck.xml");
+
         /// <summary>
-        /// The check definition for the data. The maker's definition files are not part of this
-        /// build, so there is none: null.
+        /// The check definition for the data, read from DefinitionFile; null when there is none (the
+        /// maker's definition files are not part of this build).
         /// </summary>
-        public static SchemaCheckClass GetSchemaCheckClass(DataManager D_) { return null; }
+        public static SchemaCheckClass GetSchemaCheckClass(DataManager D_)
+        {
+            if (!File.Exists(DefinitionFile)) return null;
+            using (FileStream s = File.OpenRead(DefinitionFile)) return (SchemaCheckClass)new XmlSerializer(typeof(SchemaCheckClass)).Deserialize(s);
+        }
 
         /// <summary>
         /// Checks that an item is entered: some value is not empty (for a number, not 0). Returns
@@ -157,21 +172,60 @@ namespace Hand.Fendevio.SchemaCheck
             _d = D_;
         }
 
-        /// <summary>Checks the size of every item of the definition and reports the errors.</summary>
+        /// <summary>
+        /// Checks every item of the definition (required, then size) and reports the errors: an item
+        /// of main fields once, an item of detail fields (P_D_n_COL) for each record of its form.
+        /// </summary>
         public void Execute(bool isReCalc_)
         {
             List<SchemaErrorClass> errors = new List<SchemaErrorClass>();
             foreach (Detail d in _schema.Details)
             {
-                if (!d.Usable) continue;
-                Detail dd = d;
-                ChangeDetailItem?.Invoke(ref dd, null);
-                List<CheckData> data = new List<CheckData>();
-                foreach (string f in dd.Fields.Split(';')) if (f != "") data.Add(new CheckData { Field = f, Value = _d[f].S });
-                string msg = CheckMojiSize != null ? CheckMojiSize(dd, dd.Target, data.ToArray()) : SchemaUtility.CheckMojiSize(data.Count > 0 ? data[0] : null, dd.SizeN, dd.SizeL, dd.Target, dd.IsHide);
-                if (!string.IsNullOrEmpty(msg)) errors.Add(new SchemaErrorClass { Mei = dd.Mei, Field = dd.DesField, Message = msg });
+                string[] fields = d.Fields.Split(';').Where(f => f != "").ToArray();
+                if (!d.Usable || fields.Length == 0) continue;
+                string id = fields[0].Split('_')[0];
+                STargets target = d.Target;
+                if (TyohyoKobetuCheck != null && !TyohyoKobetuCheck(id, ref target, true)) continue;
+                if (fields[0].Split('_')[1] != "D")
+                {
+                    CheckItem(d, id, null, -1, target, fields, f => _d[f].Value, errors);
+                    continue;
+                }
+                Dictionary<string, DataRow[]> seq = GetSeqRows != null ? GetSeqRows(id) : new Dictionary<string, DataRow[]>();
+                foreach (DataRow[] rows in seq.Values)
+                {
+                    for (int i = 0; i < rows.Length; i++)
+                    {
+                        STargets t = d.Target;
+                        if (RowKobetuCheck != null && !RowKobetuCheck(id, rows[i], d.Fields, ref t, true)) continue;
+                        Dictionary<string, DataRow> datas = GetDatas != null ? GetDatas(id, rows[i]) : new Dictionary<string, DataRow> { { rows[i].Table.TableName, rows[i] } };
+                        CheckItem(d, id, rows[i], i, t, fields, f =>
+                        {
+                            string[] p = f.Split('_');
+                            DataRow r;
+                            return datas.TryGetValue(p[0] + p[2], out r) && r.Table.Columns.Contains(p[3]) ? r[p[3]] : null;
+                        }, errors);
+                    }
+                }
             }
             AfterExecute?.Invoke(isReCalc_, errors.ToArray());
+        }
+
+        private void CheckItem(Detail d_, string id_, DataRow row_, int rowIndex_, STargets target_, string[] fields_, Func<string, object> value_, List<SchemaErrorClass> errors_)
+        {
+            Detail dd = d_.Copy();
+            ChangeDetailItem?.Invoke(ref dd, row_);
+            object[] values = fields_.Select(value_).ToArray();
+            CheckData[] data = fields_.Select((f, i) => new CheckData { Field = f, Value = Convert.ToString(values[i] is DBNull ? null : values[i]) ?? "" }).ToArray();
+            bool isNum = values.Length > 0 && values[0] != null && !(values[0] is string) && !(values[0] is DBNull) && !(values[0] is DateTime);
+            string msg = "";
+            // Required for the persons the item names (a main field: always).
+            if (dd.Required != STargets.None && (row_ == null || (dd.Required & target_) != 0))
+                msg = HoteiCheckRequired != null ? HoteiCheckRequired(dd, data, isNum) : SchemaUtility.CheckRequired(data, isNum);
+            if (string.IsNullOrEmpty(msg))
+                msg = CheckMojiSize != null ? CheckMojiSize(dd, target_, data) : SchemaUtility.CheckMojiSize(data.Length > 0 ? data[0] : null, dd.SizeN, dd.SizeL, target_, dd.IsHide);
+            if (!string.IsNullOrEmpty(msg))
+                errors_.Add(new SchemaErrorClass { ID = id_, Mei = dd.Mei, Field = dd.DesField != "" ? dd.DesField : fields_[0], RowIndex = rowIndex_, Message = msg });
         }
     }
 

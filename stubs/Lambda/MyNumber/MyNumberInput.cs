@@ -302,7 +302,16 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
         /// <summary>Comma (true) or tab separated files.</summary>
         public bool IsCSV { get; set; } = true;
 
-        public virtual void IsNumberErrKobetu(UltraGridRow gridRow_) { }
+        /// <summary>
+        /// Marks 番号誤り on a row whose typed number is not a valid personal number (12 digits and its
+        /// check digit); the product's grids that also take corporate numbers override this.
+        /// </summary>
+        public virtual void IsNumberErrKobetu(UltraGridRow gridRow_)
+        {
+            string t = gridRow_.Cells["Number"].Text ?? "";
+            int type = 0;
+            gridRow_.Cells["Bikou"].Value = t != "" && DataObjects.Utilities.CheckDigit.CheckNumber(t, false, ref type) != DataObjects.Utilities.CheckDigit.CheckNumberErrCode.OK ? "番号誤り" : "";
+        }
         public virtual void SetDoubleCheck() { }
 
         /// <summary>Whether the active cell holds a number that is not digits only or is longer than 13.</summary>

@@ -23,7 +23,7 @@ namespace Hand.Fendevio.Lambda.Print
 
         /// <summary>Sets the text of an item from the data: a data-row cell for "TAG_D_n_Ccol", a
         /// DataManager field for other names. A zero prints only where the item asks for zeros or the
-        /// form's onJyokenZero handler says so; a personal-number ID prints as the number.</summary>
+        /// form's onJyokenZero handler (asked for data-row items only) says so; a personal-number ID prints as the number.</summary>
         public virtual void OnDataManager(ref OutRecClass outrec_, int recno_)
         {
             FieldNameClass f = outrec_.FieldName;
@@ -54,7 +54,7 @@ namespace Hand.Fendevio.Lambda.Print
             if (IsZero(v) && !outrec_.Jyoken.ゼロ印刷)
             {
                 bool print = false;
-                if (onJyokenZero != null)
+                if (onJyokenZero != null && f._データ種類 == DataKind.Data)
                     foreach (JyokenZero z in onJyokenZero.GetInvocationList()) print |= z(f, DataManager, recno_);
                 if (!print)
                 {

@@ -143,7 +143,7 @@ namespace Hand.Fendevio.Lambda.Print
 
         public PrinterManager(string printerName_)
         {
-            if (!string.IsNullOrEmpty(printerName_)) PrinterSettings.PrinterName = printerName_;
+            SetPrinter(printerName_);
         }
 
         /// <summary>The printer last kept for a kind of print (or the default printer).</summary>
@@ -155,7 +155,7 @@ namespace Hand.Fendevio.Lambda.Print
         public string PrinterName
         {
             get { return PrinterSettings.PrinterName; }
-            set { PrinterSettings.PrinterName = value; }
+            set { SetPrinter(value); }
         }
 
         public short Copies
@@ -168,13 +168,14 @@ namespace Hand.Fendevio.Lambda.Print
         public bool IsValid(string printerName_)
         {
             if (string.IsNullOrEmpty(printerName_)) return false;
+            if (printerName_ == FilePrinterName) return true;
             var s = new PrinterSettings { PrinterName = printerName_ };
             return s.IsValid;
         }
 
         public string PrinterStatus
         {
-            get { return PrinterSettings.IsValid ? "準備完了" : "使用できません"; }
+            get { return IsFilePrinter || PrinterSettings.IsValid ? "準備完了" : "使用できません"; }
         }
 
         public string PrinterDriver
@@ -190,12 +191,12 @@ namespace Hand.Fendevio.Lambda.Print
         /// <summary>Paper and printable areas of the default page, in hundredths of an inch.</summary>
         public RectangleF PaperRect
         {
-            get { return PrinterSettings.DefaultPageSettings.Bounds; }
+            get { return IsFilePrinter ? filePaper : PrinterSettings.DefaultPageSettings.Bounds; }
         }
 
         public RectangleF PrintableRect
         {
-            get { return PrinterSettings.DefaultPageSettings.PrintableArea; }
+            get { return IsFilePrinter ? filePaper : PrinterSettings.DefaultPageSettings.PrintableArea; }
         }
 
         /// <summary>Shows the printer's properties; true when they were changed.</summary>

@@ -84,6 +84,7 @@ namespace Hand.Fendevio.Lambda.Print
             CancelButton = buttonClose;
 
             foreach (string p in PrinterSettings.InstalledPrinters) comboBoxPrinters.Items.Add(p);
+            comboBoxPrinters.Items.Add(PrinterManager.FilePrinterName);
             comboBoxPrinters.SelectionChangeCommitted += (s, e) => SelectPrinter(comboBoxPrinters.Text);
             buttonProperty.Click += (s, e) =>
             {

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
+using Hand.Fendevio.MahoujinCommon2;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace Hand.Fendevio.Hotei37.Tests
+{
+    /// <summary>
+    /// The screens' layouts (.resx): each input screen opened from the main window's tree, as the program
+    /// opens it, shows cells that name fields of its own tables.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class LayoutTests : IDisposable
+    {
+        private class Messages : Hand.Fendevio.FendevioCommon2.MessageManager
+        {
+            protected override void Show(MessageInfo m) { m.Result = m.AcceptButton; }
+        }
+
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "Hotei37Layouts_" + Guid.NewGuid().ToString("N"));
+        private FormMain main;
+        private DataManager D;
+
+        public LayoutTests()
+        {
+            Directory.CreateDirectory(dir);
+            ConfigManager.SettingFolder = Path.Combine(dir, "settings");
+        }
+
+        public void Dispose()
+        {
+            Close();
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        private void Close()
+        {
+            if (main == null) return;
+            D.Modified = false;
+            main.Dispose();
+            main = null;
+        }
+
+        /// <summary>A main window with new data (made through its own 新規作成 command) and the settings that pick a
+        /// screen's variant; then the screen opened from the tree.</summary>
+        private Form[] Open(string id_, string kubun_, int nenbun_, int kind_)
+        {
+            Close();
+            main = new FormMain();
+            main.Show();
+            Application.DoEvents();
+            typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(main, new object[] { main, new ToolClickEventArgs(main.Toolbars.Tools["新規作成"], null) });
+            D = main.DataManager;
+            var messages = new Messages();
+            if (D.MessageManKobetu != null) messages.MessageSettings.AddRange(D.MessageManKobetu.MessageSettings);
+            D.MessageManKobetu = messages;
+            if (nenbun_ > 0)
+            {
+                // screens that need a person to show (otherwise they ask to open its master first)
+                foreach (string t in new[] { "KSYAIN1", "KJUKYU1", "KFUDOU1" })
+                    if (D.T.Tables[t].Rows.Count == 0) HoteiUtility.CreateNewData(D, 1, t);
+                D.InvokeEvent = false;
+                D["X_NENBUN"].I = nenbun_; D["KKIHON_T_1_1_7"].I = kind_; D["KKIHON_T_1_1_8"].I = kind_;
+                D.InvokeEvent = true;
+            }
+            D.Modified = false;
+            main.MDIFormShow(id_, kubun_, id_);
+            Application.DoEvents();
+            return main.MdiChildren;
+        }
+
+        private static IEnumerable<Row> RowsOf(Control c_)
+        {
+            foreach (Control child in c_.Controls)
+            {
+                if (child is Row) yield return (Row)child;
+                foreach (Row r in RowsOf(child)) yield return r;
+            }
+        }
+
+        private bool FieldExists(Cell c_)
+        {
+            if (c_.IsDetail) return D.T.Tables.Contains(c_.TableName) && D.T.Tables[c_.TableName].Columns.Contains(c_.ColumnName);
+            try { return D[c_.FieldName] != null; } catch { return false; }
+        }
+
+        [Fact]
+        public void EveryScreenOpensFromTheTreeWithCellsOnItsOwnFields()
+        {
+            // TNONYU is left out: under Mono its opening fails in the main window (MdiClient.SetParentText, from
+            // FormMainBase.JohoBarChange on MdiChildActivate), not for want of its layout.
+            string[][] menu = {
+                new[] { "KKIHON", "KIHON" }, new[] { "KZKIHO", "KIHON" }, new[] { "KZDAIA", "KIHON" }, new[] { "KSITYO", "KIHON" },
+                new[] { "KSYAIN", "KIHON" }, new[] { "KJUKYU", "KIHON" }, new[] { "KFUDOU", "KIHON" }, new[] { "KMESAI", "NENTYO" },
+                new[] { "TMESAI", "NENTYO" }, new[] { "KOBETU", "NENTYO" }, new[] { "TAISYK", "TYOSYO" },
+                new[] { "GOTRAN", "TYOSYO" }, new[] { "HOUSYU", "TYOSYO" }, new[] { "SIYORY", "TYOSYO" }, new[] { "YZRIUK", "TYOSYO" },
+                new[] { "ASSENN", "TYOSYO" }, new[] { "GHOTEI", "GOKEI" }, new[] { "NIPPAN", "NOFU" }, new[] { "NNOTOK", "NOFU" },
+                new[] { "NHOSYU", "NOFU" }, new[] { "HIFUDO", "HIKYO" }, new[] { "HAITOU", "HAITO" }, new[] { "NHAITO", "HAITO" },
+                new[] { "DKIHON", "DENSHI" } };
+            var variants = new HashSet<string> { "KSITYO", "KMESAI", "TAISYK", "HOUSYU", "SIYORY", "YZRIUK", "ASSENN", "GHOTEI", "HIFUDO", "HAITOU" };
+            var opened = new HashSet<Type>();
+            var faults = new List<string>();
+            // The settings that pick a screen's variant (_0/_1, _2/_3): both ways, and years up to 7 and after.
+            foreach (int nenbun in new[] { 7, 8 })
+                foreach (int kind in new[] { 0, 1 })
+                    foreach (string[] m in menu)
+                    {
+                        if ((nenbun != 7 || kind != 0) && !variants.Contains(m[0])) continue;
+                        Form[] children;
+                        try { children = Open(m[0], m[1], nenbun, kind); }
+                        catch (Exception e) { faults.Add(m[0] + ": " + e.GetType().Name + " " + e.Message); continue; }
+                        foreach (Form child in children)
+                        {
+                            string name = child.GetType().Name;
+                            string table = child is FormMDIBaseHotei ? ((FormMDIBaseHotei)child).TableName : null;
+                            // the screens of the first commit, whose layouts come from their .resx
+                            if (child.IsDisposed || child.GetType().Assembly.GetManifestResourceInfo(child.GetType().FullName + ".resources") == null || !opened.Add(child.GetType())) continue;
+                            List<Cell> cells = RowsOf(child).SelectMany(r => r.Cells).ToList();
+                            string own = name.Substring("Table_".Length).Split('_')[0];
+                            if (own == "KZDAIA") own = "KZDAIR";  // its fields are KZDAIR_T_*
+                            if (own == "KZKIHO") own = "X";       // the common X_ZEIRISHI* fields
+                            if (!cells.Any(c => c.TableId == own || (table != null && c.TableName == table))) faults.Add(name + ": no cell of its own table");
+                            faults.AddRange(cells.Where(c => !FieldExists(c)).Select(c => name + ": no field " + c.FieldName));
+                        }
+                    }
+            Assert.Empty(faults);
+            Assert.True(opened.Count >= 33, string.Join(" ", opened.Select(t => t.Name)));
+        }
+
+        [Fact]
+        public void ValueTypedIntoACellLandsInTheFieldItNames()
+        {
+            Open("KFUDOU", "KIHON", 0, 0);
+            var screen = main.MdiChildren.OfType<Table_KFUDOU>().First();
+            Row row = RowsOf(screen).First(r => r.Cells.Any(c => c.FieldName == "KFUDOU_D_1_C14"));
+            Assert.True(row.MoveFieldNo("KFUDOU_D_1_C14", 0));
+            var box = (laTextBox)row.Editor;
+            box.Text = "東京都千代田区";
+            box.LeaveCell();
+            DataRow owner = D.T.Tables["KFUDOU1"].Select("", "VIEWIDX")[0];
+            Assert.Equal("東京都千代田区", owner["C14"].ToString());
+        }
+    }
+}

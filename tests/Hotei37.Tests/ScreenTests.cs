@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
+using Hand.Fendevio.MahoujinCommon2;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace Hand.Fendevio.Hotei37.Tests
+{
+    /// <summary>
+    /// The input screens as the program opens them: the main window (its settings in a temporary
+    /// folder) makes new data through its own 新規作成 command and opens a screen from its tree
+    /// (MDIFormShow). A cell the test drives that the screen's layout (.resx) lacks is put on the
+    /// screen's row list in code.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class ScreenTests : IDisposable
+    {
+        /// <summary>Records each message instead of showing it, answering with its default button.</summary>
+        private class Messages : Hand.Fendevio.FendevioCommon2.MessageManager
+        {
+            public readonly List<MessageInfo> Shown = new List<MessageInfo>();
+            protected override void Show(MessageInfo m) { Shown.Add(m); m.Result = m.AcceptButton; }
+        }
+
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "Hotei37Screens_" + Guid.NewGuid().ToString("N"));
+        private readonly FormMain main;
+        private readonly DataManager D;
+        private readonly Messages messages = new Messages();
+
+        public ScreenTests()
+        {
+            Directory.CreateDirectory(dir);
+            ConfigManager.SettingFolder = Path.Combine(dir, "settings");
+            main = new FormMain();
+            main.Show();
+            Application.DoEvents();
+            // The toolbars stay hidden for the refused licence: the command runs through its handler.
+            typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(main, new object[] { main, new ToolClickEventArgs(main.Toolbars.Tools["新規作成"], null) });
+            D = main.DataManager;
+            if (D.MessageManKobetu != null) messages.MessageSettings.AddRange(D.MessageManKobetu.MessageSettings);
+            D.MessageManKobetu = messages;
+        }
+
+        public void Dispose()
+        {
+            // Nothing is to be saved: the main window closes without asking.
+            D.Modified = false;
+            D.IsDataAlive = false;
+            main.Dispose();
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        private T Open<T>(string id_, string kubun_, string text_) where T : FormMDIBaseHotei
+        {
+            main.MDIFormShow(id_, kubun_, text_);
+            T screen = main.MdiChildren.OfType<T>().First();
+            screen.MessageMan = messages;
+            return screen;
+        }
+
+        private static RowList RowListOf(Form screen_, string name_)
+        {
+            return (RowList)screen_.Controls.Find(name_, true)[0];
+        }
+
+        /// <summary>Puts a text cell for the field on the list unless the screen's layout has one.</summary>
+        private static void EnsureCell(RowList list_, string field_, int y_, Hand.Fendevio.Lambda.Controls.ValueType type_, string editor_)
+        {
+            if (list_.meisai.FindCell(field_) != null) return;
+            list_.MeisaiCells.Add(new Cell { FieldName = field_, Location = new Point(200, y_), Size = new Size(12, 3), ControlType = CellControl.TextBox, ValueType = type_, Control = editor_ });
+        }
+
+        /// <summary>Types into the active cell's editor and leaves the cell, as a user does.</summary>
+        private static void Type(FormMDIBase screen_, string text_)
+        {
+            var box = (laTextBox)screen_.Row.Editor;
+            box.Text = text_;
+            box.LeaveCell();
+        }
+
+        [Fact]
+        public void EmployeeScreenStoresTypedYearAndRedrawsRecalculatedField()
+        {
+            var screen = Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
+            RowList list = RowListOf(screen, "rowList1");
+            EnsureCell(list, "KSYAIN_D_1_C28", 0, Hand.Fendevio.Lambda.Controls.ValueType.Num, "laTextBox1");
+            EnsureCell(list, "KSYAIN_D_1_C41", 3, Hand.Fendevio.Lambda.Controls.ValueType.Num, "laTextBox1");
+            DataRow employee = D.T.Tables["KSYAIN1"].Rows[0];
+            D.InvokeEvent = false;
+            employee["C33"] = "令"; employee["C29"] = 4; employee["C30"] = 1; employee["C41"] = 5;
+            D.InvokeEvent = true;
+            screen.DBReDraw();
+            Assert.Equal("5", list.meisai.GetShownText("KSYAIN_D_1_C41"));
+
+            Assert.True(screen.MoveFieldNo("KSYAIN_D_1_C28", 0));
+            Type(screen, "90");
+
+            // A birth year (令和) after the year of the data closes C41 and clears it (CalculateKSYAIN).
+            Assert.Equal(90, Convert.ToInt32(employee["C28"]));
+            Assert.Equal(0, Convert.ToInt32(employee["C41"]));
+            Assert.Equal("0", list.meisai.GetShownText("KSYAIN_D_1_C41"));
+        }
+
+        [Fact]
+        public void PerEmployeeScreenStoresTypedFlagAndRedrawsMonthlyDeduction()
+        {
+            Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
+            D.InvokeEvent = false;
+            D["KKIHON_T_2_1_1"].I = 25;
+            D.InvokeEvent = true;
+            var screen = Open<Table_KOBETU>("KOBETU", "NENTYO", "個別入力");
+            RowList list = RowListOf(screen, "rowList1");
+            EnsureCell(list, "KOBETU_D_1_C141", 0, Hand.Fendevio.Lambda.Controls.ValueType.Num, "laTextBox1");
+            EnsureCell(list, "KOBETU_D_1_C101", 3, Hand.Fendevio.Lambda.Controls.ValueType.Num, "laTextBox1");
+            screen.DBReDraw();
+
+            Assert.True(screen.MoveFieldNo("KOBETU_D_1_C141", 0));
+            Type(screen, "1");
+
+            DataRow salary = D.T.Tables["KOBETU1"].Rows[0];
+            Assert.Equal(1, Convert.ToInt32(salary["C141"]));
+            Assert.Equal(25, Convert.ToInt32(salary["C101"]));
+            Assert.Equal("25", list.meisai.GetShownText("KOBETU_D_1_C101"));
+        }
+
+        [Fact]
+        public void EmployeeSearchFindsEmployeeByName()
+        {
+            var screen = Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
+            HoteiUtility.CreateNewData(D, 3, "KSYAIN1");
+            DataRow[] rows = D.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            D.InvokeEvent = false;
+            rows[0]["C14"] = "青木 一郎"; rows[1]["C14"] = "山田 花子"; rows[2]["C14"] = "佐藤 次郎";
+            D.InvokeEvent = true;
+            main.RedrawMDIChildren();
+
+            using (var search = new FormEmployeeSerch(screen))
+            {
+                search.Show();
+                var combo = (ComboBox)search.Controls.Find("comboBox1", true)[0];
+                combo.SelectedItem = "氏名";
+                search.Controls.Find("dialogTextBox1", true)[0].Text = "山田";
+                ((Button)search.Controls.Find("buttonOK", true)[0]).PerformClick();
+            }
+
+            Assert.Equal(rows[1]["VIEWIDX"].ToString(), screen.Index);
+        }
+
+        [Fact]
+        public void RetirementScreenRejectsDayOutOfMonthWithItsMessage()
+        {
+            var screen = Open<Table_TAISYK_0>("TAISYK", "TYOSYO", "退職所得の源泉徴収票");
+            RowList list = RowListOf(screen, "rowList_new");
+            EnsureCell(list, "TAISYK_D_1_C66", 0, Hand.Fendevio.Lambda.Controls.ValueType.Num, "laTextBox_n");
+            EnsureCell(list, "TAISYK_D_1_C11", 3, Hand.Fendevio.Lambda.Controls.ValueType.String, "laTextBox_n");
+            EnsureCell(list, "TAISYK_D_1_C63", 6, Hand.Fendevio.Lambda.Controls.ValueType.String, "laTextBox_n");
+            DataRow retiree = D.T.Tables["TAISYK1"].Select("", "VIEWIDX")[0];
+            D.InvokeEvent = false;
+            retiree["C63"] = "令"; retiree["C64"] = 5; retiree["C65"] = 2;
+            D.InvokeEvent = true;
+            screen.DBReDraw();
+
+            Assert.True(screen.MoveFieldNo("TAISYK_D_1_C66", 0));
+            Type(screen, "30");
+            screen.MoveFieldNo("TAISYK_D_1_C11", 0);
+
+            MessageInfo shown = messages.Shown.Single(m => m.ID == "HOTEI112");
+            Assert.Contains("日付", shown.MessageMain);
+            Assert.Equal("TAISYK_D_1_C63", screen.GetActiveFldNo());
+        }
+    }
+}
