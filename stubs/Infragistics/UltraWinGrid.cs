@@ -137,12 +137,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                UltraGridColumn c = List.Find(x => x.Key == key);
+                // Keys are matched without regard to case (the product reads Cells["key"] of a column "Key").
+                UltraGridColumn c = List.Find(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase));
                 if (c == null) throw new KeyNotFoundException("No column has the key '" + key + "'.");
                 return c;
             }
         }
-        public bool Exists(string key) { return List.Exists(x => x.Key == key); }
+        public bool Exists(string key) { return List.Exists(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase)); }
         public void AddRange(object[] columns)
         {
             foreach (object o in columns) Add(o as UltraGridColumn ?? new UltraGridColumn(o.ToString()));

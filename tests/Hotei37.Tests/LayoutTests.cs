@@ -109,12 +109,12 @@ namespace Hand.Fendevio.Hotei37.Tests
             var variants = new HashSet<string> { "KSITYO", "KMESAI", "TAISYK", "HOUSYU", "SIYORY", "YZRIUK", "ASSENN", "GHOTEI", "HIFUDO", "HAITOU" };
             var opened = new HashSet<Type>();
             var faults = new List<string>();
-            // The settings that pick a screen's variant (_0/_1, _2/_3): both ways, and years up to 7 and after.
+            // The settings that pick a screen's variant (_0/_1 by KKIHON_T_1_1_7/8, TAISYK_2/_3 and KSITYO by the year): both ways.
             foreach (int nenbun in new[] { 7, 8 })
                 foreach (int kind in new[] { 0, 1 })
                     foreach (string[] m in menu)
                     {
-                        if ((nenbun != 7 || kind != 0) && !variants.Contains(m[0])) continue;
+                        if ((kind != 0 && !variants.Contains(m[0])) || (nenbun != 7 && m[0] != "TAISYK" && m[0] != "KSITYO")) continue;
                         Form[] children;
                         try { children = Open(m[0], m[1], nenbun, kind); }
                         catch (Exception e) { faults.Add(m[0] + ": " + e.GetType().Name + " " + e.Message); continue; }

@@ -1,12 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.MyNumberInput;
+using Hand.Fendevio.MahoujinCipher;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using System.Xml.Serialization;
+using Hand.Fendevio.SchemaCheck;
 using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
 {
-    public class MyNumberTests
+    public class MyNumberTests : IDisposable
     {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "mynumber-" + Guid.NewGuid().ToString("N"));
+
+        public MyNumberTests() { Directory.CreateDirectory(_dir); }
+        public void Dispose() { Directory.Delete(_dir, true); }
+
+        // The data manager as FormMain.13 sets it up, with its personal-number store, and two
+        // employees who have been given number IDs as FormMain's SetMyNumberKey gives them.
+        private static DataManager NewDataWithTwoEmployees(out string id1, out string id2)
+        {
+            DataManager d = new DataManager { CipherD = new CipherDataManager(), Version = "2.0", Edition = 2025, Ban = "37", InvokeEvent = false };
+            d.NewData();
+            d.CreateInitDBRows("KSYAIN1", 2);
+            d.CreateInitDBRows("KOBETU2", 2);
+            DataRow[] emp = d.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            id1 = CipherUtility.UuidCreate();
+            id2 = CipherUtility.UuidCreate();
+            string[] names = { "山田　太郎", "佐藤　花子" }, ids = { id1, id2 };
+            for (int i = 0; i < 2; i++)
+            {
+                emp[i]["C1"] = i + 1;
+                emp[i]["C11"] = (i + 1).ToString();
+                emp[i]["C14"] = names[i];
+                emp[i]["C34"] = ids[i];
+            }
+            return d;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
         [Fact]
         public void GridCheckDigitRuleRefusesAWrongPersonalOrCorporateNumber()
         {
@@ -23,6 +71,220 @@ namespace Hand.Fendevio.Hotei37.Tests
                 Assert.Equal(new[] { "", "番号誤り", "", "番号誤り", "番号誤り" },
                     new[] { 0, 1, 2, 3, 4 }.Select(i => grid.Rows[i].Cells["Bikou"].Text).ToArray());
             }
+        }
+    }
+
+    /// <summary>
+    /// The personal-number dialog as FormMain opens it (its tree entry マイナンバー入力), behind the
+    /// refused licence: the test calls FormMain's own handlers and answers each dialog as it shows.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class MyNumberMainWindowTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "mynumber-main-" + Guid.NewGuid().ToString("N"));
+        private FormMain _main;
+        private readonly string _definition = SchemaUtility.DefinitionFile;
+
+        public MyNumberMainWindowTests()
+        {
+            Directory.CreateDirectory(_dir);
+            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
+            ConfigManager.GetInstance().Setting.DataFolder = _dir;
+        }
+
+        public void Dispose()
+        {
+            SchemaUtility.DefinitionFile = _definition;
+            if (_main != null)
+            {
+                _main.DataManager.Modified = false;
+                _main.Dispose();
+            }
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private static void Click(FormMain f_, string key_)
+        {
+            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            m.Invoke(f_, new object[] { f_, new ToolClickEventArgs(f_.Toolbars.Tools[key_], null) });
+        }
+
+        private static void WhenShown<T>(Action<T> answer_) where T : Form
+        {
+            EventHandler h = null;
+            h = (s, e) =>
+            {
+                T d = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
+                if (d == null) return;
+                Application.Idle -= h;
+                answer_(d);
+            };
+            Application.Idle += h;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>New data of a payer with two employees, saved; FormMain started.</summary>
+        private FormMain StartWithTwoEmployees()
+        {
+            _main = new FormMain();
+            _main.Show();
+            Application.DoEvents();
+            Click(_main, "新規作成");
+            DataManager d = _main.DataManager;
+            d.InvokeEvent = false;
+            d["X_TYOSYUGIMUSYANM"].S = "株式会社テスト";
+            foreach (string t in new[] { "KSYAIN1", "KOBETU1", "KOBETU2", "KOBETU6" }) d.CreateInitDBRows(t, 2);
+            DataRow[] emp = d.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            for (int i = 0; i < 2; i++)
+            {
+                emp[i]["C1"] = i + 1;
+                emp[i]["C14"] = i == 0 ? "山田　太郎" : "佐藤　花子";
+            }
+            d.InvokeEvent = true;
+            d.Modified = true;
+            d.FilePath = Path.Combine(_dir, "data" + ConfigManager.DataFileExtension);
+            Click(_main, "上書き");
+            return _main;
+        }
+
+        /// <summary>Opens マイナンバー入力 and types a number for each employee on the 社員情報 page.</summary>
+        private static void TypeNumbers(FormMain f_, string[] numbers_, Action<MyNumberInputDialogHotei2, MynumberGridKSYAIN> then_)
+        {
+            WhenShown<MyNumberInputDialogHotei2>(dlg =>
+            {
+                try
+                {
+                    MynumberGridKSYAIN grid = Field<MynumberGridKSYAIN>(dlg, "mynumberGrid1");
+                    DataGridView employees = Field<DataGridView>(dlg, "dataGridView1");
+                    Field<TabControl>(dlg, "tabControl1").SelectedIndex = 1;
+                    for (int i = 0; i < numbers_.Length; i++)
+                    {
+                        // The list's key is the employee number C1; the grid row's key is the employee's number ID C34.
+                        employees.CurrentCell = employees.Rows[i].Cells[0];
+                        Application.DoEvents();
+                        string id = Convert.ToString(f_.DataManager.T.Tables["KSYAIN1"].Select("C1 = " + employees.Rows[i].Cells["key"].Value)[0]["C34"]);
+                        UltraGridRow row = grid.Rows.Single(r => r.Cells["Key"].Text == id);
+                        row.Cells["Number"].Value = numbers_[i];
+                    }
+                    then_(dlg, grid);
+                }
+                finally { dlg.Close(); }
+            });
+            f_.TyouhyouShow("MNUMIN_MYNUM", "マイナンバー入力");
+        }
+
+        [Fact]
+        public void NumbersTypedForTwoEmployeesAreKeptInTheCipherStoreAndComeBackAfterSaveAndOpen()
+        {
+            FormMain f = StartWithTwoEmployees();
+
+            TypeNumbers(f, new[] { "123456789018", "987654321000" }, (dlg, grid) => Field<Button>(dlg, "buttonSave").PerformClick());
+
+            DataManager d = f.DataManager;
+            foreach (DataTable t in d.T.Tables)
+                foreach (DataRow r in t.Rows)
+                    Assert.DoesNotContain("123456789018", r.ItemArray.Select(Convert.ToString));
+            Click(f, "上書き");
+            Click(f, "閉じる");
+            WhenShown<FormOpen>(o => { o.FileName = Path.Combine(_dir, "data" + ConfigManager.DataFileExtension); o.DialogResult = DialogResult.OK; });
+            Click(f, "開く");
+
+            DataRow[] emp = f.DataManager.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            DataTable store = f.DataManager.CipherD.T.Tables["NUMBER1"];
+            Assert.Equal("123456789018", store.Select("mynumber_id = '" + emp[0]["C34"] + "'")[0]["mynumber"]);
+            Assert.Equal("987654321000", store.Select("mynumber_id = '" + emp[1]["C34"] + "'")[0]["mynumber"]);
+            Assert.Equal("社員情報", store.Select("mynumber_id = '" + emp[0]["C34"] + "'")[0]["tablename"]);
+        }
+
+        [Fact]
+        public void ANumberWithABadCheckDigitIsMarkedInTheDialog()
+        {
+            FormMain f = StartWithTwoEmployees();
+            string[] marks = null;
+
+            TypeNumbers(f, new[] { "123456789018", "123456789012" }, (dlg, grid) =>
+                marks = grid.Rows.Where(r => r.Cells["Number"].Text != "").Select(r => r.Cells["Bikou"].Text).ToArray());
+
+            Assert.Equal(new[] { "", "番号誤り" }, marks);
+        }
+            [Fact]
+        public void TheCsvPageWritesTheNumbersOut()
+        {
+            FormMain f = StartWithTwoEmployees();
+            string csv = Path.Combine(_dir, "numbers.csv");
+            // The progress dialog is closed once its work is done, and the message after it answered.
+            EventHandler closer = (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
+                {
+                    if (d is DialogProgress1)
+                    {
+                        Button b = d.Controls.OfType<Button>().FirstOrDefault(x => x.Visible && x.Text == "閉じる");
+                        if (b != null) b.PerformClick();
+                    }
+                    else if (!(d is MyNumberInputDialogHotei2) && !(d is FormMyNumberIO)) d.Close();
+                }
+            };
+            Application.Idle += closer;
+            try
+            {
+                TypeNumbers(f, new[] { "123456789018", "987654321000" }, (dlg, grid) =>
+                {
+                    WhenShown<FormMyNumberIO>(io =>
+                    {
+                        try { io.Execute(true, csv, MyNumberInputDialogHotei2.CSVTyohyo.社員情報); }
+                        finally { io.Close(); }
+                    });
+                    Field<Button>(dlg, "buttonCSV").PerformClick();
+                });
+            }
+            finally { Application.Idle -= closer; }
+
+            string written = File.ReadAllText(csv);
+            Assert.Contains("123456789018", written);
+            Assert.Contains("987654321000", written);
+        }
+            [Fact]
+        public void TheSchemaCheckListsAnEmployeeWhoseRequiredNameIsEmpty()
+        {
+            // A definition of one item: the employee's name (KSYAIN C14), required for deductions.
+            SchemaCheckClass schema = new SchemaCheckClass();
+            schema.ErrorTabPages.Add("エラー");
+            schema.Details.Add(new Detail { Fields = "KSYAIN_D_1_C14", Mei = "氏名", Required = STargets.Deduction, Target = STargets.Deduction });
+            SchemaUtility.DefinitionFile = Path.Combine(_dir, "SchemaCheck.xml");
+            using (FileStream fs = File.Create(SchemaUtility.DefinitionFile)) new XmlSerializer(typeof(SchemaCheckClass)).Serialize(fs, schema);
+            FormMain f = StartWithTwoEmployees();
+            f.DataManager.InvokeEvent = false;
+            f.DataManager.T.Tables["KSYAIN1"].Select("C1 = 2")[0]["C14"] = "";
+            f.DataManager.InvokeEvent = true;
+
+            // データチェック: the check dialog is run; the message after it (errors found) is answered.
+            EventHandler closer = (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && !(x is FormSchemaCheck)).ToList()) d.Close();
+            };
+            WhenShown<FormSchemaCheck>(d =>
+            {
+                Application.Idle += closer;
+                try { d.Controls.OfType<Button>().Single(b => b.Text == "チェック実行").PerformClick(); }
+                finally { Application.Idle -= closer; d.Close(); }
+            });
+            f.TyouhyouShow("DCHECK_DENSHI", "データチェック");
+
+            ListView list = Field<UCSchemaError>(f, "ucSchemaError").Controls.OfType<ListView>().Single();
+            SchemaErrorClass error = (SchemaErrorClass)list.Items.Cast<ListViewItem>().Single().Tag;
+            Assert.Equal("氏名", error.Mei);
+            Assert.Equal(1, error.RowIndex);
+            Assert.Equal("入力が必要です。", error.Message);
         }
     }
 }

@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.MahoujinCommon2;
+using Hand.Fendevio.MahoujinCipher;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Pdf.Security;
 using Xunit;
@@ -190,6 +191,56 @@ namespace Hand.Fendevio.Hotei37.Tests
                 string text = PdfTests.PdfText(files[0]);
                 Assert.Contains("鈴木 花子", text);
                 Assert.Contains("300,000", text);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void WithholdingSlipsAndPaymentReportAreWrittenAsPdf()
+        {
+            // Two employees and two recipients with their payments (PrintTests.Fill), a paid amount
+            // entered for each employee (KOBETU5 C1003, which the calculation carries into the
+            // slip's 支払金額 KOBETU6 C1066), and the personal-number
+            // IDs that the dialog asks for (KSYAIN1 C14, the fee statement's C15).
+            var D = new DataManager { CipherD = new CipherDataManager(), LinkD = new LinkDataManager(), Version = "2.0", Edition = 2025, Ban = "37" };
+            D.NewData();
+            D.MessageManKobetu = new Answering();
+            D["X_NENBUN"].I = 6;
+            PrintTests.Fill(D);
+            D.InvokeEvent = false;
+            decimal[] salaries = { 4800000m, 3600000m };
+            for (int i = 0; i < 2; i++)
+            {
+                DataRow paid = D.T.Tables["KOBETU5"].Select("VIEWIDX = " + (i + 1))[0];
+                paid["C1003"] = salaries[i];
+                paid["A_C1003"] = (byte)FieldAttribute.Edit;
+                D.T.Tables["KSYAIN1"].Select("VIEWIDX = " + (i + 1))[0]["C14"] = "emp-" + (i + 1);
+            }
+            D.InvokeEvent = true;
+            D.ForcedInvokeCalculate();
+            D.InvokeEvent = false;
+            D.T.Tables["HOUSYU1"].Select("VIEWIDX = 1")[0]["C15"] = "rec-1";
+            string dir = Path.Combine(Path.GetTempPath(), "PdfDialogTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Assert.Equal("HOTEI181;", Export(D, dir, "GENHYO_15_PDF", "HOUSYU_2"));
+
+                string slips = "", fees = "";
+                foreach (string file in Directory.GetFiles(dir, "*.pdf", SearchOption.AllDirectories))
+                {
+                    if (Path.GetFileName(Path.GetDirectoryName(file)) == "給与所得の源泉徴収票") slips += PdfTests.PdfText(file);
+                    else fees += PdfTests.PdfText(file);
+                }
+                Assert.Contains("山田太郎", slips);
+                Assert.Contains("4,800,000", slips);
+                Assert.Contains("田中花子", slips);
+                Assert.Contains("3,600,000", slips);
+                Assert.Contains("鈴木一郎", fees);
+                Assert.Contains("500,000", fees);
             }
             finally
             {

@@ -262,14 +262,17 @@ namespace Hand.Fendevio.Hotei37.Tests
             return pages;
         }
 
+        /// <summary>The withholding-slip tab of the adjustment screen (its preview is GENHYO_20).</summary>
+        private static void SlipTab(Form c_)
+        {
+            var k = (Table_KOBETU)c_;
+            k.ultraTabControl1.SelectedTab = k.ultraTabControl1.Tabs[Table_KOBETU.KobetuTabKey.源泉徴収票_新規.ToString()];
+        }
+
         [Fact]
         public void PreviewOfTheWithholdingSlipShowsTheEmployeeAndThePayerId()
         {
-            var pages = Preview("KOBETU_NENTYO", c =>
-            {
-                var k = (Table_KOBETU)c;
-                k.ultraTabControl1.SelectedTab = k.ultraTabControl1.Tabs[Table_KOBETU.KobetuTabKey.源泉徴収票_新規.ToString()];
-            }, Environment.GetEnvironmentVariable("HOTEI37_SHOT"));
+            var pages = Preview("KOBETU_NENTYO", SlipTab, Environment.GetEnvironmentVariable("HOTEI37_SHOT"));
 
             Assert.Equal("山田太郎", Text(pages[0], "KSYAIN_D_1_C13"));
             Assert.Equal("payer-0001", Text(pages[0], "KOBETU_D_2_C1303"));
@@ -375,6 +378,20 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Contains("東京都千代田区1", all);
             Assert.Contains("鈴木一郎", all);
             Assert.DoesNotContain("佐藤次郎", all);
+        }
+
+        [Fact]
+        public void PrintSettingMasksTheNumberOnTheNextPreview()
+        {
+            Assert.Equal("123456789011", Text(Preview("KOBETU_NENTYO", SlipTab)[0], "KSYAIN_D_1_C34"));
+            // 印字設定: the personal number of the withholding slip prints as asterisks.
+            ClickAndAnswer<FormPrintSetting>("印字設定", d =>
+            {
+                All(d).OfType<RadioButton>().Single(r => r.Name == "radioButtonMASKGENSEN_2").Checked = true;
+                All(d).OfType<Button>().Single(b => b.Name == "buttonOK").PerformClick();
+            });
+            Assert.Equal(1, _main.DataManager[HoteiUtility.PRINT12].I);
+            Assert.Equal("************", Text(Preview("KOBETU_NENTYO", SlipTab)[0], "KSYAIN_D_1_C34"));
         }
     }
 }

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -206,6 +210,212 @@ namespace Hand.Fendevio.Hotei37.Tests
             {
                 Directory.Delete(dir, true);
             }
+        }
+    }
+
+    /// <summary>
+    /// Text files from the main window behind the licence check: FormMain's own tool handler is
+    /// called (the toolbars stay hidden for the refused licence); the dialog it opens modally is
+    /// driven on the UI thread and closed, and any other modal window is closed and fails the
+    /// test. Messages are answered by a message manager without a dialog.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class TextIOFromTheMainWindowTests : IDisposable
+    {
+        private class Answering : Hand.Fendevio.FendevioCommon2.MessageManager
+        {
+            public string Shown = "";
+            protected override void Show(MessageInfo m) { Shown += m.ID + ":" + m.MessageDetail + ";"; m.Result = m.AcceptButton; }
+        }
+
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "Hotei37TextIO_" + Guid.NewGuid().ToString("N"));
+        private readonly FormMain _main;
+        private readonly Answering _messages = new Answering();
+        private readonly List<string> _unexpected = new List<string>();
+
+        public TextIOFromTheMainWindowTests()
+        {
+            Directory.CreateDirectory(_dir);
+            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
+            _main = new FormMain();
+            _main.Show();
+            Application.DoEvents();
+            Click("新規作成");
+            // The data's message manager (the import wizard's) and the window's own (出力's).
+            _main.DataManager.MessageManKobetu = _messages;
+            typeof(FormMain).GetField("messageManagerKobetu", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(_main, _messages);
+        }
+
+        public void Dispose()
+        {
+            _main.DataManager.Modified = false;
+            _main.Dispose();
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private void Click(string key_)
+        {
+            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            m.Invoke(_main, new object[] { _main, new ToolClickEventArgs(_main.Toolbars.Tools[key_], null) });
+        }
+
+        /// <summary>
+        /// Clicks the tool; the dialog of type T that it opens is handed to answer_ and closed; any
+        /// other modal window but the progress dialogs (which close themselves) is closed and noted.
+        /// </summary>
+        private void ClickAndAnswer<T>(string key_, Action<T> answer_) where T : Form
+        {
+            bool answered = false, busy = false;
+            EventHandler h = (s, e) =>
+            {
+                bool nested = busy;
+                busy = true;
+                try
+                {
+                    foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && !x.GetType().Name.StartsWith("DialogProgress")).ToList())
+                    {
+                        if (d is T && (answered || nested)) continue;
+                        if (d is T)
+                        {
+                            answered = true;
+                            try { answer_((T)d); } finally { d.Close(); }
+                        }
+                        else
+                        {
+                            _unexpected.Add(d.GetType().Name + ": " + d.Text);
+                            d.Close();
+                        }
+                    }
+                }
+                finally { busy = nested; }
+            };
+            // Should a window stay open all the same, it is closed after a minute and the test fails.
+            var watchdog = new System.Threading.Timer(_ => _main.BeginInvoke((Action)(() =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
+                {
+                    _unexpected.Add("still open: " + d.GetType().Name);
+                    d.Close();
+                }
+            })), null, 60000, 60000);
+            Application.Idle += h;
+            try { Click(key_); }
+            finally { Application.Idle -= h; watchdog.Dispose(); }
+            Assert.Empty(_unexpected);
+            Assert.True(answered, typeof(T).Name + " did not open");
+        }
+
+        private static object Field(object o_, string name_)
+        {
+            for (Type t = o_.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name_, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f.GetValue(o_);
+            }
+        }
+
+        private static void Press(Form w_, string button_)
+        {
+            w_.GetType().GetMethod(button_ + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w_, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Clicks the import tool and, in the wizard it opens, names a file made of lines_ (no
+        /// heading line), keeps the pages' defaults (a new format), gives the file's columns in
+        /// order to the items named, starts the import and closes on the end page.
+        /// </summary>
+        private void Import(string tool_, string lines_, params string[] items_)
+        {
+            string path = Path.Combine(_dir, Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(path, lines_, System.Text.Encoding.GetEncoding(932));
+            ClickAndAnswer<FormTextIO3>(tool_, w =>
+            {
+                TextImportManager.InputType type = w.textImportManager.ImportType;
+                bool monthly = type == TextImportManager.InputType.給与データ || type == TextImportManager.InputType.賞与データ;
+                if (monthly)
+                {
+                    Press(w, "buttonNext");
+                    object files = Field(w, type == TextImportManager.InputType.給与データ ? "userControl8" : "userControl9");
+                    ((TextBox[])Field(files, "textBoxes"))[0].Text = path;
+                }
+                else
+                {
+                    ((TextBox)Field(Field(w, type == TextImportManager.InputType.支払毎入力 ? "userControl11" : "userControl1"), "textBoxFile")).Text = path;
+                }
+                // The file(s), the format (new), the heading line (none), the input style, the range.
+                for (int page = monthly ? 2 : 1; page <= 5; page++) Press(w, "buttonNext");
+                var grid = (DataGridView)Field(Field(w, "userControl5"), "grid");
+                for (int i = 0; i < items_.Length; i++)
+                {
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value).TrimStart('※') == items_[i]).Cells[1].Value = "列" + (i + 1);
+                }
+                Press(w, "buttonNext");
+                Press(w, "buttonCancel");
+            });
+        }
+
+        private DataRow Row(string table_, int viewIdx_)
+        {
+            return _main.DataManager.T.Tables[table_].Select("VIEWIDX = " + viewIdx_)[0];
+        }
+
+        [Fact]
+        public void FileOfEachKindFillsItsTable()
+        {
+            // The screens' layouts hold no cell for 指定番号 (KSITYO C74) and 支払金額 (GOTRAN C309)
+            // yet, which ImportClass needs to check them; those items are left out.
+            Import("市町村情報", "千代田区\r\n港区\r\n", "市町村名");
+            Import("社員情報", "1,山田太郎\r\n2,田中花子\r\n", "社員No.", "氏名");
+            Import("受給者(報酬料金等)情報", "1,鈴木一郎\r\n2,佐藤次郎\r\n", "受給者No.", "氏名");
+            Import("受給者(不動産)情報", "1,高橋三郎\r\n2,伊藤四郎\r\n", "受給者No.", "氏名");
+            Import("給与データ", "1,山田太郎,300000\r\n2,田中花子,250000\r\n", "社員No.", "氏名", "総支給金額");
+            Import("賞与データ", "1,山田太郎,600000\r\n2,田中花子,500000\r\n", "社員No.", "氏名", "総支給金額");
+            Import("支払毎入力(報酬料金等)", "1月10日,鈴木一郎,10210\r\n2月10日,鈴木一郎,20420\r\n", "支払月日", "支払を受ける者(氏名)", "源泉税額");
+
+            Assert.Equal("千代田区", Row("KSITYO1", 1)["C11"]);
+            Assert.Equal("港区", Row("KSITYO1", 2)["C11"]);
+            Assert.Equal(new object[] { 2m, "田中花子" }, new[] { Row("KSYAIN1", 2)["C11"], Row("KSYAIN1", 2)["C14"] });
+            Assert.Equal(new object[] { 2m, "佐藤次郎" }, new[] { Row("KJUKYU1", 2)["C11"], Row("KJUKYU1", 2)["C15"] });
+            Assert.Equal(new object[] { 2m, "伊藤四郎" }, new[] { Row("KFUDOU1", 2)["C11"], Row("KFUDOU1", 2)["C16"] });
+            // January's salary and the first bonus of the second employee.
+            Assert.Equal(new object[] { 250000m, 500000m }, new[] { Row("KMESAI1", 2)["C1301"], Row("KMESAI1", 2)["C2601"] });
+            // The second payment: recipient No. 1, 2/10, the tax withheld.
+            DataRow payment = Row("GOTRAN1", 2);
+            Assert.Equal(new[] { "1", "2", "10", "鈴木一郎", "20420" }, new[] { payment["C1"], payment["C301"], payment["C302"], payment["C303"], payment["C310"] }.Select(Convert.ToString));
+        }
+
+        [Fact]
+        public void BadLineInTheFileIsReportedAndNothingIsRead()
+        {
+            Import("社員情報", "1,山田太郎\r\nabc,田中花子\r\n3,鈴木一郎\r\n", "社員No.", "氏名");
+
+            Assert.StartsWith("HOTEI032:", _messages.Shown);
+            Assert.Contains("【データ型変換エラー】", _messages.Shown);
+            Assert.Contains("社員No.(2行目)", _messages.Shown);
+            Assert.Empty(_main.DataManager.T.Tables["KSYAIN1"].Select("C14 IS NOT NULL AND C14 <> ''"));
+        }
+
+        [Fact]
+        public void ExportedTablesReadBack()
+        {
+            Import("社員情報", "1,山田太郎\r\n2,田中花子\r\n", "社員No.", "氏名");
+            DataTable employees = _main.DataManager.T.Tables["KSYAIN1"];
+            string[] before = employees.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+            string folder = Path.Combine(_dir, "out");
+            Directory.CreateDirectory(folder);
+
+            ClickAndAnswer<FormTextIO>("出力", f =>
+            {
+                f.Folder = folder;
+                f.Check("KSYAIN1", true);
+                Assert.True(f.Execute());
+            });
+            employees.Rows.Clear();
+            var import = new FormTextIO(null, FormTextIO.TextIO.読込, _main.DataManager, _messages, null) { Folder = folder };
+            import.Check("KSYAIN1", true);
+            Assert.True(import.Execute());
+
+            Assert.Equal(before, employees.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
         }
     }
 }
