@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -62,6 +63,54 @@ namespace Hand.Fendevio.Hotei37.Tests
                 answer_(d);
             };
             Application.Idle += h;
+        }
+
+        /// <summary>Answers the next modal dialog that matches once it is shown.</summary>
+        private static void WhenShown(Func<Form, bool> match_, Action<Form> answer_)
+        {
+            EventHandler h = null;
+            h = (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && match_(x));
+                if (d == null) return;
+                Application.Idle -= h;
+                answer_(d);
+            };
+            Application.Idle += h;
+        }
+
+        private static IEnumerable<Control> All(Control c_)
+        {
+            foreach (Control x in c_.Controls)
+            {
+                yield return x;
+                foreach (Control y in All(x)) yield return y;
+            }
+        }
+
+        /// <summary>Clicks the dialog's own button of that text.</summary>
+        private static void Press(Form d_, string text_)
+        {
+            All(d_).OfType<Button>().First(b => b.Text == text_).PerformClick();
+        }
+
+        /// <summary>New data of that payer, saved by 上書き into the data folder; returns its path.</summary>
+        private string SavedData(FormMain f_, string name_, string file_ = "data")
+        {
+            ConfigManager.GetInstance().Setting.DataFolder = _dir;
+            Click(f_, "新規作成");
+            f_.DataManager["X_TYOSYUGIMUSYANM"].S = name_;
+            f_.DataManager.FilePath = Path.Combine(_dir, file_ + ConfigManager.DataFileExtension);
+            Click(f_, "上書き");
+            return f_.DataManager.FilePath;
+        }
+
+        /// <summary>Opens the file through 開く and returns the main window's data.</summary>
+        private static DataManager Reopen(FormMain f_, string path_)
+        {
+            WhenShown<FormOpen>(d => { d.FileName = path_; d.DialogResult = DialogResult.OK; });
+            Click(f_, "開く");
+            return f_.DataManager;
         }
 
         [Fact]
@@ -160,6 +209,106 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal(21, ((MappingItem)s.HoteiSetting.Syain1.MappingData.Items[0]).Index);
             // 14 is dropped and 15 moves to 14, then every column from 7 on moves by one.
             Assert.Equal(new[] { "d:6", "f:15" }, s.HoteiSetting.Kyuyo1.MappingData.Items.Cast<MappingItem>().Select(x => x.ColumnName + ":" + x.Index));
+        }
+
+        /// <summary>Runs バックアップ or リストア on every file with that folder and closes the dialog.</summary>
+        private static void BackupOrRestore(FormMain f_, string key_, string folder_)
+        {
+            WhenShown<FormBackup>(b =>
+            {
+                b.TargetFolder = folder_;
+                WhenShown(x => x != b, m => m.Close());
+                Press(b, key_ + "実行");
+                b.Close();
+            });
+            Click(f_, key_);
+        }
+
+        [Fact]
+        public void RestoreBringsBackTheBackedUpValues()
+        {
+            FormMain f = Start();
+            string path = SavedData(f, "株式会社バックアップ");
+            string backup = Path.Combine(_dir, "Backup");
+            BackupOrRestore(f, "バックアップ", backup);
+            f.DataManager["X_TYOSYUGIMUSYANM"].S = "変更後";
+            Click(f, "上書き");
+            Click(f, "閉じる");
+
+            BackupOrRestore(f, "リストア", backup);
+
+            Assert.Equal("株式会社バックアップ", Reopen(f, path)["X_TYOSYUGIMUSYANM"].S);
+        }
+
+        [Fact]
+        public void DeleteRemovesTheFileOnceConfirmed()
+        {
+            FormMain f = Start();
+            string path = SavedData(f, "株式会社削除");
+            Click(f, "閉じる");
+            WhenShown<FormDelete>(d =>
+            {
+                WhenShown(x => x != d, m => m.DialogResult = DialogResult.Yes);
+                Press(d, "削除(&D)");
+            });
+
+            Click(f, "削除");
+
+            Assert.False(File.Exists(path));
+        }
+
+        [Fact]
+        public void StatusChangeWritesTheStatusIntoTheFile()
+        {
+            FormMain f = Start();
+            string path = SavedData(f, "株式会社ステータス");
+            Click(f, "閉じる");
+            WhenShown<FormStatusEdit>(d =>
+            {
+                d.Status = DataStatusType.Standby.ToString();
+                Press(d, "変更(&C)");
+            });
+
+            Click(f, "ステータス変更");
+
+            Assert.Equal(DataStatusType.Standby.ToString(), Reopen(f, path)["X_STATUS"].S);
+        }
+
+        [Fact]
+        public void OptionSettingIsThereAfterARestart()
+        {
+            FormMain f = Start();
+            bool tooltip = ConfigManager.GetInstance().Setting.IsTooltipShow;
+            WhenShown<FormOptionSetting>(d =>
+            {
+                All(d).OfType<CheckBox>().Single(c => c.Text == "ツールチップを表示する").Checked = !tooltip;
+                Press(d, "OK");
+            });
+            Click(f, "設定");
+            f.Dispose();
+            _main = null;
+            ConfigManager.GetInstance().Setting = new Setting { IsTooltipShow = tooltip };
+
+            Start();
+
+            Assert.Equal(!tooltip, ConfigManager.GetInstance().Setting.IsTooltipShow);
+        }
+
+        [Fact]
+        public void VersionInformationShowsTheVersions()
+        {
+            FormMain f = Start();
+            string shown = null;
+            WhenShown<FormVersionInfo>(d =>
+            {
+                shown = All(d).OfType<Label>().First().Text;
+                Press(d, "OK");
+            });
+
+            Click(f, "バージョン情報");
+
+            Assert.Contains("Lambda " + FormVersionInfo.LambdaDLLVersion, shown);
+            Assert.Contains("FendevioCommon " + FormVersionInfo.FendevioCommonDLLVersion, shown);
         }
     }
 }
