@@ -20,11 +20,6 @@ namespace Hand.Fendevio.Hotei37.Tests
     [Collection("MainWindow")]
     public class LayoutTests : IDisposable
     {
-        private class Messages : Hand.Fendevio.FendevioCommon2.MessageManager
-        {
-            protected override void Show(MessageInfo m) { m.Result = m.AcceptButton; }
-        }
-
         private readonly string dir = Path.Combine(Path.GetTempPath(), "Hotei37Layouts_" + Guid.NewGuid().ToString("N"));
         private FormMain main;
         private DataManager D;
@@ -54,15 +49,8 @@ namespace Hand.Fendevio.Hotei37.Tests
         private Form[] Open(string id_, string kubun_, int nenbun_, int kind_)
         {
             Close();
-            main = new FormMain();
-            main.Show();
-            Application.DoEvents();
-            typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(main, new object[] { main, new ToolClickEventArgs(main.Toolbars.Tools["新規作成"], null) });
+            main = NewDataWindow.Start(new NewDataWindow.AnsweringMessages());
             D = main.DataManager;
-            var messages = new Messages();
-            if (D.MessageManKobetu != null) messages.MessageSettings.AddRange(D.MessageManKobetu.MessageSettings);
-            D.MessageManKobetu = messages;
             if (nenbun_ > 0)
             {
                 // screens that need a person to show (otherwise they ask to open its master first)

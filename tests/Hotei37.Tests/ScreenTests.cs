@@ -23,31 +23,17 @@ namespace Hand.Fendevio.Hotei37.Tests
     [Collection("MainWindow")]
     public class ScreenTests : IDisposable
     {
-        /// <summary>Records each message instead of showing it, answering with its default button.</summary>
-        private class Messages : Hand.Fendevio.FendevioCommon2.MessageManager
-        {
-            public readonly List<MessageInfo> Shown = new List<MessageInfo>();
-            protected override void Show(MessageInfo m) { Shown.Add(m); m.Result = m.AcceptButton; }
-        }
-
         private readonly string dir = Path.Combine(Path.GetTempPath(), "Hotei37Screens_" + Guid.NewGuid().ToString("N"));
         private readonly FormMain main;
         private readonly DataManager D;
-        private readonly Messages messages = new Messages();
+        private readonly NewDataWindow.AnsweringMessages messages = new NewDataWindow.AnsweringMessages();
 
         public ScreenTests()
         {
             Directory.CreateDirectory(dir);
             ConfigManager.SettingFolder = Path.Combine(dir, "settings");
-            main = new FormMain();
-            main.Show();
-            Application.DoEvents();
-            // The toolbars stay hidden for the refused licence: the command runs through its handler.
-            typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(main, new object[] { main, new ToolClickEventArgs(main.Toolbars.Tools["新規作成"], null) });
+            main = NewDataWindow.Start(messages);
             D = main.DataManager;
-            if (D.MessageManKobetu != null) messages.MessageSettings.AddRange(D.MessageManKobetu.MessageSettings);
-            D.MessageManKobetu = messages;
         }
 
         public void Dispose()

@@ -20,11 +20,6 @@ namespace Hand.Fendevio.Hotei37.Tests
     [Collection("MainWindow")]
     public class TablesTests : IDisposable
     {
-        private class Messages : Hand.Fendevio.FendevioCommon2.MessageManager
-        {
-            protected override void Show(MessageInfo m) { m.Result = m.AcceptButton; }
-        }
-
         private readonly string dir = Path.Combine(Path.GetTempPath(), "Hotei37Tables_" + Guid.NewGuid().ToString("N"));
         private FormMain main;
         private DataManager D;
@@ -53,15 +48,8 @@ namespace Hand.Fendevio.Hotei37.Tests
         private void NewMain(int kind_)
         {
             Close();
-            main = new FormMain();
-            main.Show();
-            Application.DoEvents();
-            typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(main, new object[] { main, new ToolClickEventArgs(main.Toolbars.Tools["新規作成"], null) });
+            main = NewDataWindow.Start(new NewDataWindow.AnsweringMessages());
             D = main.DataManager;
-            var messages = new Messages();
-            if (D.MessageManKobetu != null) messages.MessageSettings.AddRange(D.MessageManKobetu.MessageSettings);
-            D.MessageManKobetu = messages;
             D.InvokeEvent = false;
             D["X_NENBUN"].I = 7; D["KKIHON_T_1_1_7"].I = kind_; D["KKIHON_T_1_1_8"].I = kind_;
             D.InvokeEvent = true;
