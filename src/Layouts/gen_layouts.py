@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Writes the layout .resx of each input screen (src/Table_*.resx) and src/Properties/Resources.resx.
-# Run from anywhere: python3 src/Layouts/gen_layouts.py
+# Run from anywhere: python3 src/Layouts/gen_layouts.py [Table_X ...]  (names given: only those screens' .resx)
 #
 # For every screen it reads the designer code's resources.GetObject("<row>.<Section>Cells<N>") keys
 # (and the few loops that build such keys), then gives:
@@ -9,13 +9,17 @@
 #     a multi-record row list (its DataRows set in code) takes the detail columns of that table;
 #   - a place in a plain grid (label + cell pairs, as many pairs across as the row's width holds)
 #     and the moves between the cells in that order;
+#   - the municipality and payment screens (KSITYO, GOTRAN) first take the fields whose cells ImportClass asks
+#     them for (GetCell), since it checks the imported values against those cells, and last the columns
+#     their code sets itself (serial and recipient numbers);
 #   - each FixedCell a label: the field's caption from a comment beside the field in the code, else its name.
 # Entries are text read back through the cell types' TypeConverter (see stubs/Lambda/Controls/Cell.cs).
-import os, re, glob, base64, struct, zlib
+import os, re, glob, base64, struct, zlib, sys
 from xml.sax.saxutils import escape
 
 SRC = os.path.normpath(os.path.join(os.path.dirname(os.path.abspath(__file__)), '..'))
 ASM = 'Hand.Fendevio.Lambda.Controls.{0}, Hand.Fendevio.Lambda.Stub'
+ASKED_BY_IMPORT = ('KSITYO', 'GOTRAN')
 SKIP_RESX = {'HoteiPrintDialogBase', 'HoteiPdfDialog', 'FormTextIO3', 'FormMain'}
 LABEL_W, CELL_W, H = 18, 14, 3
 
@@ -131,6 +135,10 @@ def write_screen(cls, files):
     for f in FIELD.findall(code):
         if f not in named and ftype(f) is not None:
             named.append(f)
+    if ident in ASKED_BY_IMPORT:
+        for f in re.findall(r'GetCell\("(%s_D_\d+_C\d+)"\)' % ident, text_of[os.path.join(SRC, 'ImportClass.cs')]):
+            if f not in named and ftype(f) is not None:
+                named.append(f)
     own_ids |= {tid(f) for f in named}
     calc = []
     for i in sorted(own_ids):
@@ -140,6 +148,9 @@ def write_screen(cls, files):
                     calc.append(f)
     own_tables = [g for g in grid if g in tables] + sorted(t for t in tables if re.match(ident + r'\d+$', t) and t not in grid)
     rest_d = [f for t in own_tables for f in detail_fields(t)]
+    if ident in ASKED_BY_IMPORT:  # of the rest, the columns the code sets itself through a DataRow (row["C1"] = ...) come last
+        setc = set(re.findall(r'\["(C\d+)"\]\s*=[^=]', code))
+        rest_d.sort(key=lambda f: DETAIL.match(f).group(3) in setc)
     rest_h = header_fields(ident)
     order = named + calc
     hpool = [f for f in order if not DETAIL.match(f)] + [f for f in rest_h if f not in order]
@@ -298,11 +309,12 @@ def write_properties():
 if __name__ == '__main__':
     report = []
     for cls in sorted(forms):
-        if cls in SKIP_RESX or not cls.startswith('Table_'):
+        if cls in SKIP_RESX or not cls.startswith('Table_') or (sys.argv[1:] and cls not in sys.argv[1:]):
             continue
         entries, st = write_screen(cls, forms[cls])
         path = resx_path(cls, forms[cls])
         write_resx(path, 'Layout of ' + cls + ': cells (field, place, moves) and their labels.', entries)
         report.append('%-16s cells=%4d fixed=%4d reused=%d -> %s' % (cls, st['cells'], st['fixed'], st['reused'], os.path.relpath(path, SRC)))
-    write_properties()
+    if not sys.argv[1:]:
+        write_properties()
     print('\n'.join(report))

@@ -362,26 +362,24 @@ namespace Hand.Fendevio.Hotei37.Tests
         [Fact]
         public void FileOfEachKindFillsItsTable()
         {
-            // The screens' layouts hold no cell for 指定番号 (KSITYO C74) and 支払金額 (GOTRAN C309)
-            // yet, which ImportClass needs to check them; those items are left out.
-            Import("市町村情報", "千代田区\r\n港区\r\n", "市町村名");
+            Import("市町村情報", "千代田区,131016\r\n港区,131032\r\n", "市町村名", "指定番号");
             Import("社員情報", "1,山田太郎\r\n2,田中花子\r\n", "社員No.", "氏名");
             Import("受給者(報酬料金等)情報", "1,鈴木一郎\r\n2,佐藤次郎\r\n", "受給者No.", "氏名");
             Import("受給者(不動産)情報", "1,高橋三郎\r\n2,伊藤四郎\r\n", "受給者No.", "氏名");
             Import("給与データ", "1,山田太郎,300000\r\n2,田中花子,250000\r\n", "社員No.", "氏名", "総支給金額");
             Import("賞与データ", "1,山田太郎,600000\r\n2,田中花子,500000\r\n", "社員No.", "氏名", "総支給金額");
-            Import("支払毎入力(報酬料金等)", "1月10日,鈴木一郎,10210\r\n2月10日,鈴木一郎,20420\r\n", "支払月日", "支払を受ける者(氏名)", "源泉税額");
+            Import("支払毎入力(報酬料金等)", "1月10日,鈴木一郎,原稿料,100000,10210\r\n2月10日,鈴木一郎,講演料,200000,20420\r\n", "支払月日", "支払を受ける者(氏名)", "摘要", "支払金額", "源泉税額");
 
             Assert.Equal("千代田区", Row("KSITYO1", 1)["C11"]);
-            Assert.Equal("港区", Row("KSITYO1", 2)["C11"]);
+            Assert.Equal(new object[] { "港区", "131032" }, new[] { Row("KSITYO1", 2)["C11"], Row("KSITYO1", 2)["C74"] });
             Assert.Equal(new object[] { 2m, "田中花子" }, new[] { Row("KSYAIN1", 2)["C11"], Row("KSYAIN1", 2)["C14"] });
             Assert.Equal(new object[] { 2m, "佐藤次郎" }, new[] { Row("KJUKYU1", 2)["C11"], Row("KJUKYU1", 2)["C15"] });
             Assert.Equal(new object[] { 2m, "伊藤四郎" }, new[] { Row("KFUDOU1", 2)["C11"], Row("KFUDOU1", 2)["C16"] });
             // January's salary and the first bonus of the second employee.
             Assert.Equal(new object[] { 250000m, 500000m }, new[] { Row("KMESAI1", 2)["C1301"], Row("KMESAI1", 2)["C2601"] });
-            // The second payment: recipient No. 1, 2/10, the tax withheld.
+            // The second payment: recipient No. 1, 2/10, the description, the amount paid, the tax withheld.
             DataRow payment = Row("GOTRAN1", 2);
-            Assert.Equal(new[] { "1", "2", "10", "鈴木一郎", "20420" }, new[] { payment["C1"], payment["C301"], payment["C302"], payment["C303"], payment["C310"] }.Select(Convert.ToString));
+            Assert.Equal(new[] { "1", "2", "10", "鈴木一郎", "講演料", "200000", "20420" }, new[] { payment["C1"], payment["C301"], payment["C302"], payment["C303"], payment["C308"], payment["C309"], payment["C310"] }.Select(Convert.ToString));
         }
 
         [Fact]
@@ -416,6 +414,37 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.True(import.Execute());
 
             Assert.Equal(before, employees.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray());
+        }
+
+        [Fact]
+        public void DeductionDeclarationsLandInTheEmployeesAdjustmentData()
+        {
+            Import("社員情報", "1,山田太郎\r\n2,田中花子\r\n", "社員No.", "氏名");
+            string path = Path.Combine(_dir, "declarations.csv");
+            File.WriteAllText(path, "社員No.,一般生命保険料1,一般生命保険料1区分,扶養親族1氏名,扶養親族1生年月日,扶養親族1同居,社会保険料1\r\n"
+                + "1,\"80,000\",新,,,,\r\n2,,,田中一郎,2005/06/10,同居,120000\r\n", System.Text.Encoding.GetEncoding(932));
+            // Modified data would be saved first (SaveBeforeNenchoDataImport); here it counts as saved.
+            _main.DataManager.Modified = false;
+
+            // The import library's window: the file is named and 取込 pressed.
+            ClickAndAnswer<Form>("控除申告書データの取込", w =>
+            {
+                w.Controls.Find("textBoxFile", true)[0].Text = path;
+                ((Button)w.Controls.Find("buttonImport", true)[0]).PerformClick();
+            });
+
+            Func<string, int, DataRow> adjustment = (table_, no_) =>
+                _main.DataManager.T.Tables[table_].Select("VIEWIDX = " + _main.DataManager.T.Tables["KSYAIN1"].Select("C11 = " + no_)[0]["C1"])[0];
+            Assert.Equal(new object[] { 80000m, "新" }, new[] { adjustment("KOBETU4", 1)["C807"], adjustment("KOBETU4", 1)["C808"] });
+            Assert.Equal(new object[] { "田中一郎", "平", 17, 6, 10, "同居" }, new[] { "C441", "C1980", "C1981", "C445", "C446", "C448" }.Select(c => adjustment("KOBETU2", 2)[c]));
+            Assert.Equal(120000m, adjustment("KOBETU4", 2)["C905"]);
+            Assert.Equal("", adjustment("KOBETU2", 1)["C441"]);
+            // FormMain's recalculation: the birth date entered gives the dependant's era and year, the new-style
+            // premium of 80,000 a life-insurance deduction of 40,000, the social insurance premium its deduction.
+            Assert.Equal(new object[] { "平", 17 }, new[] { adjustment("KOBETU2", 2)["C443"], adjustment("KOBETU2", 2)["C444"] });
+            Assert.Equal(40000m, adjustment("KOBETU5", 1)["C1012"]);
+            Assert.Equal(120000m, adjustment("KOBETU5", 2)["C1010"]);
+            Assert.True(_main.DataManager.Modified);
         }
     }
 }
