@@ -74,6 +74,7 @@ namespace Hand.Fendevio.Hotei37
             panel3.Controls.Add(tabPrintList);
             panel3.Controls.Add(panel4);
             buttonAllSelect.Click += (s, e) => SelectAll();
+            PrintMode = PrintMode.Print;
         }
 
         /// <summary>Every form list of the dialog, the derived dialog's own ones included.</summary>

@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Print;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
@@ -172,6 +174,78 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal(1, e["X_SOSINKUBUN"].I);
             Assert.Equal(2, e.T.Tables["KSYAIN1"].Rows.Count);
         }
+
+        /// <summary>
+        /// Amended data printed on blank paper (白紙印刷 opens the correction dialog for 訂正分 data): the first
+        /// employee's slip is corrected (KOBETU6 C1051 = 1), the slip filed before keeps its name in KOBETU7.
+        /// The range of GENHYO_14_H lists the employee twice (訂正 from C1050, 無効 from KOBETU7 C1200), and
+        /// TeiseiControlClass puts both on one sheet: the corrected slip, then the void one built from KOBETU7
+        /// (SET_KSYAIN1, SET_KOBETU6). Every window is answered or closed on Idle; any other window fails the test.
+        /// </summary>
+        [Fact]
+        public void TheAmendedSlipPrintsTheCorrectionAndTheVoidedSlipOnOneSheet()
+        {
+            FormMain f = Start();
+            string path = SavedDataWithTwoEmployees(f, d => d["X_STATUS"].SS = DataStatusType.Standby.ToString());
+            ConvertFile(f, "修正申告データ作成", path);
+            DataManager e = f.DataManager;
+            e.InvokeEvent = false;
+            e.T.Tables["KOBETU6"].Select("VIEWIDX = 1")[0]["C1051"] = (byte)1;
+            e.T.Tables["KOBETU7"].Select("VIEWIDX = 1")[0]["C1297"] = "山田　太朗";
+            e.InvokeEvent = true;
+            e.ForcedInvokeCalculate();
+            PrinterManager.FileFolder = Path.Combine(_dir, "printed");
+            var other = new List<string>();
+            Exception failure = null;
+            bool answered = false;
+            EventHandler h = (s, a) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x != f && !x.IsMdiChild).ToList())
+                {
+                    if (d is PrintHakushiDialogTeisei && !answered)
+                    {
+                        answered = true;
+                        try
+                        {
+                            All(d).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                                .Single(r => HakushiFormList.IdOf(r) == "GENHYO_14_H").Cells[HakushiFormList.CellTeishutsu].Value = true;
+                            // No printer here: the print library's file printer is chosen in the printer list.
+                            var printers = (ComboBox)typeof(HoteiPrintDialogBase).GetField("comboBoxPrinters", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+                            printers.SelectedIndex = printers.Items.Add(PrinterManager.FilePrinterName);
+                            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(printers, new object[] { EventArgs.Empty });
+                            ((Button)typeof(HoteiPrintDialogBase).GetField("buttonPrintOut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).PerformClick();
+                        }
+                        catch (Exception ex) { failure = ex; }
+                        finally { d.Close(); }
+                    }
+                    else if (!(d is PrintHakushiDialogTeisei))
+                    {
+                        other.Add(d.GetType().Name + ": " + string.Join(" ", new[] { d }.Concat(All(d)).Select(c => c.Text)));
+                        d.Close();
+                    }
+                }
+            };
+            Application.Idle += h;
+            try { Click(f, "白紙印刷"); }
+            finally { Application.Idle -= h; }
+
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(other.Count == 0, string.Join("\n", other));
+            Assert.True(answered, "PrintHakushiDialogTeisei did not open");
+            string page = File.ReadAllText(Directory.GetFiles(PrinterManager.FileFolder, "*.txt").Single());
+            Assert.Contains("KSYAIN_D_1_C14\t山田　太郎", page);
+            Assert.Contains("KOBETU_D_2_C1050\t訂正分", page);
+            Assert.Contains("KSYAIN_D_3_C14\t山田　太朗", page);
+            Assert.Contains("KOBETU_D_4_C1050\t無効分", page);
+            // The second employee's slip is not amended and is not printed.
+            Assert.DoesNotContain("佐藤", page);
+        }
+
+        private static IEnumerable<Control> All(Control c_)
+        {
+            return c_.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
             /// <summary>The text a message box shows (a string field of the dialog, or a label on it).</summary>
         private static string MessageText(Form d_)
         {

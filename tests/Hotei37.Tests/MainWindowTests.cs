@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -29,6 +30,8 @@ namespace Hand.Fendevio.Hotei37.Tests
 
         public void Dispose()
         {
+            foreach (EventHandler h in Pending) Application.Idle -= h;
+            Pending.Clear();
             if (_main != null)
             {
                 _main.DataManager.Modified = false;
@@ -51,6 +54,9 @@ namespace Hand.Fendevio.Hotei37.Tests
             m.Invoke(f_, new object[] { f_, new ToolClickEventArgs(f_.Toolbars.Tools[key_], null) });
         }
 
+        /// <summary>Answers not yet given (dropped when the test ends).</summary>
+        private static readonly List<EventHandler> Pending = new List<EventHandler>();
+
         /// <summary>Answers the next dialog of the type once it is shown (the call that shows it waits for it).</summary>
         private static void WhenShown<T>(Action<T> answer_) where T : Form
         {
@@ -60,8 +66,10 @@ namespace Hand.Fendevio.Hotei37.Tests
                 T d = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
                 if (d == null) return;
                 Application.Idle -= h;
+                Pending.Remove(h);
                 answer_(d);
             };
+            Pending.Add(h);
             Application.Idle += h;
         }
 
@@ -74,8 +82,10 @@ namespace Hand.Fendevio.Hotei37.Tests
                 Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && match_(x));
                 if (d == null) return;
                 Application.Idle -= h;
+                Pending.Remove(h);
                 answer_(d);
             };
+            Pending.Add(h);
             Application.Idle += h;
         }
 
@@ -309,6 +319,90 @@ namespace Hand.Fendevio.Hotei37.Tests
 
             Assert.Contains("Lambda " + FormVersionInfo.LambdaDLLVersion, shown);
             Assert.Contains("FendevioCommon " + FormVersionInfo.FendevioCommonDLLVersion, shown);
+        }
+        /// <summary>
+        /// Runs the body with a watchdog: a dialog still open after 30 s (nobody answered it) is
+        /// closed and the test fails instead of hanging.
+        /// </summary>
+        private static void Guarded(Action body_)
+        {
+            string left = null;
+            using (Timer t = new Timer { Interval = 30000 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Modal).Reverse().ToList())
+                    {
+                        left += d.GetType().Name + " \"" + d.Text + "\" ";
+                        d.Close();
+                    }
+                };
+                t.Start();
+                body_();
+            }
+            Assert.True(left == null, "Dialogs left unanswered: " + left);
+        }
+
+        [Fact]
+        public void ZeirishiBulkChangeWritesTheMasterIntoTheTickedFiles()
+        {
+            FormMain f = Start();
+            string a = null, b = null;
+            Guarded(() =>
+            {
+                a = SavedData(f, "株式会社一", "a");
+                Click(f, "閉じる");
+                b = SavedData(f, "株式会社二", "b");
+                // The tax accountant entered on the 税理士基本情報 screen is kept as the master there
+                // (confirmed); the data itself is closed unsaved.
+                f.TyouhyouShow("KZKIHO_KIHON", "税理士基本情報");
+                f.DataManager["X_ZEIRISHINM"].S = "税理士　一郎";
+                f.DataManager["X_ZEIRISHIADR"].S = "東京都千代田区一丁目";
+                WhenShown(x => x != f, m => Press(m, "Yes"));
+                Press(f.SearchChildForm("KZKIHO_KIHON"), "税理士マスターへ登録");
+                WhenShown(x => x != f, m => Press(m, "No"));
+                Click(f, "閉じる");
+
+                WhenShown<FormZeirishiIkkatu>(d =>
+                {
+                    foreach (ListViewItem i in All(d).OfType<ListView>().Single(l => l.Visible && l.CheckBoxes).Items) i.Checked = true;
+                    Press(d, "変更(&C)");
+                });
+                Click(f, "税理士基本情報一括変更");
+            });
+
+            foreach (string[] file in new[] { new[] { a, "株式会社一" }, new[] { b, "株式会社二" } })
+            {
+                DataManager d = new DataManager();
+                d.Load(file[0]);
+                Assert.Equal("税理士　一郎", d["X_ZEIRISHINM"].S);
+                Assert.Equal("東京都千代田区一丁目", d["X_ZEIRISHIADR"].S);
+                Assert.Equal(file[1], d["X_TYOSYUGIMUSYANM"].S);
+            }
+        }
+
+        [Fact]
+        public void ContentsHandTheHelpFileAndItsFirstPageToTheViewer()
+        {
+            FormMain f = Start();
+            // The help file is not in the repository: one is placed beside the program for the test.
+            string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Hotei37.pdf");
+            File.WriteAllText(pdf, "%PDF-1.4");
+            Func<ProcessStartInfo, Process> host = ShowHelp.StartViewer;
+            ProcessStartInfo handed = null;
+            ShowHelp.StartViewer = p => { handed = p; return null; };
+            try
+            {
+                Guarded(() => Click(f, "目次"));
+            }
+            finally
+            {
+                ShowHelp.StartViewer = host;
+                File.Delete(pdf);
+            }
+
+            // Page 0 (the contents) opens the file at its start: no page option.
+            Assert.Equal("\"" + pdf + "\"", handed.Arguments);
         }
     }
 }

@@ -228,9 +228,23 @@ namespace Hand.Fendevio.Hotei37.Tests
                     }
                 }
             };
+            // Watchdog: a window still open after two minutes (one that would not close) is closed and fails the test.
+            bool timedOut = false;
+            var watchdog = new Timer { Interval = 120000 };
+            watchdog.Tick += (s, e) =>
+            {
+                timedOut = true;
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x != _main && !x.IsMdiChild).ToList())
+                {
+                    try { d.DialogResult = DialogResult.Cancel; d.Close(); if (!d.IsDisposed) d.Hide(); }
+                    catch (Exception ex) { failure = failure ?? ex; }
+                }
+            };
             Application.Idle += h;
+            watchdog.Start();
             try { Click(key_); }
-            finally { Application.Idle -= h; }
+            finally { Application.Idle -= h; watchdog.Dispose(); }
+            Assert.False(timedOut, "the watchdog closed a window left open by " + key_);
             if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             Assert.True(_unexpected.Count == 0, string.Join("\n", _unexpected));
             Assert.True(answered, typeof(T).Name + " did not open");
@@ -323,7 +337,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             PressPrint(d_);
         }
 
-        /// <summary>Chooses the print library's file printer (there is no printer here) and presses 印刷.</summary>
+        /// <summary>Chooses the print library's file printer (its pages can be read back) and presses 印刷.</summary>
         private static void PressPrint(HandPrintDialogBase d_)
         {
             var printers = (ComboBox)typeof(HandPrintDialogBase).GetField("comboBoxPrinters", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d_);
@@ -344,6 +358,28 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Contains("HOUSYU_D_1_C115\t500,000", all);
             Assert.Contains("HOUSYU_D_1_C176\tpayer-0001", all);
             Assert.DoesNotContain("佐藤次郎", all);
+        }
+
+        [Fact]
+        public void BlankA5PrintOfTheWithholdingSlip()
+        {
+            // A January pay of the first employee: the slip's payment (KOBETU6 C1066) is calculated from it.
+            _main.DataManager.T.Tables["KOBETU1"].Select("VIEWIDX = 1")[0]["C141"] = 250000m;
+            _main.DataManager.ForcedInvokeCalculate();
+            // The dialog reads the default printer's paper sizes: it needs an installed printer (.ci/run sets up one).
+            ClickAndAnswer<PrintHakushiA5Dialog>("白紙A5印刷", d =>
+            {
+                var rows = All(d).OfType<HandDataGridView>().Single().Rows.Cast<DataGridViewRow>();
+                rows.Single(r => (string)r.Cells[4].Value == "GENHYO_17_C").Cells[2].Value = true;
+                PressPrint(d);
+            });
+
+            string all = string.Join("\f", Printed());
+            Assert.Contains("KSYAIN_D_1_C13\t山田太郎", all);
+            Assert.Contains("KOBETU_D_2_C1066\t250,000", all);
+            Assert.Contains("KOBETU_D_2_C1303\tpayer-0001", all);
+            // The range starts on the employees with pay only.
+            Assert.DoesNotContain("田中花子", all);
         }
 
         [Fact]

@@ -246,6 +246,7 @@ namespace Hand.Fendevio.Lambda
             Resolve(name, false, out t, out r, out c);
             if (r != null && t.Columns.Contains("A_" + c))
             {
+                if (r["A_" + c] is byte b && b == (byte)value) return;
                 bool inv = InvokeEvent; InvokeEvent = false;
                 try { r["A_" + c] = (byte)value; } finally { InvokeEvent = inv; }
                 Modified = true;

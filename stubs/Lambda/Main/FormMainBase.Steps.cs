@@ -251,16 +251,17 @@ namespace Hand.Fendevio.Lambda
         public virtual bool MessageShowCautionPrePrint() { return true; }
 
         /// <summary>
-        /// Before printing a form: "" skips the form, any other value lets it print.
+        /// Before printing a form: "" when no caution was shown, else the message ID and the answer
+        /// (M219Yes prints, M219Cancel cancels).
         /// </summary>
         public virtual string MessageShowCautionPrint(string id_, string documentName_, bool[] isSelect_, string[] targetTeisei_)
         {
             if (cautionIDList.Contains(id_) && MessageShowCautionJyoken(id_, documentName_, false))
             {
                 DialogResult r = MessageBox.Show(this, documentName_ + "を印刷します。よろしいですか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                return r == DialogResult.Yes ? "OK" : "";
+                return r == DialogResult.Yes ? "M219Yes" : "M219Cancel";
             }
-            return "OK";
+            return "";
         }
 
         /// <summary>Before a preview: false closes the preview.</summary>

@@ -177,6 +177,9 @@ namespace Hand.Fendevio.Lambda
             return null;
         }
 
+        /// <summary>Hands the start information to the host (a test may watch the hand-over).</summary>
+        public static Func<ProcessStartInfo, Process> StartViewer = Process.Start;
+
         /// <summary>Opens the help PDF at the page in the system's PDF viewer.</summary>
         public static void ShowPDFHelp(int page_)
         {
@@ -185,7 +188,7 @@ namespace Hand.Fendevio.Lambda
                 MessageBox.Show("ヘルプファイルが見つかりません。" + Environment.NewLine + PdfPath, "ヘルプ", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            try { Process.Start(GetStartInfo(page_)); }
+            try { StartViewer(GetStartInfo(page_)); }
             catch (System.ComponentModel.Win32Exception ex)
             {
                 MessageBox.Show("ヘルプを表示できません。" + Environment.NewLine + ex.Message, "ヘルプ", MessageBoxButtons.OK, MessageBoxIcon.Information);
