@@ -38,7 +38,20 @@ namespace Infragistics.Win.UltraWinTree
             get { return Node.TreeView != null && Node.TreeView.SelectedNode == Node; }
             set { if (Node.TreeView == null) return; if (value) Node.TreeView.SelectedNode = Node; else if (Selected) Node.TreeView.SelectedNode = null; }
         }
-        public void Remove() { Node.Remove(); }
+        public void Remove() { Unselect(Node); Node.Remove(); }
+
+        /// <summary>
+        /// A node that goes takes the selection with it: the tree is left without a selected node. (The
+        /// TreeView underneath would select a neighbour and raise AfterSelect for a node nobody picked,
+        /// which opens that node's form.)
+        /// </summary>
+        internal static void Unselect(TreeNode node)
+        {
+            TreeView view = node.TreeView;
+            if (view == null) return;
+            for (TreeNode n = view.SelectedNode; n != null; n = n.Parent)
+                if (n == node) { view.SelectedNode = null; return; }
+        }
         public override string ToString() { return Text; }
     }
 
@@ -49,7 +62,7 @@ namespace Infragistics.Win.UltraWinTree
         internal TreeNodesCollection(TreeNodeCollection inner) { _inner = inner; }
         public int Count { get { return _inner.Count; } }
         public UltraTreeNode Add(string key, string text) { UltraTreeNode n = new UltraTreeNode(key, text); _inner.Add(n.Node); return n; }
-        public void Clear() { _inner.Clear(); }
+        public void Clear() { foreach (TreeNode n in _inner) UltraTreeNode.Unselect(n); _inner.Clear(); }
         public IEnumerator<UltraTreeNode> GetEnumerator() { foreach (TreeNode n in _inner) yield return (UltraTreeNode)n.Tag; }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }

@@ -59,11 +59,24 @@ namespace Hand.Fendevio.Hotei37.Tests
                 D.InvokeEvent = false;
                 D["X_NENBUN"].I = nenbun_; D["KKIHON_T_1_1_7"].I = kind_; D["KKIHON_T_1_1_8"].I = kind_;
                 D.InvokeEvent = true;
+                if (id_ == "TNONYU") RetireeInJanuary();
             }
             D.Modified = false;
             main.MDIFormShow(id_, kubun_, id_);
             Application.DoEvents();
             return main.MdiChildren;
+        }
+
+        /// <summary>The retirement payment slips (TNONYU) list the months with retirees and close without any: a municipality
+        /// (KSITYO1 with its TSYKEI1 / TNONYU1 rows, as the municipality screen makes them) counted one retiree in January.</summary>
+        private void RetireeInJanuary()
+        {
+            foreach (string t in new[] { "KSITYO1", "TSYKEI1", "TNONYU1" }) D.CreateInitDBRows(D.T.Tables.IndexOf(t), 1);
+            D.InvokeEvent = false;
+            D.T.Tables["KSITYO1"].Rows[0]["C1"] = 1;
+            D.T.Tables["TSYKEI1"].Rows[0]["C2"] = 1; D.T.Tables["TSYKEI1"].Rows[0]["C11"] = 1;
+            D.T.Tables["TNONYU1"].Rows[0]["C2"] = 1; D.T.Tables["TNONYU1"].Rows[0]["C1117"] = 1;
+            D.InvokeEvent = true;
         }
 
         private static IEnumerable<Row> RowsOf(Control c_)
@@ -84,12 +97,10 @@ namespace Hand.Fendevio.Hotei37.Tests
         [Fact]
         public void EveryScreenOpensFromTheTreeWithCellsOnItsOwnFields()
         {
-            // TNONYU is left out: under Mono its opening fails in the main window (MdiClient.SetParentText, from
-            // FormMainBase.JohoBarChange on MdiChildActivate), not for want of its layout.
             string[][] menu = {
                 new[] { "KKIHON", "KIHON" }, new[] { "KZKIHO", "KIHON" }, new[] { "KZDAIA", "KIHON" }, new[] { "KSITYO", "KIHON" },
                 new[] { "KSYAIN", "KIHON" }, new[] { "KJUKYU", "KIHON" }, new[] { "KFUDOU", "KIHON" }, new[] { "KMESAI", "NENTYO" },
-                new[] { "TMESAI", "NENTYO" }, new[] { "KOBETU", "NENTYO" }, new[] { "TAISYK", "TYOSYO" },
+                new[] { "TMESAI", "NENTYO" }, new[] { "KOBETU", "NENTYO" }, new[] { "TAISYK", "TYOSYO" }, new[] { "TNONYU", "TYOSYO" },
                 new[] { "GOTRAN", "TYOSYO" }, new[] { "HOUSYU", "TYOSYO" }, new[] { "SIYORY", "TYOSYO" }, new[] { "YZRIUK", "TYOSYO" },
                 new[] { "ASSENN", "TYOSYO" }, new[] { "GHOTEI", "GOKEI" }, new[] { "NIPPAN", "NOFU" }, new[] { "NNOTOK", "NOFU" },
                 new[] { "NHOSYU", "NOFU" }, new[] { "HIFUDO", "HIKYO" }, new[] { "HAITOU", "HAITO" }, new[] { "NHAITO", "HAITO" },
@@ -121,7 +132,33 @@ namespace Hand.Fendevio.Hotei37.Tests
                         }
                     }
             Assert.Empty(faults);
-            Assert.True(opened.Count >= 33, string.Join(" ", opened.Select(t => t.Name)));
+            Assert.True(opened.Count >= 34, string.Join(" ", opened.Select(t => t.Name)));
+        }
+
+        [Fact]
+        public void ScreensOpenAndCloseOneAfterAnotherInOneMainWindow()
+        {
+            // A closed screen must leave the window's MDI area and tree as they were: closing a screen with a record list
+            // (KFUDOU) used to end the program under Mono, and KSYAIN, rebuilding the year-end group of the tree while the
+            // closed KMESAI's node was still selected there, opened that node's neighbours and lost itself.
+            Open("KKIHON", "KIHON", 7, 0);
+            RetireeInJanuary();
+            D.Modified = false;
+            foreach (string key in new[] { "KFUDOU_KIHON", "KMESAI_NENTYO", "KSYAIN_KIHON", "TNONYU_TYOSYO" })
+            {
+                // KSYAIN opens as the related screens open it (by name, the tree's selection left where it was)
+                if (key == "KSYAIN_KIHON") main.MDIFormShow("KSYAIN", "KIHON", "社員情報");
+                else main.TreeTyohyo.GetNodeByKey(key).Selected = true;
+                Application.DoEvents();
+                Assert.Equal(key, main.ActiveMdiChild?.Name);
+                foreach (Form f in main.MdiChildren) f.Close();
+                Application.DoEvents();
+                Assert.Empty(main.MdiChildren);
+            }
+            main.TreeTyohyo.GetNodeByKey("NIPPAN_NOFU").Selected = true;
+            Application.DoEvents();
+            Assert.Equal(new[] { "NIPPAN_NOFU" }, main.MdiChildren.Select(f => f.Name));
+            Assert.Same(main, main.MdiChildren[0].Parent.Parent);
         }
 
         [Fact]

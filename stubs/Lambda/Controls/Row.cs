@@ -18,6 +18,7 @@ namespace Hand.Fendevio.Lambda.Controls
         private readonly CellCollection<Cell> cells = new CellCollection<Cell>();
         private readonly CellCollection<FixedCell> fixedCells = new CellCollection<FixedCell>();
         private DataRow[] dataRows;
+        private static readonly DataRow[] NoRecords = new DataRow[0];
         private readonly Dictionary<string, string> shown = new Dictionary<string, string>();
 
         public Row()
@@ -31,10 +32,11 @@ namespace Hand.Fendevio.Lambda.Controls
         public CellCollection<Cell> Cells { get { return cells; } }
         public CellCollection<FixedCell> FixedCells { get { return fixedCells; } }
 
-        /// <summary>The records shown; one per repetition of the cells (a plain Row shows the first).</summary>
+        /// <summary>The records shown; one per repetition of the cells (a plain Row shows the first). Never null:
+        /// the designer code sets null and the screens read DataRows.Length (Table_TNONYU on Load) before setting any.</summary>
         public DataRow[] DataRows
         {
-            get { return dataRows; }
+            get { return dataRows ?? NoRecords; }
             set { dataRows = value; if (CurrentRowNum >= RowsCount) CurrentRowNum = 0; LayoutRecords(); ReDraw(); DataRowsChanged?.Invoke(this, EventArgs.Empty); }
         }
 

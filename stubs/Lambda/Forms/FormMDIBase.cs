@@ -505,6 +505,20 @@ namespace Hand.Fendevio.Lambda
         }
 
         /// <summary>
+        /// Empties the screen's grids as the screen closes, before the main window lets it go: under Mono
+        /// the MDI area removes a closed child from its controls (on the Closed event), and an unbound grid
+        /// then binds again and enters its current cell, running the screen's cell-entry steps
+        /// (FormMDIBaseHotei.IsCancelValidating) on a form that has no main window any more. The exception
+        /// from there makes Mono end the application (Application.Exit), which closes the main window and
+        /// takes its MDI area away.
+        /// </summary>
+        protected override void OnClosed(EventArgs e)
+        {
+            ClearGrids(Controls);
+            base.OnClosed(e);
+        }
+
+        /// <summary>
         /// Empties the screen's grids before the window goes: under Mono a grid re-creates its handle
         /// while it is destroyed and enters its current cell again, running the screen's cell-entry
         /// steps on a form that has already left its main window.
