@@ -119,6 +119,27 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
         [Fact]
+        public void SlipTabCopyButtonPutsEmployeeNumberIntoRecipientNumber()
+        {
+            Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
+            DataRow employee = D.T.Tables["KSYAIN1"].Rows[0];
+            D.InvokeEvent = false;
+            employee["C11"] = 1234m;
+            D.InvokeEvent = true;
+            var screen = Open<Table_KOBETU>("KOBETU", "NENTYO", "個別入力");
+            // The one 源泉徴収票 tab the data's settings keep (InitTab), with its 「転記」 button and row list.
+            var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)screen.Controls.Find("ultraTabControl1", true)[0];
+            var tab = tabs.Tabs.Single(t => t.Key.StartsWith("源泉徴収票"));
+            tabs.SelectedTab = tab;
+            RowList list = tab.TabPage.Controls.OfType<RowList>().Single();
+
+            tab.TabPage.Controls.OfType<Button>().Single(b => b.Text == "転記").PerformClick();
+
+            Assert.Equal("1234", D.T.Tables["KOBETU6"].Select("VIEWIDX = " + employee["C1"])[0]["C1063"]);
+            Assert.Equal("1234", list.meisai.GetShownText("KOBETU_D_6_C1063"));
+        }
+
+        [Fact]
         public void EmployeeSearchFindsEmployeeByName()
         {
             var screen = Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
