@@ -53,12 +53,14 @@ namespace Hand.Fendevio.Hotei37.Tests
             D = main.DataManager;
             if (nenbun_ > 0)
             {
-                // screens that need a person to show (otherwise they ask to open its master first)
-                foreach (string t in new[] { "KSYAIN1", "KJUKYU1", "KFUDOU1" })
-                    if (D.T.Tables[t].Rows.Count == 0) HoteiUtility.CreateNewData(D, 1, t);
                 D.InvokeEvent = false;
                 D["X_NENBUN"].I = nenbun_; D["KKIHON_T_1_1_7"].I = kind_; D["KKIHON_T_1_1_8"].I = kind_;
                 D.InvokeEvent = true;
+                // screens that need a person to show (otherwise they ask to open its master first): an employee as the
+                // employee screen adds one, a recipient and a property owner as their screens make their first rows
+                HoteiUtility.CreateNewData(D, 1, "KSYAIN1");
+                new Table_KJUKYU(D).Dispose();
+                new Table_KFUDOU(D).Dispose();
                 if (id_ == "TNONYU") RetireeInJanuary();
             }
             D.Modified = false;
@@ -67,16 +69,20 @@ namespace Hand.Fendevio.Hotei37.Tests
             return main.MdiChildren;
         }
 
-        /// <summary>The retirement payment slips (TNONYU) list the months with retirees and close without any: a municipality
-        /// (KSITYO1 with its TSYKEI1 / TNONYU1 rows, as the municipality screen makes them) counted one retiree in January.</summary>
+        /// <summary>The retirement payment slips (TNONYU) list the months with retirees and close without any: a named
+        /// municipality (its rows as the municipality screen makes them) and a retirement payment there in January of the
+        /// year (its row as the TAISYK screen adds it), which the program's recalculation counts into TSYKEI1 / TNONYU1.</summary>
         private void RetireeInJanuary()
         {
-            foreach (string t in new[] { "KSITYO1", "TSYKEI1", "TNONYU1" }) D.CreateInitDBRows(D.T.Tables.IndexOf(t), 1);
+            new Table_KSITYO_0(D).Dispose();
+            D.CreateInitDBRows("TAISYK1", 1);
+            Table_TAISYK_0.DefaultValueSetProc(D);
             D.InvokeEvent = false;
-            D.T.Tables["KSITYO1"].Rows[0]["C1"] = 1;
-            D.T.Tables["TSYKEI1"].Rows[0]["C2"] = 1; D.T.Tables["TSYKEI1"].Rows[0]["C11"] = 1;
-            D.T.Tables["TNONYU1"].Rows[0]["C2"] = 1; D.T.Tables["TNONYU1"].Rows[0]["C1117"] = 1;
+            D.T.Tables["KSITYO1"].Rows[0]["C11"] = "千代田区";
+            DataRow retiree = D.T.Tables["TAISYK1"].Rows[0];
+            retiree["C2"] = 1; retiree["C301"] = "千代田区"; retiree["C310"] = D["X_NENBUN"].I; retiree["C12"] = 1; retiree["C31"] = 1000000;
             D.InvokeEvent = true;
+            D.ForcedInvokeCalculate();
         }
 
         private static IEnumerable<Row> RowsOf(Control c_)
