@@ -28,9 +28,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Text;
+using Hand.Fendevio.Lambda;
+using Microsoft.VisualBasic.FileIO;
 
 namespace Hand.Fendevio.NenchoDataImport
 {
@@ -109,13 +110,25 @@ namespace Hand.Fendevio.NenchoDataImport
         public static DeclarationFile Read(string path_, Encoding encoding_, DataSet data_, int nenbun_)
         {
             var file = new DeclarationFile();
-            string[] lines = File.ReadAllLines(path_, encoding_).Where(l => l.Trim().Length > 0).ToArray();
-            if (lines.Length == 0)
+            var lines = new List<string[]>();
+            using (var parser = new TextFieldParser(path_, encoding_) { TextFieldType = FieldType.Delimited, Delimiters = new[] { "," }, HasFieldsEnclosedInQuotes = true })
+            {
+                try
+                {
+                    while (!parser.EndOfData) lines.Add(parser.ReadFields());
+                }
+                catch (MalformedLineException ex)
+                {
+                    file.Errors.Add(ex.LineNumber + "行目: 引用符が閉じていません");
+                    return file;
+                }
+            }
+            if (lines.Count == 0)
             {
                 file.Errors.Add("ファイルにデータがありません");
                 return file;
             }
-            string[] headings = SplitCsv(lines[0]).Select(h => h.Trim()).ToArray();
+            string[] headings = lines[0].Select(h => h.Trim()).ToArray();
             int keyIndex = Array.IndexOf(headings, "社員No.");
             int yearIndex = Array.IndexOf(headings, "年分");
             var columns = new Item[headings.Length];
@@ -133,10 +146,10 @@ namespace Hand.Fendevio.NenchoDataImport
                 return file;
             }
             var seen = new HashSet<decimal>();
-            for (int l = 1; l < lines.Length; l++)
+            for (int l = 1; l < lines.Count; l++)
             {
                 string at = (l + 1) + "行目: ";
-                string[] cells = SplitCsv(lines[l]);
+                string[] cells = lines[l];
                 if (cells.Length != headings.Length)
                 {
                     file.Errors.Add(at + "項目の数が見出しと違います");
@@ -222,44 +235,14 @@ namespace Hand.Fendevio.NenchoDataImport
                         return null;
                     }
                     // The era of the date and the year within it, as the adjustment data keeps birth dates.
-                    string[] eras = { "令", "平", "昭", "大", "明" };
-                    DateTime[] starts = { new DateTime(2019, 5, 1), new DateTime(1989, 1, 8), new DateTime(1926, 12, 25), new DateTime(1912, 7, 30), new DateTime(1868, 1, 25) };
-                    for (int e = 0; e < eras.Length; e++)
-                    {
-                        if (date >= starts[e])
-                        {
-                            return new object[] { eras[e], date.Year - starts[e].Year + 1, date.Month, date.Day };
-                        }
-                    }
-                    return null;
+                    var wareki = new List<int>();
+                    Utility.DateTimeToWareki(date, wareki);
+                    return wareki[0] == 0 ? null : new object[] { Utility.GengoShortString(wareki[0]), wareki[1], wareki[2], wareki[3] };
                 case Kind.Choice:
                     return item_.Choices.Contains(text_) ? new object[] { text_ } : null;
                 default:
                     return new object[] { text_ };
             }
-        }
-
-        /// <summary>The cells of one CSV line; "..." quotes a cell, "" in it is a quote.</summary>
-        private static string[] SplitCsv(string line_)
-        {
-            var cells = new List<string>();
-            var cell = new StringBuilder();
-            bool quoted = false;
-            for (int i = 0; i < line_.Length; i++)
-            {
-                char ch = line_[i];
-                if (quoted)
-                {
-                    if (ch == '"' && i + 1 < line_.Length && line_[i + 1] == '"') { cell.Append('"'); i++; }
-                    else if (ch == '"') quoted = false;
-                    else cell.Append(ch);
-                }
-                else if (ch == '"') quoted = true;
-                else if (ch == ',') { cells.Add(cell.ToString()); cell.Clear(); }
-                else cell.Append(ch);
-            }
-            cells.Add(cell.ToString());
-            return cells.ToArray();
         }
     }
 }
