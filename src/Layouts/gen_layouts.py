@@ -9,9 +9,9 @@
 #     a multi-record row list (its DataRows set in code) takes the detail columns of that table;
 #   - a place in a plain grid (label + cell pairs, as many pairs across as the row's width holds)
 #     and the moves between the cells in that order;
-#   - the municipality and payment screens (KSITYO, GOTRAN) first take the fields whose cells ImportClass asks
-#     them for (GetCell), since it checks the imported values against those cells, and last the columns
-#     their code sets itself (serial and recipient numbers);
+#   - then the fields whose cells ImportClass asks for (GetCell), since it checks the imported values against
+#     those cells; where these take room, the columns the screen's code sets itself (serial and recipient
+#     numbers) come last;
 #   - each FixedCell a label: the field's caption from a comment beside the field in the code, else its name.
 # Entries are text read back through the cell types' TypeConverter (see stubs/Lambda/Controls/Cell.cs).
 import os, re, glob, base64, struct, zlib, sys
@@ -19,7 +19,6 @@ from xml.sax.saxutils import escape
 
 SRC = os.path.normpath(os.path.join(os.path.dirname(os.path.abspath(__file__)), '..'))
 ASM = 'Hand.Fendevio.Lambda.Controls.{0}, Hand.Fendevio.Lambda.Stub'
-ASKED_BY_IMPORT = ('KSITYO', 'GOTRAN')
 SKIP_RESX = {'HoteiPrintDialogBase', 'HoteiPdfDialog', 'FormTextIO3', 'FormMain'}
 LABEL_W, CELL_W, H = 18, 14, 3
 
@@ -135,10 +134,9 @@ def write_screen(cls, files):
     for f in FIELD.findall(code):
         if f not in named and ftype(f) is not None:
             named.append(f)
-    if ident in ASKED_BY_IMPORT:
-        for f in re.findall(r'GetCell\("(%s_D_\d+_C\d+)"\)' % ident, text_of[os.path.join(SRC, 'ImportClass.cs')]):
-            if f not in named and ftype(f) is not None:
-                named.append(f)
+    asked = [f for f in re.findall(r'GetCell\("(%s_D_\d+_C\d+)"\)' % ident, text_of[os.path.join(SRC, 'ImportClass.cs')])
+             if f not in named and ftype(f) is not None]
+    named += sorted(set(asked), key=asked.index)
     own_ids |= {tid(f) for f in named}
     calc = []
     for i in sorted(own_ids):
@@ -148,7 +146,7 @@ def write_screen(cls, files):
                     calc.append(f)
     own_tables = [g for g in grid if g in tables] + sorted(t for t in tables if re.match(ident + r'\d+$', t) and t not in grid)
     rest_d = [f for t in own_tables for f in detail_fields(t)]
-    if ident in ASKED_BY_IMPORT:  # of the rest, the columns the code sets itself through a DataRow (row["C1"] = ...) come last
+    if asked:  # the import's cells take room: of the rest, the columns the code sets itself through a DataRow (row["C1"] = ...) give way first
         setc = set(re.findall(r'\["(C\d+)"\]\s*=[^=]', code))
         rest_d.sort(key=lambda f: DETAIL.match(f).group(3) in setc)
     rest_h = header_fields(ident)
