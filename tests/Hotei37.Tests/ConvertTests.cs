@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -7,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
@@ -17,54 +15,11 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// handler (the toolbars stay hidden behind the refused licence), each dialog answered as it shows.
     /// </summary>
     [Collection("MainWindow")]
-    public class ConvertTests : IDisposable
+    public class ConvertTests : MainWindowFixture
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "convert-" + Guid.NewGuid().ToString("N"));
-        private FormMain _main;
-
         public ConvertTests()
         {
-            Directory.CreateDirectory(_dir);
-            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
             ConfigManager.GetInstance().Setting.DataFolder = _dir;
-        }
-
-        public void Dispose()
-        {
-            if (_main != null)
-            {
-                _main.DataManager.Modified = false;
-                _main.Dispose();
-            }
-            try { Directory.Delete(_dir, true); } catch (IOException) { }
-        }
-
-        private FormMain Start()
-        {
-            _main = new FormMain();
-            _main.Show();
-            Application.DoEvents();
-            return _main;
-        }
-
-        private static void Click(FormMain f_, string key_)
-        {
-            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(f_, new object[] { f_, new ToolClickEventArgs(f_.Toolbars.Tools[key_], null) });
-        }
-
-        /// <summary>Answers the next modal dialog that matches once it is shown.</summary>
-        private static void WhenShown(Func<Form, bool> match_, Action<Form> answer_)
-        {
-            EventHandler h = null;
-            h = (s, e) =>
-            {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && match_(x));
-                if (d == null) return;
-                Application.Idle -= h;
-                answer_(d);
-            };
-            Application.Idle += h;
         }
 
         /// <summary>New data with two employees, saved by 上書き; returns its path.</summary>
@@ -195,43 +150,17 @@ namespace Hand.Fendevio.Hotei37.Tests
             e.InvokeEvent = true;
             e.ForcedInvokeCalculate();
             PrinterManager.FileFolder = Path.Combine(_dir, "printed");
-            var other = new List<string>();
-            Exception failure = null;
-            bool answered = false;
-            EventHandler h = (s, a) =>
+            ClickAndAnswer<PrintHakushiDialogTeisei>("白紙印刷", d =>
             {
-                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x != f && !x.IsMdiChild).ToList())
-                {
-                    if (d is PrintHakushiDialogTeisei && !answered)
-                    {
-                        answered = true;
-                        try
-                        {
-                            All(d).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
-                                .Single(r => HakushiFormList.IdOf(r) == "GENHYO_14_H").Cells[HakushiFormList.CellTeishutsu].Value = true;
-                            // No printer here: the print library's file printer is chosen in the printer list.
-                            var printers = (ComboBox)typeof(HoteiPrintDialogBase).GetField("comboBoxPrinters", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
-                            printers.SelectedIndex = printers.Items.Add(PrinterManager.FilePrinterName);
-                            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(printers, new object[] { EventArgs.Empty });
-                            ((Button)typeof(HoteiPrintDialogBase).GetField("buttonPrintOut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).PerformClick();
-                        }
-                        catch (Exception ex) { failure = ex; }
-                        finally { d.Close(); }
-                    }
-                    else if (!(d is PrintHakushiDialogTeisei))
-                    {
-                        other.Add(d.GetType().Name + ": " + string.Join(" ", new[] { d }.Concat(All(d)).Select(c => c.Text)));
-                        d.Close();
-                    }
-                }
-            };
-            Application.Idle += h;
-            try { Click(f, "白紙印刷"); }
-            finally { Application.Idle -= h; }
+                All(d).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                    .Single(r => HakushiFormList.IdOf(r) == "GENHYO_14_H").Cells[HakushiFormList.CellTeishutsu].Value = true;
+                // No printer here: the print library's file printer is chosen in the printer list.
+                var printers = (ComboBox)typeof(HoteiPrintDialogBase).GetField("comboBoxPrinters", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+                printers.SelectedIndex = printers.Items.Add(PrinterManager.FilePrinterName);
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(printers, new object[] { EventArgs.Empty });
+                ((Button)typeof(HoteiPrintDialogBase).GetField("buttonPrintOut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).PerformClick();
+            });
 
-            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
-            Assert.True(other.Count == 0, string.Join("\n", other));
-            Assert.True(answered, "PrintHakushiDialogTeisei did not open");
             string page = File.ReadAllText(Directory.GetFiles(PrinterManager.FileFolder, "*.txt").Single());
             Assert.Contains("KSYAIN_D_1_C14\t山田　太郎", page);
             Assert.Contains("KOBETU_D_2_C1050\t訂正分", page);
@@ -239,11 +168,6 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Contains("KOBETU_D_4_C1050\t無効分", page);
             // The second employee's slip is not amended and is not printed.
             Assert.DoesNotContain("佐藤", page);
-        }
-
-        private static IEnumerable<Control> All(Control c_)
-        {
-            return c_.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
             /// <summary>The text a message box shows (a string field of the dialog, or a label on it).</summary>

@@ -49,14 +49,8 @@ namespace Hand.Fendevio.Hotei37.Tests
 {
     /// <summary>A click on a menu entry of the main window reaches the window's tool-click handling.</summary>
     [Collection("MainWindow")]
-    public class MainMenuClickTests : IDisposable
+    public class MainMenuClickTests : MainWindowFixture
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "Hotei37Menu_" + Guid.NewGuid().ToString("N"));
-
-        public MainMenuClickTests() { ConfigManager.SettingFolder = Path.Combine(_dir, "settings"); }
-
-        public void Dispose() { try { Directory.Delete(_dir, true); } catch (IOException) { } }
-
         private static ToolStripItem MenuEntry(ToolStripItemCollection items_, string key_)
         {
             foreach (ToolStripItem item in items_)
@@ -73,14 +67,10 @@ namespace Hand.Fendevio.Hotei37.Tests
         [Fact]
         public void NameListEntryTogglesAndSavesTheSetting()
         {
-            using (FormMain main = new FormMain())
-            {
-                main.Show();
-                Application.DoEvents();
-                bool before = ConfigManager.GetInstance().Setting.HoteiSetting.IsSimeiItiran;
-                MenuEntry(main.MainMenuStrip.Items, "氏名一覧").PerformClick();
-                Assert.Equal(!before, ConfigManager.GetInstance().Setting.HoteiSetting.IsSimeiItiran);
-            }
+            FormMain main = Start();
+            bool before = ConfigManager.GetInstance().Setting.HoteiSetting.IsSimeiItiran;
+            MenuEntry(main.MainMenuStrip.Items, "氏名一覧").PerformClick();
+            Assert.Equal(!before, ConfigManager.GetInstance().Setting.HoteiSetting.IsSimeiItiran);
         }
     }
 }

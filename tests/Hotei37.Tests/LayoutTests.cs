@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.MahoujinCommon2;
-using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
@@ -18,39 +16,17 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// opens it, shows cells that name fields of its own tables.
     /// </summary>
     [Collection("MainWindow")]
-    public class LayoutTests : IDisposable
+    public class LayoutTests : MainWindowFixture
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "Hotei37Layouts_" + Guid.NewGuid().ToString("N"));
-        private FormMain main;
         private DataManager D;
-
-        public LayoutTests()
-        {
-            Directory.CreateDirectory(dir);
-            ConfigManager.SettingFolder = Path.Combine(dir, "settings");
-        }
-
-        public void Dispose()
-        {
-            Close();
-            try { Directory.Delete(dir, true); } catch (IOException) { }
-        }
-
-        private void Close()
-        {
-            if (main == null) return;
-            D.Modified = false;
-            main.Dispose();
-            main = null;
-        }
 
         /// <summary>A main window with new data (made through its own 新規作成 command) and the settings that pick a
         /// screen's variant; then the screen opened from the tree.</summary>
         private Form[] Open(string id_, string kubun_, int nenbun_, int kind_)
         {
-            Close();
-            main = NewDataWindow.Start(new NewDataWindow.AnsweringMessages());
-            D = main.DataManager;
+            CloseMain();
+            _main = NewDataWindow.Start(new NewDataWindow.AnsweringMessages());
+            D = _main.DataManager;
             if (nenbun_ > 0)
             {
                 D.InvokeEvent = false;
@@ -64,9 +40,9 @@ namespace Hand.Fendevio.Hotei37.Tests
                 if (id_ == "TNONYU") RetireeInJanuary();
             }
             D.Modified = false;
-            main.MDIFormShow(id_, kubun_, id_);
+            _main.MDIFormShow(id_, kubun_, id_);
             Application.DoEvents();
-            return main.MdiChildren;
+            return _main.MdiChildren;
         }
 
         /// <summary>The retirement payment slips (TNONYU) list the months with retirees and close without any: a named
@@ -153,25 +129,25 @@ namespace Hand.Fendevio.Hotei37.Tests
             foreach (string key in new[] { "KFUDOU_KIHON", "KMESAI_NENTYO", "KSYAIN_KIHON", "TNONYU_TYOSYO" })
             {
                 // KSYAIN opens as the related screens open it (by name, the tree's selection left where it was)
-                if (key == "KSYAIN_KIHON") main.MDIFormShow("KSYAIN", "KIHON", "社員情報");
-                else main.TreeTyohyo.GetNodeByKey(key).Selected = true;
+                if (key == "KSYAIN_KIHON") _main.MDIFormShow("KSYAIN", "KIHON", "社員情報");
+                else _main.TreeTyohyo.GetNodeByKey(key).Selected = true;
                 Application.DoEvents();
-                Assert.Equal(key, main.ActiveMdiChild?.Name);
-                foreach (Form f in main.MdiChildren) f.Close();
+                Assert.Equal(key, _main.ActiveMdiChild?.Name);
+                foreach (Form f in _main.MdiChildren) f.Close();
                 Application.DoEvents();
-                Assert.Empty(main.MdiChildren);
+                Assert.Empty(_main.MdiChildren);
             }
-            main.TreeTyohyo.GetNodeByKey("NIPPAN_NOFU").Selected = true;
+            _main.TreeTyohyo.GetNodeByKey("NIPPAN_NOFU").Selected = true;
             Application.DoEvents();
-            Assert.Equal(new[] { "NIPPAN_NOFU" }, main.MdiChildren.Select(f => f.Name));
-            Assert.Same(main, main.MdiChildren[0].Parent.Parent);
+            Assert.Equal(new[] { "NIPPAN_NOFU" }, _main.MdiChildren.Select(f => f.Name));
+            Assert.Same(_main, _main.MdiChildren[0].Parent.Parent);
         }
 
         [Fact]
         public void ValueTypedIntoACellLandsInTheFieldItNames()
         {
             Open("KFUDOU", "KIHON", 0, 0);
-            var screen = main.MdiChildren.OfType<Table_KFUDOU>().First();
+            var screen = _main.MdiChildren.OfType<Table_KFUDOU>().First();
             Row row = RowsOf(screen).First(r => r.Cells.Any(c => c.FieldName == "KFUDOU_D_1_C14"));
             Assert.True(row.MoveFieldNo("KFUDOU_D_1_C14", 0));
             var box = (laTextBox)row.Editor;

@@ -1,13 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.MahoujinCommon2;
-using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
@@ -17,87 +14,8 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// folder) and call its own tool-click handler, as the toolbars stay hidden for a refused licence.
     /// </summary>
     [Collection("MainWindow")]
-    public class MainWindowTests : IDisposable
+    public class MainWindowTests : MainWindowFixture
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "Hotei37Main_" + Guid.NewGuid().ToString("N"));
-        private FormMain _main;
-
-        public MainWindowTests()
-        {
-            Directory.CreateDirectory(_dir);
-            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
-        }
-
-        public void Dispose()
-        {
-            foreach (EventHandler h in Pending) Application.Idle -= h;
-            Pending.Clear();
-            if (_main != null)
-            {
-                _main.DataManager.Modified = false;
-                _main.Dispose();
-            }
-            try { Directory.Delete(_dir, true); } catch (IOException) { }
-        }
-
-        private FormMain Start()
-        {
-            _main = new FormMain();
-            _main.Show();
-            Application.DoEvents();
-            return _main;
-        }
-
-        private static void Click(FormMain f_, string key_)
-        {
-            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(f_, new object[] { f_, new ToolClickEventArgs(f_.Toolbars.Tools[key_], null) });
-        }
-
-        /// <summary>Answers not yet given (dropped when the test ends).</summary>
-        private static readonly List<EventHandler> Pending = new List<EventHandler>();
-
-        /// <summary>Answers the next dialog of the type once it is shown (the call that shows it waits for it).</summary>
-        private static void WhenShown<T>(Action<T> answer_) where T : Form
-        {
-            EventHandler h = null;
-            h = (s, e) =>
-            {
-                T d = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
-                if (d == null) return;
-                Application.Idle -= h;
-                Pending.Remove(h);
-                answer_(d);
-            };
-            Pending.Add(h);
-            Application.Idle += h;
-        }
-
-        /// <summary>Answers the next modal dialog that matches once it is shown.</summary>
-        private static void WhenShown(Func<Form, bool> match_, Action<Form> answer_)
-        {
-            EventHandler h = null;
-            h = (s, e) =>
-            {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && match_(x));
-                if (d == null) return;
-                Application.Idle -= h;
-                Pending.Remove(h);
-                answer_(d);
-            };
-            Pending.Add(h);
-            Application.Idle += h;
-        }
-
-        private static IEnumerable<Control> All(Control c_)
-        {
-            foreach (Control x in c_.Controls)
-            {
-                yield return x;
-                foreach (Control y in All(x)) yield return y;
-            }
-        }
-
         /// <summary>Clicks the dialog's own button of that text.</summary>
         private static void Press(Form d_, string text_)
         {

@@ -9,7 +9,6 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.MyNumberInput;
 using Hand.Fendevio.MahoujinCipher;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using System.Xml.Serialization;
 using Hand.Fendevio.SchemaCheck;
 using Xunit;
@@ -79,47 +78,19 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// refused licence: the test calls FormMain's own handlers and answers each dialog as it shows.
     /// </summary>
     [Collection("MainWindow")]
-    public class MyNumberMainWindowTests : IDisposable
+    public class MyNumberMainWindowTests : MainWindowFixture
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "mynumber-main-" + Guid.NewGuid().ToString("N"));
-        private FormMain _main;
         private readonly string _definition = SchemaUtility.DefinitionFile;
 
         public MyNumberMainWindowTests()
         {
-            Directory.CreateDirectory(_dir);
-            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
             ConfigManager.GetInstance().Setting.DataFolder = _dir;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             SchemaUtility.DefinitionFile = _definition;
-            if (_main != null)
-            {
-                _main.DataManager.Modified = false;
-                _main.Dispose();
-            }
-            try { Directory.Delete(_dir, true); } catch (IOException) { }
-        }
-
-        private static void Click(FormMain f_, string key_)
-        {
-            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(f_, new object[] { f_, new ToolClickEventArgs(f_.Toolbars.Tools[key_], null) });
-        }
-
-        private static void WhenShown<T>(Action<T> answer_) where T : Form
-        {
-            EventHandler h = null;
-            h = (s, e) =>
-            {
-                T d = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
-                if (d == null) return;
-                Application.Idle -= h;
-                answer_(d);
-            };
-            Application.Idle += h;
+            base.Dispose();
         }
 
         private static T Field<T>(object o, string name)
@@ -135,9 +106,7 @@ namespace Hand.Fendevio.Hotei37.Tests
         /// <summary>New data of a payer with two employees, saved; FormMain started.</summary>
         private FormMain StartWithTwoEmployees()
         {
-            _main = new FormMain();
-            _main.Show();
-            Application.DoEvents();
+            Start();
             Click(_main, "新規作成");
             DataManager d = _main.DataManager;
             d.InvokeEvent = false;

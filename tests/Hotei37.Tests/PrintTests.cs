@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinToolbars;
 using Hand.Fendevio.MahoujinCommon2;
 using System.Data;
 using System.Linq;
@@ -173,81 +172,14 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// answered on the UI thread, and every other window that shows is closed and fails the test.
     /// </summary>
     [Collection("MainWindow")]
-    public class PrintJobsFromTheMainWindowTests : IDisposable
+    public class PrintJobsFromTheMainWindowTests : MainWindowFixture
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "Hotei37Print_" + Guid.NewGuid().ToString("N"));
-        private readonly FormMain _main;
-        private readonly List<string> _unexpected = new List<string>();
-
         public PrintJobsFromTheMainWindowTests()
         {
-            Directory.CreateDirectory(_dir);
-            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
             PrinterManager.FileFolder = Path.Combine(_dir, "printed");
-            _main = new FormMain();
-            _main.Show();
-            Application.DoEvents();
-            Click("新規作成");
+            Start();
+            Click(_main, "新規作成");
             PrintTests.Fill(_main.DataManager);
-        }
-
-        public void Dispose()
-        {
-            _main.DataManager.Modified = false;
-            _main.Dispose();
-            try { Directory.Delete(_dir, true); } catch (IOException) { }
-        }
-
-        private void Click(string key_)
-        {
-            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(_main, new object[] { _main, new ToolClickEventArgs(_main.Toolbars.Tools[key_], null) });
-        }
-
-        /// <summary>Clicks the tool; the dialog of type T that it opens is handed to answer_ and closed; any other window is closed and noted.</summary>
-        private void ClickAndAnswer<T>(string key_, Action<T> answer_) where T : Form
-        {
-            bool answered = false;
-            Exception failure = null;
-            EventHandler h = (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x != _main && !x.IsMdiChild).ToList())
-                {
-                    if (d is T && !answered)
-                    {
-                        // Nothing may leave the dialog's loop by an exception: it is kept and thrown after.
-                        answered = true;
-                        try { answer_((T)d); }
-                        catch (Exception ex) { failure = ex; }
-                        finally { d.Close(); }
-                    }
-                    else if (!(d is T))
-                    {
-                        _unexpected.Add(d.GetType().Name + ": " + string.Join(" ", new[] { d }.Concat(All(d)).Select(c => c.Text)));
-                        d.Close();
-                    }
-                }
-            };
-            // Watchdog: a window still open after two minutes (one that would not close) is closed and fails the test.
-            bool timedOut = false;
-            var watchdog = new Timer { Interval = 120000 };
-            watchdog.Tick += (s, e) =>
-            {
-                timedOut = true;
-                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x != _main && !x.IsMdiChild).ToList())
-                {
-                    try { d.DialogResult = DialogResult.Cancel; d.Close(); if (!d.IsDisposed) d.Hide(); }
-                    catch (Exception ex) { failure = failure ?? ex; }
-                }
-            };
-            Application.Idle += h;
-            watchdog.Start();
-            try { Click(key_); }
-            finally { Application.Idle -= h; watchdog.Dispose(); }
-            Assert.False(timedOut, "the watchdog closed a window left open by " + key_);
-            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
-            Assert.True(_unexpected.Count == 0, string.Join("\n", _unexpected));
-            Assert.True(answered, typeof(T).Name + " did not open");
         }
 
         private static string Text(List<OutRecClass> page_, string field_)
@@ -316,11 +248,6 @@ namespace Hand.Fendevio.Hotei37.Tests
             string dump = Environment.GetEnvironmentVariable("HOTEI37_DUMP");
             if (dump != null) foreach (string f in Directory.GetFiles(PrinterManager.FileFolder)) File.Copy(f, Path.Combine(dump, Path.GetFileName(f)), true);
             return Directory.GetFiles(PrinterManager.FileFolder, "*.txt").OrderBy(x => x).Select(File.ReadAllText).ToList();
-        }
-
-        private static IEnumerable<Control> All(Control c_)
-        {
-            return c_.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
         /// <summary>Ticks the 提出用 box of a form in the dialog's lists and presses 印刷.</summary>

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.MahoujinCommon2;
-using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
@@ -21,34 +19,28 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// screen's row list in code.
     /// </summary>
     [Collection("MainWindow")]
-    public class ScreenTests : IDisposable
+    public class ScreenTests : MainWindowFixture
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "Hotei37Screens_" + Guid.NewGuid().ToString("N"));
-        private readonly FormMain main;
         private readonly DataManager D;
         private readonly NewDataWindow.AnsweringMessages messages = new NewDataWindow.AnsweringMessages();
 
         public ScreenTests()
         {
-            Directory.CreateDirectory(dir);
-            ConfigManager.SettingFolder = Path.Combine(dir, "settings");
-            main = NewDataWindow.Start(messages);
-            D = main.DataManager;
+            _main = NewDataWindow.Start(messages);
+            D = _main.DataManager;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             // Nothing is to be saved: the main window closes without asking.
-            D.Modified = false;
             D.IsDataAlive = false;
-            main.Dispose();
-            try { Directory.Delete(dir, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         private T Open<T>(string id_, string kubun_, string text_) where T : FormMDIBaseHotei
         {
-            main.MDIFormShow(id_, kubun_, text_);
-            T screen = main.MdiChildren.OfType<T>().First();
+            _main.MDIFormShow(id_, kubun_, text_);
+            T screen = _main.MdiChildren.OfType<T>().First();
             screen.MessageMan = messages;
             return screen;
         }
@@ -148,7 +140,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             D.InvokeEvent = false;
             rows[0]["C14"] = "青木 一郎"; rows[1]["C14"] = "山田 花子"; rows[2]["C14"] = "佐藤 次郎";
             D.InvokeEvent = true;
-            main.RedrawMDIChildren();
+            _main.RedrawMDIChildren();
 
             using (var search = new FormEmployeeSerch(screen))
             {

@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.MahoujinCommon2;
-using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
@@ -18,38 +16,16 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// takes a typed value into its data, and shows what its Calculate class computed.
     /// </summary>
     [Collection("MainWindow")]
-    public class TablesTests : IDisposable
+    public class TablesTests : MainWindowFixture
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "Hotei37Tables_" + Guid.NewGuid().ToString("N"));
-        private FormMain main;
         private DataManager D;
-
-        public TablesTests()
-        {
-            Directory.CreateDirectory(dir);
-            ConfigManager.SettingFolder = Path.Combine(dir, "settings");
-        }
-
-        public void Dispose()
-        {
-            Close();
-            try { Directory.Delete(dir, true); } catch (IOException) { }
-        }
-
-        private void Close()
-        {
-            if (main == null) return;
-            D.Modified = false;
-            main.Dispose();
-            main = null;
-        }
 
         /// <summary>A main window with new data made by its own 新規作成 command; kind_ picks the correction variants.</summary>
         private void NewMain(int kind_)
         {
-            Close();
-            main = NewDataWindow.Start(new NewDataWindow.AnsweringMessages());
-            D = main.DataManager;
+            CloseMain();
+            _main = NewDataWindow.Start(new NewDataWindow.AnsweringMessages());
+            D = _main.DataManager;
             D.InvokeEvent = false;
             D["X_NENBUN"].I = 7; D["KKIHON_T_1_1_7"].I = kind_; D["KKIHON_T_1_1_8"].I = kind_;
             D.InvokeEvent = true;
@@ -75,9 +51,9 @@ namespace Hand.Fendevio.Hotei37.Tests
         private FormMDIBase Open(string id_, string kubun_, Type type_)
         {
             D.Modified = false;
-            main.MDIFormShow(id_, kubun_, id_);
+            _main.MDIFormShow(id_, kubun_, id_);
             Application.DoEvents();
-            return (FormMDIBase)main.MdiChildren.FirstOrDefault(f => f.GetType() == type_);
+            return (FormMDIBase)_main.MdiChildren.FirstOrDefault(f => f.GetType() == type_);
         }
 
         /// <summary>Types 123 into the screen's cells in turn until one takes it; the field it names holds it then.</summary>

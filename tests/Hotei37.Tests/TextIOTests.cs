@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinToolbars;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -220,7 +219,7 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// test. Messages are answered by a message manager without a dialog.
     /// </summary>
     [Collection("MainWindow")]
-    public class TextIOFromTheMainWindowTests : IDisposable
+    public class TextIOFromTheMainWindowTests : MainWindowFixture
     {
         private class Answering : Hand.Fendevio.FendevioCommon2.MessageManager
         {
@@ -228,42 +227,24 @@ namespace Hand.Fendevio.Hotei37.Tests
             protected override void Show(MessageInfo m) { Shown += m.ID + ":" + m.MessageDetail + ";"; m.Result = m.AcceptButton; }
         }
 
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "Hotei37TextIO_" + Guid.NewGuid().ToString("N"));
-        private readonly FormMain _main;
         private readonly Answering _messages = new Answering();
         private readonly List<string> _unexpected = new List<string>();
 
         public TextIOFromTheMainWindowTests()
         {
-            Directory.CreateDirectory(_dir);
-            ConfigManager.SettingFolder = Path.Combine(_dir, "settings");
-            _main = new FormMain();
-            _main.Show();
-            Application.DoEvents();
-            Click("新規作成");
+            Start();
+            Click(_main, "新規作成");
             // The data's message manager (the import wizard's) and the window's own (出力's).
             _main.DataManager.MessageManKobetu = _messages;
             typeof(FormMain).GetField("messageManagerKobetu", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(_main, _messages);
         }
 
-        public void Dispose()
-        {
-            _main.DataManager.Modified = false;
-            _main.Dispose();
-            try { Directory.Delete(_dir, true); } catch (IOException) { }
-        }
-
-        private void Click(string key_)
-        {
-            MethodInfo m = typeof(FormMain).GetMethod("ultraToolbarsManager1_ToolClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(_main, new object[] { _main, new ToolClickEventArgs(_main.Toolbars.Tools[key_], null) });
-        }
-
         /// <summary>
         /// Clicks the tool; the dialog of type T that it opens is handed to answer_ and closed; any
-        /// other modal window but the progress dialogs (which close themselves) is closed and noted.
+        /// other modal window but the progress dialogs (which close themselves) is closed and noted
+        /// (the fixture's ClickAndAnswer would close those too).
         /// </summary>
-        private void ClickAndAnswer<T>(string key_, Action<T> answer_) where T : Form
+        private new void ClickAndAnswer<T>(string key_, Action<T> answer_) where T : Form
         {
             bool answered = false, busy = false;
             EventHandler h = (s, e) =>
@@ -299,7 +280,7 @@ namespace Hand.Fendevio.Hotei37.Tests
                 }
             })), null, 60000, 60000);
             Application.Idle += h;
-            try { Click(key_); }
+            try { Click(_main, key_); }
             finally { Application.Idle -= h; watchdog.Dispose(); }
             Assert.Empty(_unexpected);
             Assert.True(answered, typeof(T).Name + " did not open");
@@ -365,7 +346,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             Import("市町村情報", "千代田区,131016\r\n港区,131032\r\n", "市町村名", "指定番号");
             Import("社員情報", "1,山田太郎\r\n2,田中花子\r\n", "社員No.", "氏名");
             Import("受給者(報酬料金等)情報", "1,鈴木一郎\r\n2,佐藤次郎\r\n", "受給者No.", "氏名");
-            Import("受給者(不動産)情報", "1,高橋三郎\r\n2,伊藤四郎\r\n", "受給者No.", "氏名");
+            Import("受給者(不動産)情報", "1,高橋三郎,1000001\r\n2,伊藤四郎,1000002\r\n", "受給者No.", "氏名", "郵便番号");
             Import("給与データ", "1,山田太郎,300000\r\n2,田中花子,250000\r\n", "社員No.", "氏名", "総支給金額");
             Import("賞与データ", "1,山田太郎,600000\r\n2,田中花子,500000\r\n", "社員No.", "氏名", "総支給金額");
             Import("支払毎入力(報酬料金等)", "1月10日,鈴木一郎,原稿料,100000,10210\r\n2月10日,鈴木一郎,講演料,200000,20420\r\n", "支払月日", "支払を受ける者(氏名)", "摘要", "支払金額", "源泉税額");
@@ -374,7 +355,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal(new object[] { "港区", "131032" }, new[] { Row("KSITYO1", 2)["C11"], Row("KSITYO1", 2)["C74"] });
             Assert.Equal(new object[] { 2m, "田中花子" }, new[] { Row("KSYAIN1", 2)["C11"], Row("KSYAIN1", 2)["C14"] });
             Assert.Equal(new object[] { 2m, "佐藤次郎" }, new[] { Row("KJUKYU1", 2)["C11"], Row("KJUKYU1", 2)["C15"] });
-            Assert.Equal(new object[] { 2m, "伊藤四郎" }, new[] { Row("KFUDOU1", 2)["C11"], Row("KFUDOU1", 2)["C16"] });
+            Assert.Equal(new object[] { 2m, "伊藤四郎", "0002" }, new[] { Row("KFUDOU1", 2)["C11"], Row("KFUDOU1", 2)["C16"], Row("KFUDOU1", 2)["C13"] });
             // January's salary and the first bonus of the second employee.
             Assert.Equal(new object[] { 250000m, 500000m }, new[] { Row("KMESAI1", 2)["C1301"], Row("KMESAI1", 2)["C2601"] });
             // The second payment: recipient No. 1, 2/10, the description, the amount paid, the tax withheld.
