@@ -84,15 +84,49 @@ def colorder(f):
 def header_fields(ident):
     return sorted([h for h in header if h.startswith(ident + '_T_')], key=natkey)
 
-# ---- captions: a comment beside a field string anywhere in src --------------------------------
+# ---- captions -------------------------------------------------------------------------------------
+# First the names the program itself gives a field: the text import checks the value of its item N (named in
+# TextImportManager's item list of that import) against the cell GetCell("FIELD") under `case N:` in ImportClass.
+# Then a comment beside a field string anywhere in src; such comments often tell what the code does or name
+# a box of a printed form (PrintClass's `case "KSYAIN_D_1_C14": // 市区町村`, `GetList(.., "KSYAIN_D_1_C12", "") // ソートあり`).
 caption = {}
 allsrc = sorted(glob.glob(os.path.join(SRC, '**', '*.cs'), recursive=True))
 text_of = {p: open(p, encoding='utf-8-sig', errors='replace').read() for p in allsrc}
 CJK = re.compile(r'[\u3040-\u30ff\u4e00-\u9fff]')
+# the item list TextImportManager.ImportItems gives each import, by the table of its cells
+IMPORT_ITEMS = {'KSITYO': 'KSITYO_ITEM', 'KSYAIN': 'KSYAIN_ITEM_NENCHO', 'KOBETU': 'KSYAIN_ITEM_NENCHO', 'KJUKYU': 'KJUKYU_ITEM',
+                'KFUDOU': 'KJUKYU_ITEM', 'KMESAI': 'KYUYO_SYOUYO_ITEM', 'GOTRAN': 'GOTRAN_ITEM'}
+items = {name: dict(re.findall(r'\{\s*"(\d+)"\s*,\s*"([^"]+)"', body)) for name, body in
+         re.findall(r'string\[,\] (\w+_ITEM\w*) = \{(.*?)\};', text_of[os.path.join(SRC, 'TextImportManager.cs')], re.S)}
+parts = re.split(r'((?:\bcase\s+"?\d+"?\s*:\s*(?:/\*.*?\*/|//[^\n]*)?\s*)+)', text_of[os.path.join(SRC, 'ImportClass.cs')])
+for labels, block in zip(parts[1::2], parts[2::2]):
+    fs = set(re.findall(r'GetCell\("([A-Z]+_D_\d+_C\d+)"\)', block))
+    if len(fs) != 1:
+        continue
+    f = fs.pop()
+    name = items.get(IMPORT_ITEMS.get(tid(f), ''), {}).get(re.search(r'\d+', labels).group())
+    if name and f not in caption:
+        caption[f] = name
+def group_comments(lines):
+    # case labels falling through together where only some carry a comment: a comment after the group's first
+    # label tells of the group, not of its own field (`case "KOBETU_D_2_C441": //続柄` among the dependants' names)
+    skip, run = set(), []
+    for i, line in enumerate(lines + ['']):
+        if re.match(r'\s*(case\s+"[^"]*"\s*:\s*(//.*)?)?$', line) and i < len(lines):
+            run.append(i)
+            continue
+        labels = [j for j in run if lines[j].strip()]
+        if len(labels) > 1 and any('//' not in lines[j] for j in labels):
+            skip.update(labels[1:])
+        run = []
+    return skip
+
 for case_only in (True, False):  # first the comments on `case "FIELD":` lines, then any line naming one field
     for p, t in text_of.items():
-        for line in t.splitlines():
-            if '//' not in line:
+        lines = t.splitlines()
+        skip = group_comments(lines)
+        for i, line in enumerate(lines):
+            if '//' not in line or i in skip:
                 continue
             code, com = line.split('//', 1)
             fs = FIELD.findall(code)
@@ -100,7 +134,7 @@ for case_only in (True, False):  # first the comments on `case "FIELD":` lines, 
                 continue
             com = re.sub(r'\s+', ' ', com.replace('\u3000', ' ')).strip(' /:：,')
             com = re.sub(r'\s*cell$', '', com)
-            if CJK.search(com) and len(com) >= 2 and not re.search(r'[;{}()=]|バイト|空文字|ポイント|以下は', com):
+            if CJK.search(com) and len(com) >= 2 and not re.search(r'[;{}()=]|バイト|空文字|ポイント|フォント|以下は', com):
                 caption[fs[0]] = com[:16]
 
 def label(f):
@@ -110,7 +144,10 @@ def label(f):
 KEY = re.compile(r'^(\w+)\.(Meisai|Header|Footer|)(Fixed)?Cells(\d*)$')
 
 def keys_of(t):
-    ks = re.findall(r'resources\w*\.GetObject\("([^"]+)"\)', t)
+    # the resource managers of the file under whatever name (resources, resources_, designMan, a parameter)
+    mans = set(re.findall(r'(\w+)\s*=\s*new\s+(?:System\.ComponentModel\.)?ComponentResourceManager\(', t) +
+               re.findall(r'ComponentResourceManager\s+(\w+)\s*[,)]', t))
+    ks = re.findall(r'\b(?:%s)\.GetObject\("([^"]+)"\)' % '|'.join(sorted(mans)), t) if mans else []
     # loops: for (int i = 0; i < N; i++) { ...GetObject("row1.Cells" + (i == 0 ? "" : i.ToString())) }
     for n, k in re.findall(r'for \(int i = 0; i < (\d+); i\+\+\)\s*\{\s*[^\n]*GetObject\("([^"]+)" \+ \(i == 0', t):
         ks += [k + ('' if i == 0 else str(i)) for i in range(int(n))]
@@ -172,11 +209,18 @@ def write_screen(cls, files):
             fs = [f for f in hpool if (re.match(pre + r'\d_', f) if pre else re.match(r'GHOTEI_T_\d_', f))]
             override['row%d' % (i + 1)] = fs
             secs[('row%d' % (i + 1), '')] = {'cells': set(range(len(fs))), 'fixed': set(range(len(fs)))}
-    multi = {}
+    multi, same = {}, {}
     for row, rhs in re.findall(r'(\w+)\.(?:meisai\.)?DataRows\s*=\s*([^;]+);', code):
         if rhs.strip() != 'null':
             m = re.search(r'Tables\["(\w+)"\]|T\.(\w+)\.', rhs)
             multi[row] = (m.group(1) or m.group(2)) if m else (grid[0] if grid else None)
+            m = re.match(r'\s*(\w+)\.(?:meisai\.)?DataRows\s*$', rhs)
+            if m:  # the rows another row list shows (rowList2_1.meisai.DataRows = rowList2_0.meisai.DataRows)
+                same[row] = m.group(1)
+    for row, other in same.items():
+        while other in same and same[other] != row:
+            other = same[other]
+        multi[row] = multi.get(other, multi[row])
     used, out, stats = set(), [], {'cells': 0, 'fixed': 0, 'reused': 0}
     dq, hq, xq = list(dpool), list(hpool), list(extra)
 
