@@ -143,6 +143,87 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Same(_main, _main.MdiChildren[0].Parent.Parent);
         }
 
+        /// <summary>Types into the screen's active cell and leaves it, as a user does.</summary>
+        private static void Type(FormMDIBase screen_, string text_)
+        {
+            var box = (laTextBox)screen_.Row.Editor;
+            box.Text = text_;
+            box.LeaveCell();
+        }
+
+        private Table_KOBETU OpenKobetu(out Infragistics.Win.UltraWinTabControl.UltraTabControl tabs_)
+        {
+            Open("KOBETU", "NENTYO", 7, 0);
+            var screen = _main.MdiChildren.OfType<Table_KOBETU>().Single();
+            tabs_ = (Infragistics.Win.UltraWinTabControl.UltraTabControl)screen.Controls.Find("ultraTabControl1", true)[0];
+            return screen;
+        }
+
+        [Fact]
+        public void YearEndTabShowsTheRecalculatedTaxAndFollowsADecemberPay()
+        {
+            // An employee with eleven months' pay, social insurance and tax withheld (CalculationTests' employee)
+            Infragistics.Win.UltraWinTabControl.UltraTabControl tabs;
+            var screen = OpenKobetu(out tabs);
+            DataRow pay = D.T.Tables["KOBETU1"].Rows[0], result = D.T.Tables["KOBETU5"].Rows[0];
+            D.InvokeEvent = false;
+            for (int month = 0; month < 12; month++)
+            {
+                pay["C" + (161 + month)] = 45000m; pay["C" + (231 + month)] = 6000m;
+                if (month < 11) pay["C" + (141 + month)] = 300000m;
+            }
+            D.InvokeEvent = true;
+            D.ForcedInvokeCalculate();
+            screen.DBReDraw();
+            RowList yearEnd = (RowList)screen.Controls.Find("rowList5_0", true)[0];
+            // employment income after deduction, the year's tax, the excess / shortage
+            string[] figures = { "C1007", "C1023", "C1024" };
+            Func<string[]> shown = () => figures.Select(c => yearEnd.meisai.GetShownText("KOBETU_D_5_" + c)).ToArray();
+            Func<string[]> values = () => figures.Select(c => Convert.ToDecimal(result[c]).ToString("#,0")).ToArray();
+            tabs.SelectedTab = tabs.Tabs[Table_KOBETU.KobetuTabKey.年末調整.ToString()];
+            Assert.Equal(values(), shown());
+            string[] before = shown();
+
+            tabs.SelectedTab = tabs.Tabs.Single(t => t.TabPage.Controls.Contains(screen.Controls.Find("rowList1", true)[0]));
+            Assert.True(screen.MoveFieldNo("KOBETU_D_1_C152", 0));
+            Type(screen, "300000");
+            tabs.SelectedTab = tabs.Tabs[Table_KOBETU.KobetuTabKey.年末調整.ToString()];
+
+            Assert.Equal("2,440,000", shown()[0]);
+            Assert.Equal(values(), shown());
+            Assert.NotEqual(before, shown());
+        }
+
+        [Fact]
+        public void DependantsNameTypedOnTheDependantsTabIsKept()
+        {
+            Infragistics.Win.UltraWinTabControl.UltraTabControl tabs;
+            var screen = OpenKobetu(out tabs);
+            tabs.SelectedTab = tabs.Tabs[Table_KOBETU.KobetuTabKey.扶養控除等.ToString()];
+            Assert.True(screen.MoveFieldNo("KOBETU_D_2_C441", 0));
+            Row list = RowsOf(screen).Single(r => r.FindCell("KOBETU_D_2_C441") != null);
+            Type(screen, "山田　花子");
+
+            tabs.SelectedTab = tabs.Tabs[Table_KOBETU.KobetuTabKey.年末調整.ToString()];
+            tabs.SelectedTab = tabs.Tabs[Table_KOBETU.KobetuTabKey.扶養控除等.ToString()];
+            Assert.Equal("山田　花子", D.T.Tables["KOBETU2"].Rows[0]["C441"]);
+            Assert.Equal("山田　花子", list.GetShownText("KOBETU_D_2_C441"));
+        }
+
+        [Fact]
+        public void EmployeeScreenLabelsItsCellsWithTheImportsItemNames()
+        {
+            // The text import names the values it checks against these cells 氏名, 氏名(カナ), 役職名 (TextImportManager, ImportClass).
+            Open("KSYAIN", "KIHON", 7, 0);
+            Row row = RowsOf(_main.MdiChildren.OfType<Table_KSYAIN>().Single()).First(r => r.Cells.Any(c => c.FieldName == "KSYAIN_D_1_C14"));
+            Func<string, string> labelOf = f =>
+            {
+                Cell cell = row.Cells.Single(c => c.FieldName == f);
+                return row.FixedCells.Single(l => l.Location.Y == cell.Location.Y && l.Location.X + l.Size.Width == cell.Location.X).Text;
+            };
+            Assert.Equal(new[] { "氏名", "氏名(カナ)", "役職名" }, new[] { "KSYAIN_D_1_C14", "KSYAIN_D_1_C13", "KSYAIN_D_1_C15" }.Select(labelOf));
+        }
+
         [Fact]
         public void ValueTypedIntoACellLandsInTheFieldItNames()
         {
