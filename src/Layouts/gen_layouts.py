@@ -14,7 +14,7 @@
 #     numbers) come last;
 #   - each FixedCell a label: the field's caption from a comment beside the field in the code, else its name.
 # Entries are text read back through the cell types' TypeConverter (see stubs/Lambda/Controls/Cell.cs).
-import os, re, glob, base64, struct, zlib, sys
+import os, re, glob, base64, struct, zlib, sys, bisect
 from xml.sax.saxutils import escape
 
 SRC = os.path.normpath(os.path.join(os.path.dirname(os.path.abspath(__file__)), '..'))
@@ -209,9 +209,12 @@ def write_screen(cls, files):
             fs = [f for f in hpool if (re.match(pre + r'\d_', f) if pre else re.match(r'GHOTEI_T_\d_', f))]
             override['row%d' % (i + 1)] = fs
             secs[('row%d' % (i + 1), '')] = {'cells': set(range(len(fs))), 'fixed': set(range(len(fs)))}
-    multi, same = {}, {}
-    for row, rhs in re.findall(r'(\w+)\.(?:meisai\.)?DataRows\s*=\s*([^;]+);', code):
+    multi, same, branch = {}, {}, {}
+    cases = [m.start() for m in re.finditer(r'\bcase\b', code)]
+    for m in re.finditer(r'(\w+)\.(?:meisai\.)?DataRows\s*=\s*([^;]+);', code):
+        row, rhs = m.groups()
         if rhs.strip() != 'null':
+            branch[row] = bisect.bisect(cases, m.start())
             m = re.search(r'Tables\["(\w+)"\]|T\.(\w+)\.', rhs)
             multi[row] = (m.group(1) or m.group(2)) if m else (grid[0] if grid else None)
             m = re.match(r'\s*(\w+)\.(?:meisai\.)?DataRows\s*$', rhs)
@@ -224,14 +227,22 @@ def write_screen(cls, files):
     used, out, stats = set(), [], {'cells': 0, 'fixed': 0, 'reused': 0}
     dq, hq, xq = list(dpool), list(hpool), list(extra)
 
-    def take(pool_order):
+    def take(pool_order, seen=None):
+        seen = used if seen is None else seen
         for q in pool_order:
             while q:
                 f = q.pop(0)
-                if f not in used:
+                if f not in seen:
+                    seen.add(f)
                     used.add(f)
                     return f
         return None
+    # lists of one table given their rows under different `case`s of a switch are the screen's versions of one tab
+    # (KOBETU's 年末調整 and 年末調整_年分8, of which InitTab keeps one): each version takes the table afresh
+    versions = {}
+    for row, tbl in multi.items():
+        versions.setdefault(tbl, set()).add(branch.get(same.get(row), branch.get(row)))
+    branch_used = {}
     # multi-record lists first, so that they get the detail columns of their table
     def sortkey(item):
         (row, part), _ = item
@@ -244,16 +255,17 @@ def write_screen(cls, files):
         nc = max(s['cells']) + 1 if s['cells'] else 0
         nf = max(s['fixed']) + 1 if s['fixed'] else 0
         if row in override:
-            order_q = [list(override[row])]
+            order_q, seen = [list(override[row])], None
         elif part == 'Meisai' and multi.get(row) in tables:
             tbl = multi[row]
+            seen = branch_used.setdefault((tbl, branch.get(same.get(row), branch.get(row))), set()) if len(versions[tbl]) > 1 else used
             mq = [f for f in dq if DETAIL.match(f) and DETAIL.match(f).group(1) + DETAIL.match(f).group(2) == tbl]
-            order_q = [mq, [f for f in detail_fields(tbl) if f not in used]]
+            order_q = [mq, [f for f in detail_fields(tbl) if f not in seen]]
         else:
-            order_q = [hq, dq, xq]
+            order_q, seen = [hq, dq, xq], None
         fields = []
         for i in range(nc):
-            f = take(order_q)
+            f = take(order_q, seen)
             if f is None:  # more cells than fields: repeat the section's fields
                 back = detail_fields(multi[row]) if (part == 'Meisai' and multi.get(row) in tables) else (fields or dpool + hpool)
                 f = back[i % len(back)]

@@ -201,7 +201,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             var screen = OpenKobetu(out tabs);
             tabs.SelectedTab = tabs.Tabs[Table_KOBETU.KobetuTabKey.扶養控除等.ToString()];
             Assert.True(screen.MoveFieldNo("KOBETU_D_2_C441", 0));
-            Row list = RowsOf(screen).Single(r => r.FindCell("KOBETU_D_2_C441") != null);
+            Row list = RowsOf(tabs.SelectedTab.TabPage).Single(r => r.FindCell("KOBETU_D_2_C441") != null);
             Type(screen, "山田　花子");
 
             tabs.SelectedTab = tabs.Tabs[Table_KOBETU.KobetuTabKey.年末調整.ToString()];
