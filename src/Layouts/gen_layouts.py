@@ -6,13 +6,16 @@
 # (and the few loops that build such keys), then gives:
 #   - each Cell a field of the screen's own tables/header: first the fields its own code names, then
 #     the ones its Calculate*/Print* classes name, then the remaining columns in column order;
-#     a multi-record row list (its DataRows set in code) takes the detail columns of that table;
+#     a multi-record row list (its DataRows set in code, or another list's DataRows) takes the detail columns of
+#     that table, and each version of a tab (lists getting their rows under different `case`s) the whole table;
 #   - a place in a plain grid (label + cell pairs, as many pairs across as the row's width holds)
 #     and the moves between the cells in that order;
 #   - then the fields whose cells ImportClass asks for (GetCell), since it checks the imported values against
 #     those cells; where these take room, the columns the screen's code sets itself (serial and recipient
 #     numbers) come last;
-#   - each FixedCell a label: the field's caption from a comment beside the field in the code, else its name.
+#   - each FixedCell a label: the field's caption, the name of the text import's item checked against its cell,
+#     else a comment beside the field in the code, else its name.
+#   The cells are read through any ComponentResourceManager of the designer code (resources, designMan, ...).
 # Entries are text read back through the cell types' TypeConverter (see stubs/Lambda/Controls/Cell.cs).
 import os, re, glob, base64, struct, zlib, sys, bisect
 from xml.sax.saxutils import escape
@@ -239,10 +242,11 @@ def write_screen(cls, files):
         return None
     # lists of one table given their rows under different `case`s of a switch are the screen's versions of one tab
     # (KOBETU's 年末調整 and 年末調整_年分8, of which InitTab keeps one): each version takes the table afresh
+    version = lambda row: branch.get(same.get(row, row))
     versions = {}
     for row, tbl in multi.items():
-        versions.setdefault(tbl, set()).add(branch.get(same.get(row), branch.get(row)))
-    branch_used = {}
+        versions.setdefault(tbl, set()).add(version(row))
+    version_used = {}
     # multi-record lists first, so that they get the detail columns of their table
     def sortkey(item):
         (row, part), _ = item
@@ -258,7 +262,7 @@ def write_screen(cls, files):
             order_q, seen = [list(override[row])], None
         elif part == 'Meisai' and multi.get(row) in tables:
             tbl = multi[row]
-            seen = branch_used.setdefault((tbl, branch.get(same.get(row), branch.get(row))), set()) if len(versions[tbl]) > 1 else used
+            seen = version_used.setdefault((tbl, version(row)), set()) if len(versions[tbl]) > 1 else used
             mq = [f for f in dq if DETAIL.match(f) and DETAIL.match(f).group(1) + DETAIL.match(f).group(2) == tbl]
             order_q = [mq, [f for f in detail_fields(tbl) if f not in seen]]
         else:
