@@ -178,6 +178,9 @@ namespace Hand.Fendevio.Hotei37
             return dr.Length != 0 ? dr[0]["mynumber"].ToString() : "";
         }
 
+        /// <summary>番号の結合の確認中（その中で番号を戻す・揃える更新は確認し直さない）</summary>
+        private bool isUnityNumber = false;
+
         /// <summary>
         /// 番号・削除予定日が変更されたら、同じ者の他の行と番号の結合を確認する
         /// </summary>
@@ -189,7 +192,10 @@ namespace Hand.Fendevio.Hotei37
                 case "Number":
                     string old = GetOldNumber(e.Cell.Row);
                     oldNumbers[e.Cell.Row] = e.Cell.Text;
-                    if (e.Cell.Text != old) UnityNumberIdKobetu(e.Cell.Row, e.Cell.Text, old, grid.Rows, grid.Name);
+                    if (e.Cell.Text == old || isUnityNumber) break;
+                    isUnityNumber = true;
+                    try { UnityNumberIdKobetu(e.Cell.Row, e.Cell.Text, old, grid.Rows, grid.Name); }
+                    finally { isUnityNumber = false; }
                     break;
                 case "DeleteDay":
                     UnityDeleteDayKobetu(e.Cell.Row, e.Cell.Text, grid.Rows);

@@ -170,6 +170,14 @@ namespace Hand.Fendevio.Lambda.MyNumberInput
             }
         }
 
+        protected override void OnShown(EventArgs e)
+        {
+            // Centred on its owner and kept inside the screen's working area, as Windows places it (Mono does not keep it inside).
+            Rectangle a = Screen.FromControl(this).WorkingArea;
+            Location = new Point(Math.Max(a.X, Math.Min(Left, a.Right - Width)), Math.Max(a.Y, Math.Min(Top, a.Bottom - Height)));
+            base.OnShown(e);
+        }
+
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             // IDs given out for this session stay only for persons whose number was entered.
