@@ -185,6 +185,41 @@ namespace Hand.Fendevio.Hotei37.Tests
 
             Assert.Equal(new[] { "", "番号誤り" }, marks);
         }
+        [Fact]
+        public void DecliningToChangeASavedNumberKeepsTheEarlierNumberAndAsksOnce()
+        {
+            FormMain f = StartWithTwoEmployees();
+            int asked = 0;
+            string afterCancel = null, afterOk = null;
+            bool onScreen = false;
+            // HOTEI086 is declined the first time and accepted after (a repeat of the question too, so that a loop ends).
+            EventHandler answer = (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && x.GetType().Name == "MessageDialog");
+                if (m == null) return;
+                string button = ++asked == 1 ? "キャンセル" : "&OK";
+                All(m).OfType<Button>().Single(b => b.Text == button).PerformClick();
+            };
+            TypeNumbers(f, new[] { "123456789018", "987654321000" }, (dlg, grid) =>
+            {
+                onScreen = Screen.FromControl(dlg).WorkingArea.Contains(dlg.Location);
+                Field<Button>(dlg, "buttonSave").PerformClick();
+                UltraGridCell cell = grid.Rows.Single(r => r.Cells["Number"].Text == "123456789018").Cells["Number"];
+                Application.Idle += answer;
+                try
+                {
+                    cell.Value = "987654321000";
+                    afterCancel = asked + " " + cell.Text;
+                    cell.Value = "987654321000";
+                    afterOk = asked + " " + cell.Text;
+                }
+                finally { Application.Idle -= answer; }
+            });
+
+            Assert.True(onScreen, "the dialog's top-left corner is off the screen");
+            Assert.Equal("1 123456789018", afterCancel);
+            Assert.Equal("2 987654321000", afterOk);
+        }
             [Fact]
         public void TheCsvPageWritesTheNumbersOut()
         {
