@@ -190,11 +190,12 @@ namespace Hand.Fendevio.Hotei37
             switch (e.Cell.Column.Key)
             {
                 case "Number":
-                    string old = GetOldNumber(e.Cell.Row);
-                    oldNumbers[e.Cell.Row] = e.Cell.Text;
-                    if (e.Cell.Text == old || isUnityNumber) break;
+                    // The value set (Text is still the editor's text while a typed number is committed).
+                    string number = Convert.ToString(e.Cell.Value), old = GetOldNumber(e.Cell.Row);
+                    oldNumbers[e.Cell.Row] = number;
+                    if (number == old || isUnityNumber) break;
                     isUnityNumber = true;
-                    try { UnityNumberIdKobetu(e.Cell.Row, e.Cell.Text, old, grid.Rows, grid.Name); }
+                    try { UnityNumberIdKobetu(e.Cell.Row, number, old, grid.Rows, grid.Name); }
                     finally { isUnityNumber = false; }
                     break;
                 case "DeleteDay":

@@ -204,21 +204,28 @@ namespace Hand.Fendevio.Hotei37.Tests
             {
                 onScreen = Screen.FromControl(dlg).WorkingArea.Contains(dlg.Location);
                 Field<Button>(dlg, "buttonSave").PerformClick();
-                UltraGridCell cell = grid.Rows.Single(r => r.Cells["Number"].Text == "123456789018").Cells["Number"];
+                // The second employee's saved number is changed to the first's, typed in its cell as a user types it.
+                UltraGridCell cell = grid.Rows.Single(r => r.Cells["Number"].Text == "987654321000").Cells["Number"];
+                Func<string> type = () =>
+                {
+                    grid.ActiveCell = cell;
+                    grid.PerformAction(UltraGridAction.EnterEditMode);
+                    grid.Controls.OfType<DataGridView>().Single().EditingControl.Text = "123456789018";
+                    grid.UpdateData();
+                    return asked + " " + cell.Text;
+                };
                 Application.Idle += answer;
                 try
                 {
-                    cell.Value = "987654321000";
-                    afterCancel = asked + " " + cell.Text;
-                    cell.Value = "987654321000";
-                    afterOk = asked + " " + cell.Text;
+                    afterCancel = type();
+                    afterOk = type();
                 }
                 finally { Application.Idle -= answer; }
             });
 
             Assert.True(onScreen, "the dialog's top-left corner is off the screen");
-            Assert.Equal("1 123456789018", afterCancel);
-            Assert.Equal("2 987654321000", afterOk);
+            Assert.Equal("1 987654321000", afterCancel);
+            Assert.Equal("2 123456789018", afterOk);
         }
             [Fact]
         public void TheCsvPageWritesTheNumbersOut()
