@@ -92,6 +92,10 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.True(e.Modified);
         }
 
+        /// <summary>
+        /// The dialog lists, as FormConvert's filters say, only last edition's (X_Ban 36) files: this year's file
+        /// beside it is not offered. The listed file is picked and read through the dialog's own button.
+        /// </summary>
         [Fact]
         public void LastYearsDataReadFromASavedFileGoesThroughTheConversion()
         {
@@ -101,10 +105,25 @@ namespace Hand.Fendevio.Hotei37.Tests
                 foreach (DataRow r in d.T.Tables["KOBETU2"].Rows) { r["A_C448"] = (byte)1; r["C448"] = "旧姓"; }
                 d["X_STATUS"].SS = DataStatusType.Standby.ToString();
             });
+            string last = Path.Combine(_dir, "last" + ConfigManager.DataFileExtension);
+            DataManager old = new DataManager { Ban = "36" };
+            old.Load(path);
+            old["X_SOSINKUBUN"].SS = "1";
+            old.Save(last);
+            string[] listed = null;
+            WhenShown<FormConvert>(d =>
+            {
+                ListView l = All(d).OfType<ListView>().First(x => x.Visible);
+                listed = l.Items.Cast<ListViewItem>().Select(i => ((MahoujinData)i.Tag).FilePath).ToArray();
+                l.Items[0].Selected = true;
+                All(d).OfType<Button>().First(b => b.Text == "データ読込開始(&O)").PerformClick();
+            });
 
-            ConvertFile(f, "データ変換", path);
+            Click(f, "データ変換");
 
+            Assert.Equal(new[] { last }, listed);
             DataManager e = f.DataManager;
+            Assert.Equal("37", e["X_Ban"].S);
             Assert.Equal(DataStatusType.edited.ToString(), e["X_STATUS"].S);
             foreach (DataRow r in e.T.Tables["KOBETU2"].Rows)
             {
@@ -171,7 +190,7 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
             /// <summary>The text a message box shows (a string field of the dialog, or a label on it).</summary>
-        private static string MessageText(Form d_)
+        internal static string MessageText(Form d_)
         {
             string text = string.Join("\n", d_.Controls.Cast<Control>().Select(c => c.Text));
             for (Type t = d_.GetType(); t != typeof(Form); t = t.BaseType)

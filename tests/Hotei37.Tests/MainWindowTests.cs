@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -166,6 +167,91 @@ namespace Hand.Fendevio.Hotei37.Tests
             BackupOrRestore(f, "リストア", backup);
 
             Assert.Equal("株式会社バックアップ", Reopen(f, path)["X_TYOSYUGIMUSYANM"].S);
+        }
+
+        /// <summary>Sets the first year of the search form (8: from 令和8年分 on) and confirms it.</summary>
+        private static void SearchFromYear8(Form search_)
+        {
+            All(search_).OfType<NumericUpDown>().First().Value = 8;
+            Press(search_, "OK");
+        }
+
+        [Fact]
+        public void TheSearchNarrowsTheBackupAndBulkChangeLists()
+        {
+            FormMain f = Start();
+            SavedData(f, "株式会社七", "seven");
+            SavedData(f, "株式会社八", "eight");
+            f.DataManager["X_NENBUN"].SS = "8";
+            Click(f, "上書き");
+            string[] backup = null, bulk = null;
+            string said = null;
+            WhenShown<FormBackup>(b =>
+            {
+                WhenShown<FormSearch>(SearchFromYear8);
+                Press(b, "検索");
+                backup = All(b).OfType<CheckedListBox>().Single().Items.Cast<string>().ToArray();
+                b.Close();
+            });
+            Click(f, "バックアップ");
+            WhenShown<FormZeirishiIkkatu>(d =>
+            {
+                WhenShown<FormSearch>(SearchFromYear8);
+                All(d).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == "検索").PerformClick();
+                ListView l = All(d).OfType<ListView>().First(x => x.Visible);
+                bulk = l.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                // No tax accountant is kept as the master yet: 変更 says so.
+                l.Items[0].Checked = true;
+                WhenShown(x => x != d, m => { said = ConvertTests.MessageText(m); m.Close(); });
+                Press(d, "変更(&C)");
+                d.Close();
+            });
+            Click(f, "税理士基本情報一括変更");
+
+            Assert.Equal(new[] { "eight" + ConfigManager.DataFileExtension }, backup);
+            Assert.Equal(new[] { "eight" }, bulk);
+            Assert.Contains("税理士マスターが登録されていません。", said);
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNotDataSaysSoAndKeepsTheOpenDatasScreens()
+        {
+            FormMain f = Start();
+            SavedData(f, "株式会社テスト");
+            File.WriteAllText(Path.Combine(_dir, "memo" + ConfigManager.DataFileExtension), "これはデータではありません");
+            string said = null;
+            WhenShown<FormOpen>(d =>
+            {
+                All(d).OfType<ListView>().First(l => l.Visible).Items.Cast<ListViewItem>().Single(i => i.Text == "memo").Selected = true;
+                WhenShown(x => x != d, m => { said = ConvertTests.MessageText(m); m.DialogResult = DialogResult.OK; });
+                Press(d, "開く(&O)");
+                if (d.DialogResult == DialogResult.None) Press(d, "キャンセル");
+            });
+
+            Click(f, "開く");
+
+            Assert.Contains("memo" + ConfigManager.DataFileExtension + " はこのプログラムのデータファイルではありません。", said);
+            Assert.NotNull(f.SearchChildForm("KKIHON_KIHON"));
+            Assert.Equal("株式会社テスト", f.DataManager["X_TYOSYUGIMUSYANM"].S);
+        }
+
+        [Fact]
+        public void AfterDebugRowsOfEmployeesAnEditRecalculates()
+        {
+            FormMain f = Start();
+            Click(f, "新規作成");
+            WhenShown<Hand.Fendevio.Lambda.Controls.DebugDataCreateForm>(d =>
+            {
+                All(d).OfType<ComboBox>().Single().SelectedItem = "KSYAIN1";
+                All(d).OfType<NumericUpDown>().Single().Value = 4;
+                Press(d, "作成");
+            });
+            Click(f, "ＤＢデータ作成");
+
+            DataRow[] rows = f.DataManager.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            Assert.Equal(new[] { 1, 2, 3, 4 }, rows.Select(r => Convert.ToInt32(r["C1"])));
+            Assert.Equal(4, f.DataManager.T.Tables["KOBETU1"].Rows.Count);
+            rows[3]["C14"] = "山田　太郎";
         }
 
         [Fact]

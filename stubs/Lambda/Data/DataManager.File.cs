@@ -2,11 +2,13 @@
 // Its own plain format: one file (gzip when IsCompress) holding a header, the data set as XML, and the
 // personal-number store (CipherD) as a separate AES-encrypted part.
 using System;
+using System.Collections;
 using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Security.Cryptography;
 using System.Text;
+using System.Xml;
 
 namespace Hand.Fendevio.Lambda
 {
@@ -139,9 +141,12 @@ namespace Hand.Fendevio.Lambda
             byte[] all = File.ReadAllBytes(path);
             Stream s = new MemoryStream(all);
             if (all.Length > 2 && all[0] == 0x1f && all[1] == 0x8b) s = new GZipStream(s, CompressionMode.Decompress);
+            string notData = Path.GetFileName(path) + " はこのプログラムのデータファイルではありません。";
             using (BinaryReader r = new BinaryReader(s, Encoding.UTF8))
             {
-                if (r.ReadString() != FileMagic) throw new InvalidDataException("not a data file: " + path);
+                // Any other file fails on its first bytes (a length that is no length, or an early end).
+                try { if (r.ReadString() != FileMagic) throw new InvalidDataException(notData); }
+                catch (Exception ex) when (ex is FormatException || ex is IOException || ex is ArgumentException) { throw new InvalidDataException(notData, ex); }
                 int format = r.ReadInt32();
                 if (format != FileFormat) throw new InvalidDataException("unknown data file format " + format);
                 version = r.ReadString();
@@ -151,6 +156,29 @@ namespace Hand.Fendevio.Lambda
                 data = r.ReadBytes(r.ReadInt32());
                 cipher = r.ReadBytes(r.ReadInt32());
             }
+        }
+
+        /// <summary>The header fields of a data file (the one row of table Main, field name to text), as a
+        /// file list shows and filters them. Throws InvalidDataException for a file that is not a data file.</summary>
+        public static Hashtable ReadHeader(string path)
+        {
+            string version, edition, ban, written;
+            byte[] data, cipher;
+            ReadFile(path, out version, out edition, out ban, out written, out data, out cipher);
+            Hashtable h = new Hashtable();
+            using (XmlReader x = XmlReader.Create(new MemoryStream(data)))
+            {
+                // The root holds the schema, then the rows of each table: the row of Main is looked for.
+                x.MoveToContent();
+                x.Read();
+                while (!x.EOF && !(x.Depth == 1 && x.NodeType == XmlNodeType.Element && x.LocalName == MainTableName))
+                    if (x.Depth == 1 && x.NodeType == XmlNodeType.Element) x.Skip(); else x.Read();
+                if (x.EOF || x.IsEmptyElement) return h;
+                x.Read();
+                while (!x.EOF && x.Depth > 1)
+                    if (x.NodeType == XmlNodeType.Element) h[XmlConvert.DecodeName(x.LocalName)] = x.ReadElementContentAsString(); else x.Read();
+            }
+            return h;
         }
 
         internal static byte[] WriteSet(DataSet t)

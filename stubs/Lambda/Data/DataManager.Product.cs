@@ -3,6 +3,7 @@
 // namespace) of the product's data set: the program's version constants (Program.VERSION, EDITION_VER,
 // NEN) and the open procedures run after a data file is read (ConvertMain.BeforeLoadProc and Open).
 using System;
+using System.Data;
 using System.Reflection;
 
 namespace Hand.Fendevio.Lambda
@@ -33,6 +34,28 @@ namespace Hand.Fendevio.Lambda
         {
             FieldInfo f = t_.GetField(name_, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
             return f == null ? null : f.GetValue(null);
+        }
+
+        /// <summary>
+        /// Adds rows to a table until it has <paramref name="count"/>, the way the program adds them: through
+        /// CreateNewData of the table's screen (Table_ and the first six letters of the table name), built on
+        /// this data as the program's import builds it, when that screen has its own (it adds the rows linked
+        /// to the new one and numbers it); else as <see cref="CreateInitDBRows(string, int)"/>.
+        /// </summary>
+        public void CreateNewDataRows(string tableName, int count)
+        {
+            DataTable t = T.Tables[tableName];
+            Type s = t != null && tableName.Length >= 6 ? FindProductClass("Table_" + tableName.Substring(0, 6)) : null;
+            MethodInfo m = s == null ? null : s.GetMethod("CreateNewData", Type.EmptyTypes);
+            ConstructorInfo c = s == null ? null : s.GetConstructor(new[] { typeof(DataManager) });
+            if (m == null || c == null || m.DeclaringType != s) { CreateInitDBRows(tableName, count); return; }
+            using (IDisposable screen = (IDisposable)c.Invoke(new object[] { this }))
+                while (t.Rows.Count < count)
+                {
+                    int before = t.Rows.Count;
+                    m.Invoke(screen, null);
+                    if (t.Rows.Count == before) break;
+                }
         }
 
         /// <summary>Runs the open procedures after a data file was read (calculation events off).</summary>

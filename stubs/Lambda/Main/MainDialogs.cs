@@ -24,12 +24,16 @@ namespace Hand.Fendevio.Lambda
         {
             FilePath = path_;
             LastWriteTime = File.Exists(path_) ? File.GetLastWriteTime(path_).ToString("yyyy/MM/dd HH:mm:ss") : "";
+            try { ItItems = DataManager.ReadHeader(path_); }
+            catch (Exception ex) when (ex is InvalidDataException || ex is IOException) { NotDataText = ex.Message; }
         }
         public string FilePath { get; private set; }
         /// <summary>Last write time of the file as text ("yyyy/MM/dd HH:mm:ss"; "" when there is no file).</summary>
         public string LastWriteTime { get; private set; }
         /// <summary>Header fields read from the file (field name to text).</summary>
-        public Hashtable ItItems { get; } = new Hashtable();
+        public Hashtable ItItems { get; private set; } = new Hashtable();
+        /// <summary>Why the file could not be read as a data file (null when it is one).</summary>
+        public string NotDataText { get; private set; }
         /// <summary>A header field ("" when the file does not hold it).</summary>
         public string ItItem(string name_) { return ItItems.ContainsKey(name_) ? Convert.ToString(ItItems[name_]) : ""; }
         public override string ToString() { return Path.GetFileNameWithoutExtension(FilePath); }
@@ -37,7 +41,8 @@ namespace Hand.Fendevio.Lambda
 
     /// <summary>
     /// Base of the dialogs that pick a data file of the data folder (open, delete, status change,
-    /// conversion): the list of files, OK and cancel, the search and option settings.
+    /// conversion): the list of files (narrowed by the product's filter and the search settings), OK and
+    /// cancel, the toolbar (Open, 検索, 最新の情報に更新, オプション, ヘルプ), the search and option settings.
     /// </summary>
     public partial class FormOpenBase : FormDialogBase
     {
@@ -87,6 +92,21 @@ namespace Hand.Fendevio.Lambda
             Controls.Add(userControlFolderTree);
             Controls.Add(bottom);
             Controls.Add(userControlDataList1);
+            // The choice 昨年分 / すべて of the conversion dialog, shown when the product makes the panel visible.
+            Panel choice = userControlDataList1.panelHoteiConvert;
+            choice.Dock = DockStyle.Top;
+            choice.Height = 28;
+            userControlDataList1.radioButton1.SetBounds(8, 4, 160, 20);
+            userControlDataList1.radioButton2.SetBounds(176, 4, 160, 20);
+            choice.Controls.AddRange(new Control[] { userControlDataList1.radioButton1, userControlDataList1.radioButton2 });
+            Controls.Add(choice);
+            UltraToolbar bar = new UltraToolbar("標準");
+            ultraToolbarsManager1.Toolbars.Add(bar);
+            foreach (string[] t in new[] { new[] { "Open", "OK" }, new[] { "検索", "検索" }, new[] { "最新の情報に更新", "最新の情報に更新" }, new[] { "オプション", "オプション" }, new[] { "ヘルプ", "ヘルプ" } })
+            {
+                ultraToolbarsManager1.Tools.Add(new ButtonTool(t[0])).SharedProps.Caption = t[1];
+                bar.Tools.AddTool(t[0]);
+            }
             CancelButton = buttonCancel;
             userControlFolderTree.AfterSelect += (s, e) => { Folder = (string)e.Node.Tag; FillList(); };
         }
@@ -112,7 +132,12 @@ namespace Hand.Fendevio.Lambda
 
         protected override void OnLoad(EventArgs e)
         {
+            // The OK button reads as the Open tool, whose caption the product may set on Load.
+            ultraToolbarsManager1.Tools["Open"].SharedProps.Caption = buttonOK.Text;
+            ultraToolbarsManager1.Tools["検索"].SharedProps.Visible = SearchFormShow != null;
+            ultraToolbarsManager1.Tools["オプション"].SharedProps.Visible = OptionFormShow != null;
             base.OnLoad(e);
+            buttonOK.Text = ultraToolbarsManager1.Tools["Open"].SharedProps.Caption;
             if (string.IsNullOrEmpty(Folder)) Folder = ConfigManager.GetInstance().Setting.DataFolder;
             FillTree();
             FillList();
@@ -141,12 +166,17 @@ namespace Hand.Fendevio.Lambda
             }
         }
 
-        /// <summary>Fills the list with the data files of the folder.</summary>
+        /// <summary>The conditions of the search settings last confirmed (null: none).</summary>
+        private Predicate<MahoujinData> _search;
+
+        /// <summary>Fills the list with the data files of the folder that pass the filter in force and the search.</summary>
         protected void FillList()
         {
             listViewFiles.Items.Clear();
+            FilterItem filter = userControlDataList1.SystemFilter.Selected;
             foreach (MahoujinData d in Datas)
             {
+                if ((filter != null && !filter.IsMatch(d)) || (_search != null && !_search(d))) continue;
                 ListViewItem i = new ListViewItem(new[] { d.ToString(), d.LastWriteTime, Path.GetDirectoryName(d.FilePath) }) { Tag = d };
                 listViewFiles.Items.Add(i);
             }
@@ -158,6 +188,13 @@ namespace Hand.Fendevio.Lambda
             // A list with check boxes works on every checked file, else on the selected one.
             List<MahoujinData> ds = (listViewFiles.CheckBoxes ? listViewFiles.CheckedItems.Cast<ListViewItem>() : listViewFiles.SelectedItems.Cast<ListViewItem>()).Select(i => (MahoujinData)i.Tag).ToList();
             if (ds.Count == 0) return;
+            // Only a file that is not data at all may be deleted.
+            MahoujinData other = ds.FirstOrDefault(d => d.NotDataText != null);
+            if (other != null && !(this is FormDelete))
+            {
+                MessageBox.Show(this, other.NotDataText, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             if (BeforeCheckHotei()) return;
             foreach (MahoujinData d in ds) if (!ExecuteSelected(d.FilePath)) return;
             FileName = ds[0].FilePath;
@@ -176,7 +213,9 @@ namespace Hand.Fendevio.Lambda
         /// <summary>Shows the search settings, then lists again.</summary>
         protected void SearchFormShowProc(FormSearchBase form_)
         {
-            if (form_.ShowDialog(this) == DialogResult.OK) FillList();
+            if (form_.ShowDialog(this) != DialogResult.OK) return;
+            _search = form_.Condition;
+            FillList();
         }
 
         /// <summary>Shows the option settings; they are saved on OK.</summary>
@@ -193,6 +232,9 @@ namespace Hand.Fendevio.Lambda
         {
             switch (e.Tool.Key)
             {
+                case "Open":
+                    AcceptSelected();
+                    break;
                 case "検索":
                     SearchFormShow?.Invoke();
                     break;
@@ -546,9 +588,11 @@ namespace Hand.Fendevio.Lambda
             run.Click += (s, e) => { Execute(); };
             Button log = new Button { Text = "ログ", Size = new Size(100, 28) };
             log.Click += (s, e) => { if (BackupLogForm != null) BackupLogForm.ShowDialog(this); };
+            Button search = new Button { Text = "検索", Size = new Size(100, 28) };
+            search.Click += (s, e) => { if (SearchForm != null && SearchForm.ShowDialog(this) == DialogResult.OK) FillFiles(); };
             Button close = new Button { Text = "閉じる", Size = new Size(100, 28), DialogResult = DialogResult.Cancel };
             FlowLayoutPanel b = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-            b.Controls.AddRange(new Control[] { close, log, run });
+            b.Controls.AddRange(new Control[] { close, log, search, run });
             Controls.Add(_files);
             Controls.Add(_target);
             Controls.Add(l);
@@ -577,7 +621,8 @@ namespace Hand.Fendevio.Lambda
         {
             _files.Items.Clear();
             if (!Directory.Exists(SourceFolder)) return;
-            foreach (string f in Directory.GetFiles(SourceFolder, "*" + ConfigManager.DataFileExtension).OrderBy(x => x)) _files.Items.Add(Path.GetFileName(f), true);
+            foreach (string f in Directory.GetFiles(SourceFolder, "*" + ConfigManager.DataFileExtension).OrderBy(x => x))
+                if (SearchForm == null || SearchForm.Condition == null || SearchForm.Condition(new MahoujinData(f))) _files.Items.Add(Path.GetFileName(f), true);
         }
 
         /// <summary>Copies the checked files; returns how many were copied.</summary>
@@ -619,6 +664,7 @@ namespace Hand.Fendevio.Lambda
             Text = "税理士基本情報一括変更";
             buttonOK.Text = "変更(&C)";
             listViewFiles.CheckBoxes = true;
+            SearchFormShow = () => { if (SearchForm != null) SearchFormShowProc(SearchForm); };
         }
 
         /// <summary>The search settings of the list.</summary>
@@ -632,6 +678,7 @@ namespace Hand.Fendevio.Lambda
 
         protected override bool ExecuteSelected(string path_)
         {
+            if (!FormZeirishiMaster.HasMaster(this)) return false;
             DataManager d = new DataManager();
             d.Load(path_);
             if (!FormZeirishiMaster.CopyMaster(d)) return false;
@@ -657,6 +704,14 @@ namespace Hand.Fendevio.Lambda
             return m;
         }
 
+        /// <summary>Whether a master is kept; when none is, says so.</summary>
+        internal static bool HasMaster(IWin32Window owner_)
+        {
+            if (File.Exists(MasterFilePath)) return true;
+            MessageBox.Show(owner_, "税理士マスターが登録されていません。", "税理士マスター", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return false;
+        }
+
         /// <summary>Copies the master into the data; false when there is no master.</summary>
         public static bool CopyMaster(DataManager D_)
         {
@@ -678,11 +733,7 @@ namespace Hand.Fendevio.Lambda
         /// <summary>Copies the master into the data after asking.</summary>
         public static DialogResult MasterToDataManager(DataManager D_, MessageManager messageMan_)
         {
-            if (!File.Exists(MasterFilePath))
-            {
-                MessageBox.Show("税理士マスターが登録されていません。", "税理士マスター", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return DialogResult.Cancel;
-            }
+            if (!HasMaster(null)) return DialogResult.Cancel;
             if (MessageBox.Show("税理士マスターの内容を転記します。よろしいですか？", "税理士マスター", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return DialogResult.Cancel;
             return CopyMaster(D_) ? DialogResult.OK : DialogResult.Cancel;
         }
@@ -774,11 +825,11 @@ namespace Hand.Fendevio.Lambda.Controls
             if (_table.Items.Count > 0) _table.SelectedIndex = 0;
         }
 
-        /// <summary>Brings the table up to count rows (VIEWIDX numbered).</summary>
+        /// <summary>Brings the table up to count rows, made as the program makes them (numbered by its screen).</summary>
         public void CreateRows(string table_, int count_)
         {
             if (string.IsNullOrEmpty(table_)) return;
-            _d.CreateInitDBRows(table_, count_);
+            _d.CreateNewDataRows(table_, count_);
         }
     }
 
