@@ -42,12 +42,14 @@ namespace Hand.Fendevio.Hotei37.Tests
             d.InvokeEvent = false;
             d["KKIHON_T_3_1_1"].S = "payer-0001";
 
-            d.CreateInitDBRows("KSITYO1", 1);
+            // The municipality with its totals and payment rows, as its screen adds them.
+            foreach (string table in new[] { "KSITYO1", "TSYKEI1", "TNONYU1" }) d.CreateInitDBRows(table, 1);
+            d.T.Tables["TSYKEI1"].Rows[0]["C2"] = d.T.Tables["TNONYU1"].Rows[0]["C2"] = 1;
             Enter(d.T.Tables["KSITYO1"].Rows[0], "C1", 1);
             Enter(d.T.Tables["KSITYO1"].Rows[0], "C11", "千代田区");
 
             string[] names = { "山田太郎", "田中花子" };
-            foreach (string table in new[] { "KSYAIN1", "KOBETU1", "KOBETU2", "KOBETU5", "KOBETU6", "KOBETU7" })
+            foreach (string table in new[] { "KSYAIN1", "KOBETU1", "KOBETU2", "KOBETU3", "KOBETU4", "KOBETU5", "KOBETU6", "KOBETU7", "KOBETU8", "KMESAI1" })
                 d.CreateInitDBRows(table, 2);
             for (int i = 0; i < 2; i++)
             {
@@ -341,6 +343,47 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Contains("東京都千代田区1", all);
             Assert.Contains("鈴木一郎", all);
             Assert.DoesNotContain("佐藤次郎", all);
+        }
+
+        /// <summary>Builds the pages of every form the dialog lists, as its 印刷 does (its own LoadPrintClass and
+        /// SetSelectedItems with the records chosen); the forms that throw, with the exception.</summary>
+        private static IEnumerable<string> BuildEveryForm(Form d_)
+        {
+            const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            var ranges = (System.Collections.Hashtable)d_.GetType().GetField("RangeItems", any).GetValue(d_);
+            foreach (string id in All(d_).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>()).Select(HakushiFormList.IdOf).Distinct().ToList())
+            {
+                string failure = null;
+                try
+                {
+                    var report = (PrintClass)d_.GetType().GetMethod("LoadPrintClass", any).Invoke(d_, new object[] { id });
+                    if (ranges.ContainsKey(id)) d_.GetType().GetMethod("SetSelectedItems", any, null, new[] { typeof(PrintClass), typeof(string) }, null).Invoke(d_, new object[] { report, id });
+                    report.TargetFlags = (int)(Targets.Submit | Targets.Company);
+                    using (var document = new HandDocument { PrintMode = PrintMode.Print })
+                    {
+                        document.DrawClassList.AddRange(report.DrawClasses);
+                        document.RenderPages().ForEach(b => b.Dispose());
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failure = id + ": " + (ex.InnerException ?? ex);
+                }
+                if (failure != null) yield return failure;
+            }
+        }
+
+        [Fact]
+        public void EveryFormOfTheBlankPaperDialogsBuildsItsPages()
+        {
+            // Pay of both employees in January.
+            foreach (DataRow r in _main.DataManager.T.Tables["KOBETU1"].Rows) r["C141"] = 250000m;
+            _main.DataManager.ForcedInvokeCalculate();
+            var failures = new List<string>();
+            ClickAndAnswer<PrintHakushiDialog>("白紙印刷", d => failures.AddRange(BuildEveryForm(d)));
+            ClickAndAnswer<PrintHakushiA5Dialog>("白紙A5印刷", d => failures.AddRange(BuildEveryForm(d)));
+
+            Assert.True(failures.Count == 0, string.Join("\n\n", failures));
         }
 
         [Fact]

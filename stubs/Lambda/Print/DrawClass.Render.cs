@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
@@ -46,9 +47,10 @@ namespace Hand.Fendevio.Lambda.Print
                 default:
                     return;
             }
+            // No value: the item's lines stay, empty (the Draw class may fill one of them).
             if (v == null || v == DBNull.Value)
             {
-                outrec_.Text = new string[] { "" };
+                outrec_.Text = new string[Math.Max(1, outrec_.Text.Length)].Select(x => "").ToArray();
                 return;
             }
             if (IsZero(v) && !outrec_.Jyoken.ゼロ印刷)

@@ -18,6 +18,7 @@ namespace Hand.Fendevio.Lambda.Print
         /// <summary>Last element: the column number of a D field ("14" of C14).</summary>
         public string 要素３ = "";
         public DataKind _データ種類 = DataKind.None;
+        private string column = "";
 
         public FieldNameClass(string name_)
         {
@@ -37,7 +38,8 @@ namespace Hand.Fendevio.Lambda.Print
                     _データ種類 = DataKind.Data;
                     if (parts.Length > 2) 要素１ = parts[2];
                     if (parts.Length > 4) 要素２ = parts[3];
-                    if (parts.Length > 3) 要素３ = parts[parts.Length - 1].TrimStart('C');
+                    if (parts.Length > 3) column = parts[parts.Length - 1];
+                    if (parts.Length > 3) 要素３ = column.TrimStart('C');
                     break;
                 case "T":
                     _データ種類 = DataKind.Table;
@@ -52,10 +54,10 @@ namespace Hand.Fendevio.Lambda.Print
             }
         }
 
-        /// <summary>The data-row column of a D field: "C14" of "KSYAIN_D_1_C14".</summary>
+        /// <summary>The data-row column of a D field: "C14" of "KSYAIN_D_1_C14" ("FILENAME" of "LOGLST_D_1_FILENAME").</summary>
         public string Column
         {
-            get { return "C" + 要素３; }
+            get { return column; }
         }
 
         public static implicit operator string(FieldNameClass f_)

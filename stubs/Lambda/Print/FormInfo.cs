@@ -1,7 +1,7 @@
 // Stand-in for the catalogue of forms (FORMINFO) in the maker's layout library (HoteiPrn37.dll):
 // for each group of the print dialogs, its print IDs with a title and whether a submission copy
-// exists. Gathered from the IDs the product's print dialogs (IsID) and ranges name; titles from
-// the notes next to them.
+// exists. Gathered from the IDs the product's print dialogs (IsID) and ranges name, each in the group
+// whose IsID names it; only IDs that PrintHotei.Load makes a report of; titles from the notes next to them.
 using System.Collections.Generic;
 using System.Xml.Linq;
 
@@ -78,14 +78,13 @@ namespace Hand.Fendevio.Lambda.Print
             new[] { "源泉徴収票", "GENHYO_16_H_C", "給与支払報告書·総括表　等", "true" },
             new[] { "源泉徴収票", "GENHYO_20_C", "給与支払報告書·総括表　等", "true" },
             new[] { "源泉徴収票", "SOKATU_C", "SOKATU_C", "true" },
-            new[] { "源泉徴収票", "FUTSUU", "FUTSUU", "true" },
-            new[] { "源泉徴収票", "FUTSUU_1", "FUTSUU_1", "true" },
+            new[] { "法定調書", "FUTSUU", "FUTSUU", "true" },
+            new[] { "法定調書", "FUTSUU_1", "FUTSUU_1", "true" },
             new[] { "源泉徴収票", "GENHYO_20", "GENHYO_20", "true" },
             new[] { "源泉徴収票", "GENHYO_16_H", "GENHYO_16_H", "true" },
             new[] { "源泉徴収票", "GENHYO_14_H", "GENHYO_14_H", "true" },
             new[] { "源泉徴収票", "GENHYO_15_H", "GENHYO_15_H", "true" },
             new[] { "源泉徴収票", "SOKATU_0", "SOKATU_0", "true" },
-            new[] { "源泉徴収票", "SOKATU_2_C", "SOKATU_2_C", "true" },
             new[] { "法定調書", "TAISYK_2", "公的年金等以外の支払調書", "true" },
             new[] { "法定調書", "TAISYK_3", "公的年金等以外の支払調書", "true" },
             new[] { "法定調書", "TAISYK_4", "公的年金等以外の支払調書", "true" },
@@ -154,7 +153,6 @@ namespace Hand.Fendevio.Lambda.Print
             new[] { "配当", "HAITOU_2", "配当、剰余金の分配及び基金利息の支払調書", "true" },
             new[] { "配当", "GHAITO_90", "GHAITO_90", "true" },
             new[] { "配当", "HAITOU", "HAITOU", "true" },
-            new[] { "配当", "GHAITO", "GHAITO", "true" },
             new[] { "一覧表", "STYORN", "総括表の印刷、総括表(金額)、厚生年金(保険料)表の印刷、総括表(月毎)、月一覧表", "false" },
             new[] { "一覧表", "STYORN_1", "総括表の印刷、総括表(金額)、厚生年金(保険料)表の印刷、総括表(月毎)、月一覧表", "false" },
             new[] { "一覧表", "STYORN_3", "総括表の印刷、総括表(金額)、厚生年金(保険料)表の印刷、総括表(月毎)、月一覧表", "false" },
@@ -165,7 +163,6 @@ namespace Hand.Fendevio.Lambda.Print
             new[] { "一覧表", "STYORN_4", "総括表の印刷、総括表(金額)、厚生年金(保険料)表の印刷、総括表(月毎)、月一覧表", "false" },
             new[] { "一覧表", "TAISRN", "TAISRN", "false" },
             new[] { "一覧表", "TAISRN_1", "TAISRN_1", "false" },
-            new[] { "一覧表", "NENNRN_1", "NENNRN_1", "false" },
         };
     }
 }

@@ -1,8 +1,10 @@
 // Stand-in for the maker's library of report layouts (HoteiPrn37.dll), which cannot be had.
 // It serves each print ID a plain layout: the fields that the product's Draw class names in its
 // code (the string constants its methods compare a field name with: switch cases such as
-// "KSYAIN_D_1_C14", "KKIHON_T_3_1_1", "X_NENBUN") and the columns of the data rows it has picked
-// that hold a value, placed in reading order as text lines on an A4 page. Slots with more rows than one page holds repeat as a table,
+// "KSYAIN_D_1_C14", "KKIHON_T_3_1_1", "X_NENBUN"; the form's own table fields it looks up in the
+// DataManager, such as "GHOTEI_T_2_1_3"), the fields printed together with those (headerGroups) and
+// the columns of the data rows it has picked that hold a value, placed in reading order as text lines
+// on an A4 page. An item has as many text lines as the Draw class fills (outrec_.Text[1] = ...). Slots with more rows than one page holds repeat as a table,
 // so records run on over the pages the Draw class counts (MaxPageNo).
 using System;
 using System.Collections.Generic;
@@ -19,6 +21,11 @@ namespace Hand.Fendevio.Lambda.Print
     {
         private static readonly Regex fieldPattern = new Regex(@"^([A-Z][A-Z0-9]*_D_\d+_C\d+|[A-Z][A-Z0-9]*_T_\d+(_\d+)*|X_[A-Za-z0-9_]+|PRINT_[A-Z]+(-PDF)?)$");
         private static readonly Dictionary<Type, List<string>> namesByType = new Dictionary<Type, List<string>>();
+        private static readonly Dictionary<Type, List<string>> lookupsByType = new Dictionary<Type, List<string>>();
+        private static readonly Dictionary<Type, Dictionary<string, int>> linesByType = new Dictionary<Type, Dictionary<string, int>>();
+        /// <summary>Header fields a form prints together: one the Draw class names brings the others
+        /// (the payer's address on a slip comes with the payer's name).</summary>
+        private static readonly string[][] headerGroups = { new[] { "X_TYOSYUGIMUSYAADR", "X_TYOSYUGIMUSYANM" } };
         private static Dictionary<short, OpCode> opCodes;
 
         /// <summary>Page frame in millimetres (A4 portrait).</summary>
@@ -37,7 +44,14 @@ namespace Hand.Fendevio.Lambda.Print
             items.Add(new OutRecClass { FieldName = new FieldNameClass("<HEADER>"), Code = DrawCode.String, Range = new RectangleF(Left + 120f, 3f, 70f, 4f) });
             items.Add(new OutRecClass { FieldName = new FieldNameClass("<FOOTER>"), Code = DrawCode.String, Range = new RectangleF(Left, PageHeight - 8f, PageWidth - 2 * Left, 4f) });
 
-            var names = NamesOf(owner_.GetType());
+            var names = new List<string>(NamesOf(owner_.GetType()));
+            // The form's own table fields that the Draw class reads (GHOTEI_T_2_1_3 of GHOTEI_2), and header groups.
+            string own = id_.Split('_')[0] + "_T_";
+            foreach (string n in lookupsByType[owner_.GetType()])
+                if (n.StartsWith(own) && !names.Contains(n)) names.Add(n);
+            foreach (string[] g in headerGroups)
+                if (g.Any(names.Contains)) names.AddRange(g.Where(n => !names.Contains(n)));
+            Dictionary<string, int> textLines = linesByType[owner_.GetType()];
             DataRow[][] rows = owner_.DataRows ?? new DataRow[0][];
             int pages = Math.Max(1, owner_.MaxPageNo);
 
@@ -46,7 +60,7 @@ namespace Hand.Fendevio.Lambda.Print
             foreach (string n in names)
             {
                 var f = new FieldNameClass(n);
-                if (f._データ種類 != DataKind.Data) plain.Add(TextItem(n, null));
+                if (f._データ種類 != DataKind.Data) plain.Add(TextItem(n, null, textLines));
             }
             // Then each slot's cells: the columns the code names and the columns of its rows.
             var tables = new List<List<OutRecClass>>();
@@ -95,13 +109,15 @@ namespace Hand.Fendevio.Lambda.Print
                 {
                     if (tag == null) tag = Regex.Replace(table.TableName, @"\d+$", "");
                     // The columns that hold a value in some record of the table (an all-empty column
-                    // shows nothing on any sheet).
+                    // shows nothing on any sheet): the data columns C<n>, or every column of a table
+                    // without them (a list of its own, as the backup log).
+                    bool numbered = table.Columns.Cast<DataColumn>().Any(c => Regex.IsMatch(c.ColumnName, @"^C\d+$"));
                     foreach (DataColumn c in table.Columns)
-                        if (Regex.IsMatch(c.ColumnName, @"^C\d+$") && !cols.Contains(c.ColumnName) && HasValue(table, c)) cols.Add(c.ColumnName);
+                        if ((!numbered || Regex.IsMatch(c.ColumnName, @"^C\d+$")) && !cols.Contains(c.ColumnName) && HasValue(table, c)) cols.Add(c.ColumnName);
                 }
                 if (cols.Count == 0) continue;
-                cols.Sort((a, b) => int.Parse(a.Substring(1)).CompareTo(int.Parse(b.Substring(1))));
-                var slotItems = cols.Select(c => TextItem(string.Format("{0}_D_{1}_{2}", tag, slot, c), table != null && table.Columns.Contains(c) ? table.Columns[c].DataType : null)).ToList();
+                if (cols.All(c => Regex.IsMatch(c, @"^C\d+$"))) cols.Sort((a, b) => int.Parse(a.Substring(1)).CompareTo(int.Parse(b.Substring(1))));
+                var slotItems = cols.Select(c => TextItem(string.Format("{0}_D_{1}_{2}", tag, slot, c), table != null && table.Columns.Contains(c) ? table.Columns[c].DataType : null, textLines)).ToList();
                 tables.Add(slotItems);
                 int count = slotRows == null ? 0 : slotRows.Length;
                 repeats.Add(count > 1 ? (count + pages - 1) / pages : 1);
@@ -188,9 +204,11 @@ namespace Hand.Fendevio.Lambda.Print
             return false;
         }
 
-        private static OutRecClass TextItem(string name_, Type type_)
+        private static OutRecClass TextItem(string name_, Type type_, Dictionary<string, int> lines_)
         {
             var o = new OutRecClass { Code = DrawCode.Text, FieldName = new FieldNameClass(name_) };
+            int n;
+            if (lines_.TryGetValue(name_, out n)) o.Text = Enumerable.Repeat("", n).ToArray();
             o.Jyoken.条件あり = true;
             if (type_ == typeof(decimal) || type_ == typeof(double)) o.OutFormat.FormatString = "{0:#,0}";
             return o;
@@ -211,18 +229,25 @@ namespace Hand.Fendevio.Lambda.Print
                 List<string> names;
                 if (namesByType.TryGetValue(type_, out names)) return names;
                 names = new List<string>();
+                var lookups = new List<string>();
+                var lines = new Dictionary<string, int>();
                 for (Type t = type_; t != null && t != typeof(DrawClass) && t != typeof(object); t = t.BaseType)
                 {
-                    foreach (string s in StringsOf(t))
-                        if (fieldPattern.IsMatch(s) && !names.Contains(s)) names.Add(s);
+                    foreach (KeyValuePair<string, bool> s in StringsOf(t, lines))
+                        if (fieldPattern.IsMatch(s.Key) && !names.Contains(s.Key) && !lookups.Contains(s.Key)) (s.Value ? names : lookups).Add(s.Key);
                 }
                 namesByType[type_] = names;
+                lookupsByType[type_] = lookups;
+                linesByType[type_] = lines;
                 return names;
             }
         }
 
-        /// <summary>The string constants loaded by the methods of a type (ldstr operands of its IL).</summary>
-        private static IEnumerable<string> StringsOf(Type t_)
+        /// <summary>The string constants of a type's methods (ldstr operands of their IL) that are compared
+        /// with a text (true: a switch case, a == test) or looked up in a DataManager (false; a lookup of
+        /// a setting, DataManager["X_Cloud"], names no field of the form). For a compared name, lines_
+        /// gets the text lines the code it leads to fills (outrec_.Text[n] = ...: n + 1).</summary>
+        private static IEnumerable<KeyValuePair<string, bool>> StringsOf(Type t_, Dictionary<string, int> lines_)
         {
             if (opCodes == null)
             {
@@ -238,44 +263,93 @@ namespace Hand.Fendevio.Lambda.Print
             var methods = new List<MethodBase>();
             methods.AddRange(t_.GetMethods(all));
             methods.AddRange(t_.GetConstructors(all));
+            var found = new List<KeyValuePair<string, bool>>();
             foreach (MethodBase m in methods)
             {
                 MethodBody body = m.GetMethodBody();
                 if (body == null) continue;
                 byte[] il = body.GetILAsByteArray();
+                // The instructions: offset, opcode, operand start.
+                var code = new List<Tuple<int, OpCode, int>>();
                 int i = 0;
                 while (i < il.Length)
                 {
                     short v = il[i] == 0xFE && i + 1 < il.Length ? (short)(0xFE00 | il[i + 1]) : il[i];
                     OpCode op;
                     if (!opCodes.TryGetValue(v, out op)) break;
-                    i += op.Size;
+                    code.Add(Tuple.Create(i, op, i + op.Size));
+                    i += op.Size + OperandSize(op, il, i + op.Size);
+                }
+                for (int k = 0; k + 1 < code.Count; k++)
+                {
+                    if (code[k].Item2.OperandType != OperandType.InlineString) continue;
                     string s = null;
-                    if (op.OperandType == OperandType.InlineString)
+                    try { s = m.Module.ResolveString(BitConverter.ToInt32(il, code[k].Item3)); } catch (ArgumentException) { }
+                    OpCode next = code[k + 1].Item2;
+                    if (s == null || (next != OpCodes.Call && next != OpCodes.Callvirt)) continue;
+                    MethodBase called = Called(m, BitConverter.ToInt32(il, code[k + 1].Item3));
+                    if (called == null) continue;
+                    if (called.DeclaringType == typeof(string) && (called.Name == "op_Equality" || called.Name == "Equals"))
                     {
-                        try { s = m.Module.ResolveString(BitConverter.ToInt32(il, i)); } catch (ArgumentException) { }
+                        found.Add(new KeyValuePair<string, bool>(s, true));
+                        int n = TextLines(m, il, code, k + 2);
+                        int had;
+                        if (n > 1 && (!lines_.TryGetValue(s, out had) || had < n)) lines_[s] = n;
                     }
-                    i += OperandSize(op, il, i);
-                    // Only a constant compared with a text (a switch case, a == test) names a field of
-                    // the form; one used to look a value up (DataManager["X_Cloud"]) does not.
-                    if (s != null && i < il.Length && (il[i] == 0x28 || il[i] == 0x6F) && i + 4 < il.Length && IsStringCompare(m, BitConverter.ToInt32(il, i + 1)))
-                        yield return s;
+                    else if (called.DeclaringType == typeof(DataManager) && called.Name == "get_Item")
+                        found.Add(new KeyValuePair<string, bool>(s, false));
                 }
             }
+            return found;
         }
 
-        private static bool IsStringCompare(MethodBase m_, int token_)
+        /// <summary>The text lines the code run on a match fills: after the compare's branch (brtrue: at
+        /// its target, brfalse: right after it) up to the next jump out, the highest n of
+        /// "ldfld OutRecClass.Text; ldc.i4 n", plus one (0: none).</summary>
+        private static int TextLines(MethodBase m_, byte[] il_, List<Tuple<int, OpCode, int>> code_, int at_)
+        {
+            if (at_ >= code_.Count) return 0;
+            OpCode br = code_[at_].Item2;
+            int start;
+            if (br == OpCodes.Brtrue || br == OpCodes.Brtrue_S)
+            {
+                int operand = code_[at_].Item3;
+                int target = (at_ + 1 < code_.Count ? code_[at_ + 1].Item1 : il_.Length) + (br == OpCodes.Brtrue_S ? (sbyte)il_[operand] : BitConverter.ToInt32(il_, operand));
+                start = code_.FindIndex(c => c.Item1 == target);
+            }
+            else if (br == OpCodes.Brfalse || br == OpCodes.Brfalse_S) start = at_ + 1;
+            else return 0;
+            FieldInfo text = typeof(OutRecClass).GetField("Text");
+            int lines = 0;
+            for (int k = start; k >= 0 && k + 1 < code_.Count; k++)
+            {
+                OpCode op = code_[k].Item2;
+                if (op == OpCodes.Br || op == OpCodes.Br_S || op == OpCodes.Ret || op == OpCodes.Leave || op == OpCodes.Leave_S) break;
+                if (op != OpCodes.Ldfld || !text.Equals(Field(m_, BitConverter.ToInt32(il_, code_[k].Item3)))) continue;
+                OpCode c = code_[k + 1].Item2;
+                int n = c == OpCodes.Ldc_I4_1 ? 1 : c == OpCodes.Ldc_I4_2 ? 2 : c == OpCodes.Ldc_I4_3 ? 3 : c == OpCodes.Ldc_I4_S ? il_[code_[k + 1].Item3] : 0;
+                lines = Math.Max(lines, n + 1);
+            }
+            return lines;
+        }
+
+        private static FieldInfo Field(MethodBase m_, int token_)
+        {
+            try { return m_.Module.ResolveField(token_); }
+            catch (ArgumentException) { return null; }
+        }
+
+        private static MethodBase Called(MethodBase m_, int token_)
         {
             try
             {
                 Type[] typeArgs = m_.DeclaringType.IsGenericType ? m_.DeclaringType.GetGenericArguments() : null;
                 Type[] methodArgs = m_.IsGenericMethod ? m_.GetGenericArguments() : null;
-                MethodBase called = m_.Module.ResolveMethod(token_, typeArgs, methodArgs);
-                return called.DeclaringType == typeof(string) && (called.Name == "op_Equality" || called.Name == "Equals");
+                return m_.Module.ResolveMethod(token_, typeArgs, methodArgs);
             }
             catch (ArgumentException)
             {
-                return false;
+                return null;
             }
         }
 
