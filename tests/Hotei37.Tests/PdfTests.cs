@@ -223,6 +223,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             D.ForcedInvokeCalculate();
             D.InvokeEvent = false;
             D.T.Tables["HOUSYU1"].Select("VIEWIDX = 1")[0]["C15"] = "rec-1";
+            D["X_TYOSYUGIMUSYANM"].S = "株式会社テスト";
             string dir = Path.Combine(Path.GetTempPath(), "PdfDialogTests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
@@ -239,6 +240,8 @@ namespace Hand.Fendevio.Hotei37.Tests
                 Assert.Contains("4,800,000", slips);
                 Assert.Contains("田中花子", slips);
                 Assert.Contains("3,600,000", slips);
+                // The payer's name on the slips.
+                Assert.Contains("株式会社テスト", slips);
                 Assert.Contains("鈴木一郎", fees);
                 Assert.Contains("500,000", fees);
             }

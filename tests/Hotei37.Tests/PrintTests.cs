@@ -220,10 +220,13 @@ namespace Hand.Fendevio.Hotei37.Tests
         [Fact]
         public void PreviewOfTheWithholdingSlipShowsTheEmployeeAndThePayerId()
         {
+            _main.DataManager["X_TYOSYUGIMUSYANM"].S = "株式会社テスト";
             var pages = Preview("KOBETU_NENTYO", SlipTab, Environment.GetEnvironmentVariable("HOTEI37_SHOT"));
 
             Assert.Equal("山田太郎", Text(pages[0], "KSYAIN_D_1_C13"));
             Assert.Equal("payer-0001", Text(pages[0], "KOBETU_D_2_C1303"));
+            // The payer's name, printed with the payer's address.
+            Assert.Equal("株式会社テスト", Text(pages[0], "X_TYOSYUGIMUSYANM"));
         }
 
         [Fact]
@@ -314,9 +317,14 @@ namespace Hand.Fendevio.Hotei37.Tests
         [Fact]
         public void OcrPrintOfTheTotalsTable()
         {
+            // A January pay of the first employee: the totals table's payment total (GHOTEI_T_2_1_3) adds it up.
+            _main.DataManager.T.Tables["KOBETU1"].Select("VIEWIDX = 1")[0]["C141"] = 250000m;
+            _main.DataManager.ForcedInvokeCalculate();
             ClickAndAnswer<PrintOCRDialog>("OCR印刷", PressPrint);
 
-            Assert.Contains("payer-0001", string.Join("\f", Printed()));
+            string all = string.Join("\f", Printed());
+            Assert.Contains("payer-0001", all);
+            Assert.Contains("GHOTEI_T_2_1_3\t250,000", all);
         }
 
         [Fact]
@@ -376,14 +384,43 @@ namespace Hand.Fendevio.Hotei37.Tests
         [Fact]
         public void EveryFormOfTheBlankPaperDialogsBuildsItsPages()
         {
-            // Pay of both employees in January.
-            foreach (DataRow r in _main.DataManager.T.Tables["KOBETU1"].Rows) r["C141"] = 250000m;
-            _main.DataManager.ForcedInvokeCalculate();
             var failures = new List<string>();
-            ClickAndAnswer<PrintHakushiDialog>("白紙印刷", d => failures.AddRange(BuildEveryForm(d)));
-            ClickAndAnswer<PrintHakushiA5Dialog>("白紙A5印刷", d => failures.AddRange(BuildEveryForm(d)));
+            // The forms of the year before and of this year (X_NENBUN 7, 8); pay of both employees in January.
+            foreach (int year in new[] { 7, 8 })
+            {
+                _main.DataManager["X_NENBUN"].I = year;
+                foreach (DataRow r in _main.DataManager.T.Tables["KOBETU1"].Rows) r["C141"] = 250000m;
+                _main.DataManager.ForcedInvokeCalculate();
+                ClickAndAnswer<PrintHakushiDialog>("白紙印刷", d => failures.AddRange(BuildEveryForm(d)));
+                ClickAndAnswer<PrintHakushiA5Dialog>("白紙A5印刷", d => failures.AddRange(BuildEveryForm(d)));
+            }
 
             Assert.True(failures.Count == 0, string.Join("\n\n", failures));
+        }
+
+        [Fact]
+        public void BackupLogPrintListsTheLoggedRows()
+        {
+            FormBackupLogBase.AddLog("バックアップ", "a.h37", "/data", "/backup", "正常終了", "株式会社A");
+            FormBackupLogBase.AddLog("リストア", "b.h37", "/backup", "/data", "正常終了", "株式会社B");
+            List<List<OutRecClass>> pages = null;
+            // バックアップ, its ログ, the log's 印刷(&P): the preview of LOGLST.
+            WhenShown(x => x is FormBackup, b =>
+            {
+                WhenShown(x => x is FormBackupLog, l =>
+                {
+                    WhenShown<PrintPreviewDialog>(v => { Assert.True(v.PreviewControl.PageCount > 0); pages = v.Document.Pages; v.Close(); });
+                    All(l).OfType<Button>().Single(x => x.Text == "印刷(&P)").PerformClick();
+                    l.Close();
+                });
+                b.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).Single(x => x.Text == "ログ").PerformClick();
+                b.Close();
+            });
+            Click(_main, "バックアップ");
+
+            List<OutRecClass> page = pages.Single();
+            Assert.Equal(new[] { "a.h37", "b.h37" }, page.Where(o => o.FieldName.ToString().EndsWith("_FILENAME")).Select(o => string.Join("", o.Text)));
+            Assert.Contains(page, o => string.Join("", o.Text) == "株式会社B");
         }
 
         [Fact]

@@ -60,7 +60,8 @@ namespace Hand.Fendevio.Lambda.Print
             foreach (string n in names)
             {
                 var f = new FieldNameClass(n);
-                if (f._データ種類 != DataKind.Data) plain.Add(TextItem(n, null, textLines));
+                object v = f._データ種類 == DataKind.Table && owner_.DataManager != null ? owner_.DataManager[n].Value : null;
+                if (f._データ種類 != DataKind.Data) plain.Add(TextItem(n, v == null ? null : v.GetType(), textLines));
             }
             // Then each slot's cells: the columns the code names and the columns of its rows.
             var tables = new List<List<OutRecClass>>();
@@ -234,8 +235,9 @@ namespace Hand.Fendevio.Lambda.Print
                 for (Type t = type_; t != null && t != typeof(DrawClass) && t != typeof(object); t = t.BaseType)
                 {
                     foreach (KeyValuePair<string, bool> s in StringsOf(t, lines))
-                        if (fieldPattern.IsMatch(s.Key) && !names.Contains(s.Key) && !lookups.Contains(s.Key)) (s.Value ? names : lookups).Add(s.Key);
+                        if (fieldPattern.IsMatch(s.Key) && !(s.Value ? names : lookups).Contains(s.Key)) (s.Value ? names : lookups).Add(s.Key);
                 }
+                lookups.RemoveAll(names.Contains);
                 namesByType[type_] = names;
                 lookupsByType[type_] = lookups;
                 linesByType[type_] = lines;
