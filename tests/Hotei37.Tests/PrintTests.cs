@@ -390,6 +390,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             {
                 _main.DataManager["X_NENBUN"].I = year;
                 foreach (DataRow r in _main.DataManager.T.Tables["KOBETU1"].Rows) r["C141"] = 250000m;
+                foreach (DataRow r in _main.DataManager.T.Tables["KMESAI1"].Rows) r["C1301"] = 250000m;
                 _main.DataManager.ForcedInvokeCalculate();
                 ClickAndAnswer<PrintHakushiDialog>("白紙印刷", d => failures.AddRange(BuildEveryForm(d)));
                 ClickAndAnswer<PrintHakushiA5Dialog>("白紙A5印刷", d => failures.AddRange(BuildEveryForm(d)));
