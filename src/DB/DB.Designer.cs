@@ -3552,7 +3552,7 @@ namespace Hand.Fendevio.Hotei37
         }
         public partial class TAISYK1DataTable : HoteiTable<TAISYK1Row>
         {
-            public TAISYK1DataTable() : base("TAISYK1", "VIEWIDX:i C2:i C11:m C12:i C13:i C14:s C15:s C16:s C17:s C18:s C19:s C20:m C21:b C22:s C23:s C24:m C25:m C26:s C27:m C30:m C31:m C32:m C33:m C34:m C35:s C40:m C41:m C42:m C43:m C44:m C45:s C50:m C51:m C52:m C53:m C54:m C55:s C60:m C61:m C62:m C63:s C64:i C65:i C66:i C67:m C68:s C69:i C70:i C71:i C80:s C81:m C82:m C83:m C84:i C85:i C86:i C87:i C88:i C89:i C90:m C91:b C92:i C93:i C94:i C95:i C96:i C97:i C98:m C99:m C100:m C101:m C102:s C103:s C104:s C105:s C106:s C107:s C108:s C109:s C114:s C115:s C116:s C117:s C118:s C119:s C122:s C123:s C126:s C130:m C131:m C132:m C133:m C134:m C135:s C140:m C141:m C142:m C143:m C144:m C145:s C150:m C151:m C152:m C153:m C154:m C155:s C160:m C161:m C162:m C163:s C164:i C165:i C166:i C167:m C168:s C169:i C170:i C171:i C180:s C181:s C182:s C183:s C184:s C185:s C186:m C301:s C302:s C303:s C304:m C305:s C309:s C310:m C311:b C312:m C313:s C314:m C315:m C1066:m C1088:m") { }
+            public TAISYK1DataTable() : base("TAISYK1", "VIEWIDX:i C2:i C11:m C12:i C13:i C14:s C15:s C16:s C17:s C18:s C19:s C20:m C21:b C22:s C23:s C24:m C25:m C26:s C27:m C30:m C31:m C32:m C33:m C34:m C35:s C40:m C41:m C42:m C43:m C44:m C45:s C50:m C51:m C52:m C53:m C54:m C55:s C60:m C61:m C62:m C63:s C64:i C65:i C66:i C67:m C68:s C69:i C70:i C71:i C80:s C81:m C82:m C83:m C84:i C85:i C86:i C87:i C88:i C89:i C90:m C91:b C92:i C93:i C94:i C95:i C96:i C97:i C98:m C99:m C100:m C101:m C102:s C103:s C104:s C105:s C106:s C107:s C108:s C109:s C114:s C115:s C116:s C117:s C118:s C119:s C122:s C123:s C126:s C130:m C131:m C132:m C133:m C134:m C135:s C140:m C141:m C142:m C143:m C144:m C145:s C150:m C151:m C152:m C153:m C154:m C155:s C160:m C161:m C162:m C163:s C164:i C165:i C166:i C167:m C168:s C169:i C170:i C171:i C180:s C181:s C182:s C183:s C184:s C185:s C186:b C301:s C302:s C303:s C304:m C305:s C309:s C310:m C311:b C312:m C313:s C314:m C315:m C1066:m C1088:m") { }
             protected override DataTable CreateInstance() { return new TAISYK1DataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder rb) { return new TAISYK1Row(rb); }
             public TAISYK1Row NewTAISYK1Row() { return (TAISYK1Row)NewRow(); }
@@ -3755,7 +3755,7 @@ namespace Hand.Fendevio.Hotei37
             public string C183 { get => S(); set => Set(value); }
             public string C184 { get => S(); set => Set(value); }
             public string C185 { get => S(); set => Set(value); }
-            public decimal C186 { get => M(); set => Set(value); }
+            public byte C186 { get => B(); set => Set(value); }
             public byte A_C186 { get => B(); set => Set(value); }
             public string C301 { get => S(); set => Set(value); }
             public string C302 { get => S(); set => Set(value); }
