@@ -4,8 +4,9 @@
 // "KSYAIN_D_1_C14", "KKIHON_T_3_1_1", "X_NENBUN"; the form's own table fields it looks up in the
 // DataManager, such as "GHOTEI_T_2_1_3"), the fields printed together with those (headerGroups) and
 // the columns of the data rows it has picked that hold a value, placed in reading order as text lines
-// on an A4 page. An item has as many text lines as the Draw class fills (outrec_.Text[1] = ...). Slots with more rows than one page holds repeat as a table,
-// so records run on over the pages the Draw class counts (MaxPageNo).
+// on an A4 page. An item has as many text lines as the Draw class fills (outrec_.Text[1] = ...).
+// Slots with more rows than one page holds repeat as a table, so records run on over the pages the
+// Draw class counts (MaxPageNo).
 using System;
 using System.Collections.Generic;
 using System.Data;
