@@ -116,6 +116,13 @@ namespace Hand.Fendevio.Lambda
                 f = GetForm(id_);
             }
             FormMDIBase mdi = f as FormMDIBase;
+            // A screen of one record at a time lists its records (in VIEWIDX order, as the check reads them) in its grid: the error's record is chosen there.
+            DataGridView records = mdi == null ? null : mdi.Controls.Find("dataGridView1", true).OfType<DataGridView>().FirstOrDefault();
+            if (records != null && rowIndex_ >= 0 && rowIndex_ < records.Rows.Count)
+            {
+                records.CurrentCell = records.Rows[rowIndex_].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                rowIndex_ = 0;
+            }
             if (mdi != null && !string.IsNullOrEmpty(field_)) mdi.MoveFieldNo(field_, Math.Max(rowIndex_, 0));
         }
 

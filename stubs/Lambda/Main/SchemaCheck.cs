@@ -1,10 +1,12 @@
 // Stand-in for the maker's e-filing schema check library (Hand.Fendevio.SchemaCheck), written from
-// the product's callers (FormMain). The maker's check definitions (map files) are not here: a
-// definition is read from SchemaUtility.DefinitionFile (XML of SchemaCheckClass) when that file
-// exists, else GetSchemaCheckClass returns null and the main window runs without the schema check,
-// as its code allows. The bulk check runs each item over the main fields or, for detail fields
-// (P_D_n_COL), over the product's rows (GetSeqRows/GetDatas/RowKobetuCheck), with the product's
-// required rule (HoteiCheckRequired) and size rule (CheckMojiSize).
+// the product's callers (FormMain). The maker's check definitions (map files) are not here: the
+// definition is read from SchemaUtility.DefinitionFile (XML of SchemaCheckClass; the program ships
+// SchemaCheck.xml beside Hotei37.exe); with no such file GetSchemaCheckClass returns null and the
+// main window runs without the schema check, as its code allows. The bulk check runs each item over
+// the main fields or, for detail fields (P_D_n_COL), over the product's rows
+// (GetSeqRows/GetDatas/RowKobetuCheck), with the product's required rule (HoteiCheckRequired) and
+// size rule (CheckMojiSize). An item is checked for the persons its Target names (after the
+// product's ChangeDetailItem and, for a row, its RowKobetuCheck); Target None skips it.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -34,24 +36,26 @@ namespace Hand.Fendevio.SchemaCheck
     /// <summary>One check item of a definition.</summary>
     public partial class Detail
     {
+        /// <summary>Form ID the item is on ("" = the prefix of its first field; a main field X_… names its form here).</summary>
+        [XmlAttribute] public string ID { get; set; } = "";
         /// <summary>Field names checked (";" separated).</summary>
-        public string Fields { get; set; } = "";
+        [XmlAttribute] public string Fields { get; set; } = "";
         /// <summary>Item name shown in the error list.</summary>
-        public string Mei { get; set; } = "";
+        [XmlAttribute] public string Mei { get; set; } = "";
         /// <summary>Field the error list jumps to.</summary>
-        public string DesField { get; set; } = "";
+        [XmlAttribute] public string DesField { get; set; } = "";
         /// <summary>Whom the item is required for.</summary>
-        public STargets Required { get; set; }
+        [XmlAttribute] public STargets Required { get; set; }
         /// <summary>Whom the item applies to.</summary>
-        public STargets Target { get; set; }
+        [XmlAttribute] public STargets Target { get; set; }
         /// <summary>Whether the item is checked at all.</summary>
-        public bool Usable { get; set; } = true;
+        [XmlAttribute] public bool Usable { get; set; } = true;
         /// <summary>Whether the item is hidden in the list.</summary>
-        public bool IsHide { get; set; }
+        [XmlAttribute] public bool IsHide { get; set; }
         /// <summary>Size limit in characters (full width).</summary>
-        public int SizeN { get; set; }
+        [XmlAttribute] public int SizeN { get; set; }
         /// <summary>Size limit in bytes.</summary>
-        public int SizeL { get; set; }
+        [XmlAttribute] public int SizeL { get; set; }
 
         /// <summary>A copy that the product's ChangeDetailItem may change for one record.</summary>
         internal Detail Copy() { return (Detail)MemberwiseClone(); }
@@ -182,8 +186,8 @@ namespace Hand.Fendevio.SchemaCheck
             foreach (Detail d in _schema.Details)
             {
                 string[] fields = d.Fields.Split(';').Where(f => f != "").ToArray();
-                if (!d.Usable || fields.Length == 0) continue;
-                string id = fields[0].Split('_')[0];
+                if (fields.Length == 0) continue;
+                string id = d.ID != "" ? d.ID : fields[0].Split('_')[0];
                 STargets target = d.Target;
                 if (TyohyoKobetuCheck != null && !TyohyoKobetuCheck(id, ref target, true)) continue;
                 if (fields[0].Split('_')[1] != "D")
@@ -218,12 +222,14 @@ namespace Hand.Fendevio.SchemaCheck
             object[] values = fields_.Select(value_).ToArray();
             CheckData[] data = fields_.Select((f, i) => new CheckData { Field = f, Value = Convert.ToString(values[i] is DBNull ? null : values[i]) ?? "" }).ToArray();
             bool isNum = values.Length > 0 && values[0] != null && !(values[0] is string) && !(values[0] is DBNull) && !(values[0] is DateTime);
+            // The persons the item applies to: its Target, as narrowed by TyohyoKobetuCheck or RowKobetuCheck.
+            STargets t = dd.Target & target_;
+            if (!dd.Usable || t == STargets.None) return;
             string msg = "";
-            // Required for the persons the item names (a main field: always).
-            if (dd.Required != STargets.None && (row_ == null || (dd.Required & target_) != 0))
+            if ((dd.Required & t) != 0)
                 msg = HoteiCheckRequired != null ? HoteiCheckRequired(dd, data, isNum) : SchemaUtility.CheckRequired(data, isNum);
             if (string.IsNullOrEmpty(msg))
-                msg = CheckMojiSize != null ? CheckMojiSize(dd, target_, data) : SchemaUtility.CheckMojiSize(data.Length > 0 ? data[0] : null, dd.SizeN, dd.SizeL, target_, dd.IsHide);
+                msg = CheckMojiSize != null ? CheckMojiSize(dd, t, data) : SchemaUtility.CheckMojiSize(data.Length > 0 ? data[0] : null, dd.SizeN, dd.SizeL, t, dd.IsHide);
             if (!string.IsNullOrEmpty(msg))
                 errors_.Add(new SchemaErrorClass { ID = id_, Mei = dd.Mei, Field = dd.DesField != "" ? dd.DesField : fields_[0], RowIndex = rowIndex_, Message = msg });
         }

@@ -93,7 +93,7 @@ namespace Hand.Fendevio.MahoujinCommon2
     /// <summary>Shows messages by ID and returns the ID of the button pressed.</summary>
     public partial class MessageManager : Component
     {
-        /// <summary>The framework's own messages (M…): OK only; text where the program tells it, else the ID.</summary>
+        /// <summary>The framework's own messages (M…): OK only; text where the program or the stand-in tells it, else the ID.</summary>
         private static readonly MessageSetting[] BuiltIn =
         {
             new MessageSetting("M64", "エラー", "M64", "<0>", MessageIconType.Error, "OK", ""),
@@ -102,9 +102,9 @@ namespace Hand.Fendevio.MahoujinCommon2
             new MessageSetting("M75", "エラー", "M75", "", MessageIconType.Error, "OK", ""),
             new MessageSetting("M91", "確認", "M91", "", MessageIconType.Information, "OK", ""),
             new MessageSetting("M92", "確認", "M92", "", MessageIconType.Information, "OK", ""),
-            new MessageSetting("M126", "エラー", "M126", "<0>", MessageIconType.Error, "OK", ""),
-            new MessageSetting("M129", "確認", "M129", "", MessageIconType.Information, "OK", ""),
-            new MessageSetting("M131", "確認", "M131", "", MessageIconType.Information, "OK", ""),
+            new MessageSetting("M126", "エラー", "データチェックの定義（SchemaCheck.xml）を読み込めないため、チェックできません。", "<0>", MessageIconType.Error, "OK", ""),
+            new MessageSetting("M129", "確認", "データチェックを終了しました。エラーはありません。", "", MessageIconType.Information, "OK", ""),
+            new MessageSetting("M131", "確認", "データチェックでエラーが見つかりました。エラー一覧の行をダブルクリックすると、その入力欄へ移動します。", "", MessageIconType.Information, "OK", ""),
             new MessageSetting("M137", "確認", "未入力データはありません。", "", MessageIconType.Information, "OK", ""),
             new MessageSetting("M147", "確認", "M147", "", MessageIconType.Information, "OK", ""),
         };
