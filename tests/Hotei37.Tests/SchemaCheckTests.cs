@@ -73,6 +73,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
             Table_KSYAIN screen = (Table_KSYAIN)_main.ActiveMdiChild;
             Assert.Equal(emp[1]["VIEWIDX"].ToString(), screen.Index);
+            Assert.Equal("KSYAIN_D_1_C14", screen.GetActiveFldNo());
 
             // Complete data: no errors.
             D["X_TYOSYUGIMUSYANM"].S = "株式会社テスト";
