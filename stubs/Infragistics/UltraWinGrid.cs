@@ -282,12 +282,15 @@ namespace Infragistics.Win.UltraWinGrid
                 _hidden = value;
                 DataGridView view = ViewRow.DataGridView;
                 if (view == null || ViewRow.Visible == !value) return;
-                if (value && view.CurrentRow == ViewRow)
+                BindingSource bs = view.DataSource as BindingSource;
+                if (value && (view.CurrentRow == ViewRow || bs != null && bs.Position == ViewRow.Index))
                 {
-                    // The current row cannot be hidden: the current cell moves to another shown row first.
+                    // The current row and the row at the currency manager's position cannot be hidden: the current
+                    // cell moves to another shown row first; with none, the position moves to another row.
                     DataGridViewCell next = null;
                     foreach (DataGridViewRow r in view.Rows)
                         if (r != ViewRow && r.Visible && !r.IsNewRow) { foreach (DataGridViewCell c in r.Cells) if (c.Visible) { next = c; break; } if (next != null) break; }
+                    if (next == null && bs != null && bs.Count > 1) bs.Position = ViewRow.Index == 0 ? 1 : 0;
                     view.CurrentCell = next;
                 }
                 ViewRow.Visible = !value;

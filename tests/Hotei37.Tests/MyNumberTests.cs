@@ -186,6 +186,36 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal(new[] { "", "番号誤り" }, marks);
         }
         [Fact]
+        public void EachEmployeeChosenShowsTheirOwnRowToTypeTheNumberIn()
+        {
+            FormMain f = StartWithTwoEmployees();
+            string numbers = null;
+            WhenShown<MyNumberInputDialogHotei2>(dlg =>
+            {
+                try
+                {
+                    MynumberGridKSYAIN grid = Field<MynumberGridKSYAIN>(dlg, "mynumberGrid1");
+                    DataGridView employees = Field<DataGridView>(dlg, "dataGridView1"), view = grid.Controls.OfType<DataGridView>().Single();
+                    Field<TabControl>(dlg, "tabControl1").SelectedIndex = 1;
+                    // The second employee is chosen, then the first; each number is typed in the one row shown.
+                    foreach (int i in new[] { 1, 0 })
+                    {
+                        employees.CurrentCell = employees.Rows[i].Cells[0];
+                        Application.DoEvents();
+                        grid.ActiveCell = grid.Rows[view.Rows.Cast<DataGridViewRow>().Single(r => r.Visible).Index].Cells["Number"];
+                        grid.PerformAction(UltraGridAction.EnterEditMode);
+                        view.EditingControl.Text = i == 0 ? "123456789018" : "987654321000";
+                        grid.UpdateData();
+                    }
+                    numbers = string.Join(" ", grid.Rows.Select(r => r.Cells["filter"].Text + ":" + r.Cells["Number"].Text));
+                }
+                finally { dlg.Close(); }
+            });
+            f.TyouhyouShow("MNUMIN_MYNUM", "マイナンバー入力");
+
+            Assert.Equal("1:123456789018 2:987654321000", numbers);
+        }
+        [Fact]
         public void DecliningToChangeASavedNumberKeepsTheEarlierNumberAndAsksOnce()
         {
             FormMain f = StartWithTwoEmployees();
