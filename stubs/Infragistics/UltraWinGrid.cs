@@ -478,17 +478,15 @@ namespace Infragistics.Win.UltraWinGrid
             _settingValue = true;
             try
             {
+                // An edited cell drops its editor's text first, so that it does not write that text over the value.
+                if (c != null && c.IsInEditMode) _view.CancelEdit();
                 DataRowView drv = cell.Row.ViewRow.DataGridView == null ? null : cell.Row.ViewRow.DataBoundItem as DataRowView;
                 if (drv != null && drv.Row.Table.Columns.Contains(cell.Column.Key))
                 {
                     drv.Row[cell.Column.Key] = value ?? DBNull.Value;
                     if (c != null) _view.InvalidateCell(c);
                 }
-                else if (c != null)
-                {
-                    if (c.IsInEditMode) _view.CancelEdit();
-                    c.Value = value;
-                }
+                else if (c != null) c.Value = value;
             }
             finally { _settingValue = false; }
             if (!Equals(old, value)) AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
