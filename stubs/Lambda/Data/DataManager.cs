@@ -406,12 +406,16 @@ namespace Hand.Fendevio.Lambda
             if (Calculated != null) Calculated(this, EventArgs.Empty);
         }
 
-        /// <summary>Runs every calculation, or those from the form <paramref name="formName"/> on.</summary>
+        /// <summary>
+        /// Runs every calculation, or those from the form <paramref name="formName"/> on: the change
+        /// comes as the form's calculation field (formName_T_0_0_CALC), which the product's
+        /// calculation maps to the form's first calculation (KOBETU to KOBETU1).
+        /// </summary>
         public void ForcedInvokeCalculate() { RunCalc(this, null); }
         public void ForcedInvokeCalculate(string formName)
         {
             if (string.IsNullOrEmpty(formName)) { ForcedInvokeCalculate(); return; }
-            RunCalc(this, new DataItemEventArgs(formName));
+            RunCalc(this, new DataItemEventArgs(formName + "_T_0_0_CALC"));
         }
 
         /// <summary>Hooks the change events of the detail tables (edits there recalculate).</summary>

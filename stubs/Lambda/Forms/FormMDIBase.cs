@@ -350,6 +350,7 @@ namespace Hand.Fendevio.Lambda
 
         /// <summary>What the row-edit commands may do at the active cell.</summary>
         protected virtual RowEditState ChangeRowEditStateEx() { return new RowEditState(); }
+        internal RowEditState RowEditStateNow() { return ChangeRowEditStateEx(); }
 
         public delegate void InvokeChangeState(bool state_);
         public delegate void InvokeChangeRowsEditState(RowEditState state_);

@@ -279,9 +279,13 @@ namespace Hand.Fendevio.Lambda
         #region 行・セル編集
         private object[] _copiedRow;
 
-        /// <summary>Row edit of the active child's current row (insert, delete, move).</summary>
+        /// <summary>
+        /// Row edit of the active child's current row (insert, delete, move). 行のコピー comes as
+        /// ROW_ADD: the product copies on its own screens; here it keeps a copy of the row.
+        /// </summary>
         protected virtual void RowEdit(FormMDIBase mdi_, DBEditType type_)
         {
+            if (type_ == DBEditType.ROW_ADD) { RowCopy(mdi_); return; }
             DataRow row = mdi_.GetActiveRow();
             if (row == null) return;
             _dataManager.DBRowEdit(row, type_);
@@ -346,8 +350,8 @@ namespace Hand.Fendevio.Lambda
             MenuEnableSetSub("行の削除", w && rowEditState_.IsDelete);
             MenuEnableSetSub("行のコピー", w && rowEditState_.IsCopy);
             MenuEnableSetSub("行の貼付け", w && rowEditState_.IsCopy && _copiedRow != null);
-            MenuEnableSetSub("行を上へ移動", w && !rowEditState_.IsTop);
-            MenuEnableSetSub("行を下へ移動", w && !rowEditState_.IsBottom);
+            MenuEnableSetSub("行を上へ移動", w && rowEditState_.IsTop);
+            MenuEnableSetSub("行を下へ移動", w && rowEditState_.IsBottom);
         }
         #endregion
     }

@@ -147,8 +147,9 @@ namespace Hand.Fendevio.Lambda
             MenuEnableSetSub("上書き", writable);
             foreach (string k in new[] { "読込" }) MenuEnableSetSub(k, writable);
             foreach (string k in new[] { "切り取り", "コピー", "貼り付け" }) MenuEnableSetSub(k, child);
-            bool rows = child && writable && this.ActiveMdiChild is FormMDIBase;
-            foreach (string k in new[] { "行の挿入", "行の削除", "行のコピー", "行の貼付け", "行を上へ移動", "行を下へ移動" }) MenuEnableSetSub(k, rows);
+            // The row tools follow what the active screen allows at its cell (as its StateChange reports).
+            FormMDIBase screen = writable ? this.ActiveMdiChild as FormMDIBase : null;
+            ChangeRowEditState(screen != null ? screen.RowEditStateNow() : null);
             MenuEnableSetSub("印刷", alive);
             MenuEnableSetSub("一覧", alive);
             JohoBarChange(this, EventArgs.Empty);
@@ -227,7 +228,7 @@ namespace Hand.Fendevio.Lambda
                     if (mdi != null) RowEdit(mdi, DBEditType.DELE);
                     break;
                 case "行のコピー":
-                    if (mdi != null) RowCopy(mdi);
+                    if (mdi != null) RowEdit(mdi, DBEditType.ROW_ADD);
                     break;
                 case "行の貼付け":
                     if (mdi != null) RowPaste(mdi);
