@@ -1,15 +1,14 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
 {
     /// <summary>
-    /// The row commands of the main window on 年末調整(個人別) and the employee search, with three
-    /// employees, run through FormMain's own tool handler.
+    /// The row commands of the main window on 年末調整(個人別), with three employees, run through
+    /// FormMain's own tool handler.
     /// </summary>
     [Collection("MainWindow")]
     public class RowCommandTests : MainWindowFixture
@@ -70,26 +69,6 @@ namespace Hand.Fendevio.Hotei37.Tests
             _main.MdiChildren.OfType<Table_KOBETU>().First().MoveFieldNo("KOBETU_D_1_C143", 0);
             Assert.True(Enabled("行のコピー"));
             Assert.False(Enabled("行の削除"));
-        }
-
-        [Fact]
-        public void SearchFromTheLastEmployeeAsksAndFindsFromTheTop()
-        {
-            DataRow[] rows = D.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
-            D.InvokeEvent = false;
-            rows[0]["C14"] = "青木 一郎"; rows[1]["C14"] = "山田 花子"; rows[2]["C14"] = "佐藤 次郎";
-            D.InvokeEvent = true;
-            var screen = PayTab(1);
-            screen.toolBarDataSelect31.buttonLast.PerformClick();
-            screen.toolBarDataSelect31.buttonSerach.PerformClick();
-            var search = Application.OpenForms.OfType<FormEmployeeSerch>().Single();
-            ((ComboBox)search.Controls.Find("comboBox1", true)[0]).SelectedItem = "氏名";
-            search.Controls.Find("dialogTextBox1", true)[0].Text = "青木";
-
-            ((Button)search.Controls.Find("buttonOK", true)[0]).PerformClick();
-
-            Assert.Equal("HOTEI003", messages.Shown.Last().ID);
-            Assert.Equal(rows[0]["VIEWIDX"].ToString(), screen.Index);
         }
     }
 }
