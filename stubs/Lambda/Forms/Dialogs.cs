@@ -9,8 +9,9 @@ using System.Windows.Forms;
 namespace Hand.Fendevio.Lambda
 {
     /// <summary>
-    /// Runs Worker on a background thread while it shows progress; the worker reports through
-    /// SetPosition / SetFileName / SetMessageText and ends the dialog by setting DialogResult.
+    /// Runs Worker once it is shown, on the window's own thread (Mono's Windows Forms and GDI+ are not
+    /// safe from two threads: the workers make screens), keeping the window live between its reports
+    /// through SetPosition / SetFileName / SetMessageText; it ends the dialog by setting DialogResult.
     /// </summary>
     public partial class DialogProgress1 : FormDialogBase, Hand.Fendevio.FendevioCommon2.IDialogProgress
     {
@@ -18,7 +19,6 @@ namespace Hand.Fendevio.Lambda
         private readonly Label fileName = new Label { Dock = DockStyle.Fill, AutoSize = false };
         private readonly Label copySize = new Label { Dock = DockStyle.Bottom, Height = 18 };
         private readonly Button cancel = new Button { Text = "キャンセル", Dock = DockStyle.Bottom };
-        private Thread thread;
         private bool completedOpened;
         /// <summary>Set when the user pressed キャンセル; the worker looks at it between steps.</summary>
         public bool _CancelFlag;
@@ -43,7 +43,7 @@ namespace Hand.Fendevio.Lambda
         {
             if (IsDisposed) return;
             if (InvokeRequired) { try { BeginInvoke(a); } catch (InvalidOperationException) { } }
-            else a();
+            else { a(); Application.DoEvents(); }
         }
 
         public void SetPosition(int percent_) { OnUi(() => bar.Value = Math.Max(0, Math.Min(100, percent_))); }
@@ -72,13 +72,11 @@ namespace Hand.Fendevio.Lambda
         {
             base.OnShown(e);
             if (Worker == null) return;
-            thread = new Thread(() =>
+            BeginInvoke(new Action(() =>
             {
                 try { Worker(this); }
                 finally { if (!completedOpened) OnUi(() => { if (Visible && Modal && DialogResult == DialogResult.None) DialogResult = DialogResult.OK; else if (Visible && !Modal) Close(); }); }
-            });
-            thread.IsBackground = true;
-            thread.Start();
+            }));
         }
     }
 
