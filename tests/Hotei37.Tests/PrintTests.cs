@@ -237,6 +237,16 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal("千代田区", Text(pages[0], "KSITYO_D_1_C11"));
         }
 
+        /// <summary>A preview whose page cannot be drawn (月別一覧 from the tree, for now) ends in its error message; the next preview opens.</summary>
+        [Fact]
+        public void PreviewAfterOneThatCouldNotDrawItsPageOpens()
+        {
+            WhenShown(x => x.Text == "エラー", m => m.Close());
+            _main.TyouhyouShow("TUKIRN_ITIRAN", "TUKIRN_ITIRAN");
+
+            Assert.Equal("千代田区", Text(Preview("SOKATU_NENTYO", null)[0], "KSITYO_D_1_C11"));
+        }
+
         [Fact]
         public void PreviewOfTheFeeStatementShowsThePaymentsAddedUp()
         {

@@ -171,6 +171,10 @@ namespace Hand.Fendevio.Lambda.Print
             {
                 document = value;
                 PreviewControl.Document = value;
+                // The pages are drawn now, before the window is shown, so that a page that cannot be
+                // drawn throws to the caller: thrown from OnShown it would leave Mono's modal loop with
+                // the disposed window as its thread's main form, and every later drop-down fails on it.
+                ShowPageNo();
             }
         }
 
