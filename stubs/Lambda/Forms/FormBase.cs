@@ -71,6 +71,8 @@ namespace Hand.Fendevio.Lambda
     {
         public FormDialogBase()
         {
+            // The dialogs' designer code gives their sizes at 96 dpi (AutoScaleDimensions 96, 96).
+            AutoScaleMode = AutoScaleMode.Dpi;
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
             MaximizeBox = false;
