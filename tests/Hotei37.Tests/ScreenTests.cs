@@ -155,6 +155,37 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
         [Fact]
+        public void EmployeeSearchFromLastEmployeeAsksAndFindsFromTop()
+        {
+            var screen = Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
+            HoteiUtility.CreateNewData(D, 3, "KSYAIN1");
+            DataRow[] rows = D.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            D.InvokeEvent = false;
+            rows[0]["C14"] = "青木 一郎"; rows[1]["C14"] = "山田 花子"; rows[2]["C14"] = "佐藤 次郎";
+            D.InvokeEvent = true;
+            _main.RedrawMDIChildren();
+
+            // The user picks the last employee in the list and clicks the screen's 検索 button.
+            screen.dataGridView1.CurrentCell = screen.dataGridView1[1, 2];
+            Assert.Equal(rows[2]["VIEWIDX"].ToString(), screen.Index);
+            ((Button)screen.Controls.Find("buttonSearch", true)[0]).PerformClick();
+            var search = Application.OpenForms.OfType<FormEmployeeSerch>().Single();
+            try
+            {
+                ((ComboBox)search.Controls.Find("comboBox1", true)[0]).SelectedItem = "氏名";
+                search.Controls.Find("dialogTextBox1", true)[0].Text = "山田";
+                // 次へ検索 shows its label whole (the dialog keeps the sizes its designer gives).
+                var next = (Button)search.Controls.Find("buttonOK", true)[0];
+                Assert.True(next.Width >= TextRenderer.MeasureText(next.Text, next.Font).Width, "次へ検索 is " + next.Size);
+                next.PerformClick();
+            }
+            finally { search.Close(); }
+
+            Assert.Equal("HOTEI003", messages.Shown.Single().ID);
+            Assert.Equal(rows[1]["VIEWIDX"].ToString(), screen.Index);
+        }
+
+        [Fact]
         public void RetirementScreenRejectsDayOutOfMonthWithItsMessage()
         {
             var screen = Open<Table_TAISYK_0>("TAISYK", "TYOSYO", "退職所得の源泉徴収票");
