@@ -2,6 +2,7 @@
 // dialogs. Written from the product's callers on Windows Forms; not the maker's code.
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.FendevioCommon2;
 
@@ -77,6 +78,26 @@ namespace Hand.Fendevio.Lambda
             ShowInTaskbar = false;
             MaximizeBox = false;
             MinimizeBox = false;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            // Windows centres only a modal dialog on its parent, before the Load handlers; Mono centres any
+            // dialog after them, over the place one shown modeless set itself (the search windows' saved place).
+            if (!Modal && StartPosition == FormStartPosition.CenterParent) StartPosition = FormStartPosition.Manual;
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            // On Windows a window owned by a screen (an MDI child) is owned by the main window, the child's
+            // top-level window, and stays above it. Mono's X11 driver names the child to the window manager,
+            // which ignores it: the main window covered the search windows, and 検索 (which then only
+            // activates the open one) showed nothing. The driver is told the main window (Mono only).
+            Form main = Owner != null ? Owner.MdiParent : null;
+            Type xplat = main == null ? null : typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            if (xplat != null) xplat.GetMethod("SetOwner", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { Handle, main.Handle });
+            base.OnShown(e);
         }
 
         protected override bool ProcessDialogKey(Keys keyData)
