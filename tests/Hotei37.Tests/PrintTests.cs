@@ -9,6 +9,7 @@ using System.Linq;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.MahoujinCipher;
+using Infragistics.Win.UltraWinTree;
 using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
@@ -237,10 +238,11 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal("千代田区", Text(pages[0], "KSITYO_D_1_C11"));
         }
 
-        /// <summary>A preview whose page cannot be drawn (月別一覧 from the tree, for now) ends in its error message; the next preview opens.</summary>
+        /// <summary>A preview whose page cannot be drawn (月別一覧 from the tree, a net pay left empty) ends in its error message; the next preview opens.</summary>
         [Fact]
         public void PreviewAfterOneThatCouldNotDrawItsPageOpens()
         {
+            _main.DataManager.T.Tables["KOBETU1"].Rows[0]["C351"] = DBNull.Value;
             WhenShown(x => x.Text == "エラー", m => m.Close());
             _main.TyouhyouShow("TUKIRN_ITIRAN", "TUKIRN_ITIRAN");
 
@@ -377,17 +379,22 @@ namespace Hand.Fendevio.Hotei37.Tests
                     var report = (PrintClass)d_.GetType().GetMethod("LoadPrintClass", any).Invoke(d_, new object[] { id });
                     if (ranges.ContainsKey(id)) d_.GetType().GetMethod("SetSelectedItems", any, null, new[] { typeof(PrintClass), typeof(string) }, null).Invoke(d_, new object[] { report, id });
                     report.TargetFlags = (int)(Targets.Submit | Targets.Company);
-                    using (var document = new HandDocument { PrintMode = PrintMode.Print })
-                    {
-                        document.DrawClassList.AddRange(report.DrawClasses);
-                        document.RenderPages().ForEach(b => b.Dispose());
-                    }
+                    Render(report);
                 }
                 catch (Exception ex)
                 {
                     failure = id + ": " + (ex.InnerException ?? ex);
                 }
                 if (failure != null) yield return failure;
+            }
+        }
+
+        private static void Render(PrintClass report_)
+        {
+            using (var document = new HandDocument { PrintMode = PrintMode.Print })
+            {
+                document.DrawClassList.AddRange(report_.DrawClasses);
+                document.RenderPages().ForEach(b => b.Dispose());
             }
         }
 
@@ -404,6 +411,19 @@ namespace Hand.Fendevio.Hotei37.Tests
                 _main.DataManager.ForcedInvokeCalculate();
                 ClickAndAnswer<PrintHakushiDialog>("白紙印刷", d => failures.AddRange(BuildEveryForm(d)));
                 ClickAndAnswer<PrintHakushiA5Dialog>("白紙A5印刷", d => failures.AddRange(BuildEveryForm(d)));
+                // 印刷プレビュー of each screen of the tree (the year-end screen's tab groups, FormMain's names for the rest) and
+                // of each 一覧表, built as PrintHotei.Preview builds them (the first record chosen on a screen). The screens that
+                // print nothing (メモ, 税理士基本情報, 電子申告, マイナンバー) and 電子申告基本情報一覧表 have no print class there.
+                var reports = new Dictionary<string, string[]> { { "KOBETU", new[] { "KGENBO", "SHUYOU", "SHOKEN", "SKISOH", "GENHYO_20" } }, { "GHAITO", new[] { "GHAITO_90" } }, { "TAISYK", new[] { year > 7 ? "TAISYK_6" : "TAISYK_2" } } };
+                foreach (string key in _main.TreeTyohyo.Nodes.SelectMany(n => n.Nodes).Select(n => n.Key).Where(k => !new[] { "MEMO00_KIHON", "KZKIHO_KIHON", "DKIHON_ITIRAN" }.Contains(k) && !k.EndsWith("_DENSHI") && !k.EndsWith("_MYNUM")))
+                    foreach (string id in reports.ContainsKey(key.Split('_')[0]) ? reports[key.Split('_')[0]] : new[] { key.Split('_')[0] })
+                        try
+                        {
+                            PrintClass report = PrintHotei.Load(id, _main.DataManager, true);
+                            if (!key.EndsWith("_ITIRAN")) report.SetSelectedItems(1);
+                            Render(report);
+                        }
+                        catch (Exception ex) { failures.Add(key + " " + id + ": " + (ex.InnerException ?? ex)); }
             }
 
             Assert.True(failures.Count == 0, string.Join("\n\n", failures));
