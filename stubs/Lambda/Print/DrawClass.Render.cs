@@ -183,12 +183,22 @@ namespace Hand.Fendevio.Lambda.Print
             return drawn;
         }
 
+        /// <summary>Sets the unit g_ is drawn in and gives its units per millimetre: pixels (from the dpi)
+        /// on an image, points on a printer's page. Under Mono a printer's Graphics gives the printer's
+        /// dpi but its page is in PostScript points, where text drawn in those pixels came out dpi/72 too large.</summary>
+        internal SizeF PageUnits(Graphics g_)
+        {
+            bool printer = printAction != System.Drawing.Printing.PrintAction.PrintToPreview;
+            g_.PageUnit = printer ? GraphicsUnit.Point : GraphicsUnit.Pixel;
+            return printer ? new SizeF(72f / 25.4f, 72f / 25.4f) : new SizeF(g_.DpiX / 25.4f, g_.DpiY / 25.4f);
+        }
+
         /// <summary>Draws one item. Layout positions are millimetres from the page's top left corner;
-        /// they are turned into device pixels here (g_ in pixel units), fonts too.</summary>
+        /// they are turned into the page's units here (PageUnits), fonts too.</summary>
         protected virtual void DrawItem(Graphics g_, OutRecClass rec_)
         {
-            g_.PageUnit = GraphicsUnit.Pixel;
-            float kx = g_.DpiX / 25.4f, ky = g_.DpiY / 25.4f;
+            SizeF k = PageUnits(g_);
+            float kx = k.Width, ky = k.Height;
             RectangleF r = new RectangleF((rec_.Range.X + Margin.X) * kx, (rec_.Range.Y + Margin.Y) * ky, rec_.Range.Width * kx, rec_.Range.Height * ky);
             SizeF size = new SizeF(rec_.Size.Width * kx, rec_.Size.Height * ky);
             using (var pen = new Pen(rec_.Pen.Color, Math.Max(1f, rec_.Pen.太さ * kx)) { DashStyle = rec_.Pen.線種 })
@@ -218,8 +228,8 @@ namespace Hand.Fendevio.Lambda.Print
                         // Items bound to a data field show its name before the text; the others only their text.
                         if (label.StartsWith("<") || rec_.Jyoken.実体なし) label = "";
                         float mm = rec_.Font.SizeInPoints * 25.4f / 72f;
-                        using (var font = new Font(rec_.Font.FontFamily, Math.Max(1f, mm * ky), rec_.Font.Style, GraphicsUnit.Pixel))
-                        using (var small = new Font(FontFamily.GenericSansSerif, Math.Max(1f, r.Height * 0.45f), FontStyle.Regular, GraphicsUnit.Pixel))
+                        using (var font = new Font(rec_.Font.FontFamily, Math.Max(1f, mm * ky), rec_.Font.Style, g_.PageUnit))
+                        using (var small = new Font(FontFamily.GenericSansSerif, Math.Max(1f, r.Height * 0.45f), FontStyle.Regular, g_.PageUnit))
                         {
                             // Drawn from a point, not into a rectangle: text is not clipped to its box.
                             float labelWidth = label.Length == 0 ? 0 : Math.Min(r.Width * 0.45f, g_.MeasureString(label, small).Width);

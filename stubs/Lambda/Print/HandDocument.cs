@@ -90,7 +90,8 @@ namespace Hand.Fendevio.Lambda.Print
             {
                 // The offset kept for this kind of print (位置調整), and the 72% of the A5 print.
                 PointF offset = new PrinterConfig(PrintMode).PageLocation;
-                g_.TranslateTransform(offset.X * g_.DpiX / 25.4f, offset.Y * g_.DpiY / 25.4f);
+                SizeF k = d.PageUnits(g_);
+                g_.TranslateTransform(offset.X * k.Width, offset.Y * k.Height);
                 if (PrintMode == PrintMode.MAGNIFICATION_HYOU_N) g_.ScaleTransform(0.72f, 0.72f);
                 Pages.Add(d.DrawPage(g_, copies[current].Value));
             }
