@@ -1,10 +1,12 @@
 // Stand-in for the maker's print library (Hand.Fendevio.Lambda.Print): the blank-paper print dialog
 // (HandPrintHakushiDialog). Its 印刷 tab holds a tab of form lists (tabPage1..7 with
 // handDataGridView1..7) that the product fills per group (SetHandGridView); the checked forms, with
-// the records chosen for each (RangeItems, through the product's range dialog), print as one document.
+// the records chosen for each (RangeItems, through the product's range dialog), print as one document,
+// with those of the lists the product adds on tabs of its own.
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 
@@ -118,13 +120,14 @@ namespace Hand.Fendevio.Lambda.Print
             e.Handled = true;
         }
 
-        /// <summary>Prints the checked forms of every list as one document.</summary>
+        /// <summary>Prints the checked forms of every list as one document: the lists of every tab, in
+        /// tab order (with those the dialog adds of its own, such as 源泉徴収票).</summary>
         protected override int OnPrintOut()
         {
             using (var doc = new HandDocument())
             {
                 doc.DocumentName = Text;
-                foreach (HandDataGridView grid in new[] { handDataGridView1, handDataGridView2, handDataGridView3, handDataGridView4, handDataGridView5, handDataGridView6, handDataGridView7 })
+                foreach (HandDataGridView grid in tabPrintList.Tabs.Where(t => t.TabPage != null).SelectMany(t => t.TabPage.Controls.OfType<HandDataGridView>()))
                 {
                     foreach (DataGridViewRow row in grid.Rows)
                     {
