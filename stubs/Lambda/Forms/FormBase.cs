@@ -86,6 +86,14 @@ namespace Hand.Fendevio.Lambda
             // Windows centres only a modal dialog on its parent, before the Load handlers; Mono centres any
             // dialog after them, over the place one shown modeless set itself (the search windows' saved place).
             if (!Modal && StartPosition == FormStartPosition.CenterParent) StartPosition = FormStartPosition.Manual;
+            // Windows keeps a modal dialog centred on its parent inside the screen's working area; Mono does not:
+            // it is placed so here, and Mono keeps the place.
+            else if (StartPosition == FormStartPosition.CenterParent)
+            {
+                CenterToParent();
+                Hand.Fendevio.MahoujinCommon2.CommonUtility.FormLocationAdjust(this);
+                StartPosition = FormStartPosition.Manual;
+            }
         }
 
         protected override void OnShown(EventArgs e)

@@ -176,7 +176,7 @@ namespace Hand.Fendevio.Lambda
             FilterItem filter = userControlDataList1.SystemFilter.Selected;
             foreach (MahoujinData d in Datas)
             {
-                if ((filter != null && !filter.IsMatch(d)) || (_search != null && !_search(d))) continue;
+                if ((filter != null && !filter.IsMatch(d)) || (_search != null && !_search(d)) || (!IsShowOldBanData && d.ItItem("X_Ban") != ConfigManager.GetInstance().Ban)) continue;
                 ListViewItem i = new ListViewItem(new[] { d.ToString(), d.LastWriteTime, Path.GetDirectoryName(d.FilePath) }) { Tag = d };
                 listViewFiles.Items.Add(i);
             }
@@ -644,7 +644,7 @@ namespace Hand.Fendevio.Lambda
                     catch (IOException ex) { result = ex.Message; }
                     catch (UnauthorizedAccessException ex) { result = ex.Message; }
                 }
-                FormBackupLogBase.AddLog(Text, name, SourceFolder, DestinationFolder, result, Path.GetFileNameWithoutExtension(name));
+                FormBackupLogBase.AddLog(Text, name, SourceFolder, DestinationFolder, result, new MahoujinData(src).ItItem("X_TYOSYUGIMUSYANM"));
             }
             MessageBox.Show(this, n.ToString() + "件の" + Text + "が終わりました。", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return n;
