@@ -2,11 +2,14 @@
 // (FormMDIBaseHotei, Table_HOUSYU_0, Table_KOBETU) and does not hold. The screen's
 // TeisyutuKubunSettei names the columns: TeisyutuKubun the division of each record, and
 // JyukyusyaNo / YakusyokuMei / Simei / Kingaku the number, title, name and amount shown beside it.
-// Each record's division is chosen here (提出する = 1 / 提出しない = 0) and stored on OK; a header
-// click sorts the list (PresentationDivisionCompare).
+// Each record's division is chosen here (提出する = 0 / 提出しない = 1, as the prints and the totals read
+// it) and stored on OK; a header click sorts the list (PresentationDivisionCompare). 年末調整(個人別)
+// hands only its slips' C1062 (KOBETU6): No. and 氏名 are then the employee's (KSYAIN1 C11, C14, whose
+// C1 is the slip's VIEWIDX) and 金額 the slip's 支払金額 (C1066).
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
@@ -36,11 +39,13 @@ namespace Hand.Fendevio.Hotei37
             if (D_ != null && D_.T.Tables.Contains(tableName_))
             {
                 DataTable t = D_.T.Tables[tableName_];
+                bool slip = tableName_ == "KOBETU6";
                 foreach (DataRow r in t.Select("", t.Columns.Contains(sortColumn_) ? sortColumn_ : ""))
                 {
                     records.Add(r);
-                    grid.Rows.Add(records.Count - 1, Value(r, settei.TeisyutuKubun) != "0" && Value(r, settei.TeisyutuKubun) != "",
-                        Value(r, settei.JyukyusyaNo), Value(r, settei.YakusyokuMei), Value(r, settei.Simei), Value(r, settei.Kingaku));
+                    DataRow p = slip ? D_.T.Tables["KSYAIN1"].Select("C1 = " + r["VIEWIDX"]).FirstOrDefault() : r;
+                    grid.Rows.Add(records.Count - 1, Value(r, settei.TeisyutuKubun) == "0",
+                        Value(p, slip ? "C11" : settei.JyukyusyaNo), Value(r, settei.YakusyokuMei), Value(p, slip ? "C14" : settei.Simei), Value(r, slip ? "C1066" : settei.Kingaku));
                 }
             }
             grid.ColumnHeaderMouseClick += (s, e) =>
@@ -57,10 +62,10 @@ namespace Hand.Fendevio.Hotei37
 
         private static string Value(DataRow r_, string column_)
         {
-            return !string.IsNullOrEmpty(column_) && r_.Table.Columns.Contains(column_) ? Convert.ToString(r_[column_]) : "";
+            return r_ != null && !string.IsNullOrEmpty(column_) && r_.Table.Columns.Contains(column_) ? Convert.ToString(r_[column_]) : "";
         }
 
-        /// <summary>Writes each record's chosen division (1 / 0) to its column, marked as entered.</summary>
+        /// <summary>Writes each record's chosen division (0 / 1) to its column, marked as entered.</summary>
         private void Store()
         {
             grid.EndEdit();
@@ -74,7 +79,7 @@ namespace Hand.Fendevio.Hotei37
                     DataRow r = records[Convert.ToInt32(g.Cells["Index"].Value)];
                     if (!r.Table.Columns.Contains(settei.TeisyutuKubun)) continue;
                     bool on = g.Cells["Teisyutu"].Value is bool && (bool)g.Cells["Teisyutu"].Value;
-                    object v = Convert.ChangeType(on ? 1 : 0, r.Table.Columns[settei.TeisyutuKubun].DataType);
+                    object v = Convert.ChangeType(on ? 0 : 1, r.Table.Columns[settei.TeisyutuKubun].DataType);
                     if (Equals(r[settei.TeisyutuKubun], v)) continue;
                     r[settei.TeisyutuKubun] = v;
                     if (!settei.IsAutoSettei && r.Table.Columns.Contains("A_" + settei.TeisyutuKubun)) r["A_" + settei.TeisyutuKubun] = (byte)FieldAttribute.Edit;

@@ -397,16 +397,21 @@ namespace Hand.Fendevio.Lambda
         /// <summary>Checks the screen before it is left; false keeps the user on it.</summary>
         public virtual bool FormValidating() { return true; }
 
-        /// <summary>The data changed from outside the screen: show it again.</summary>
-        public virtual void DBReDraw() { ReDraw(); }
+        /// <summary>The data changed from outside the screen: show it again (a screen with a record list rebuilds it here).</summary>
+        public virtual void DBReDraw()
+        {
+            EnsureSetting();
+            foreach (var r in rowList) r.ReDraw();
+        }
 
         /// <summary>Changes the background colour of the input area.</summary>
         protected virtual void ColorChange(Color color_) { }
 
-        /// <summary>Reads every row's values again and repaints them.</summary>
+        /// <summary>Shows the data again: the screen's own DBReDraw (its record list, its records), then every row's values.</summary>
         public virtual void ReDraw()
         {
             EnsureSetting();
+            DBReDraw();
             foreach (var r in rowList) r.ReDraw();
         }
 

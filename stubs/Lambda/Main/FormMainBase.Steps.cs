@@ -106,7 +106,7 @@ namespace Hand.Fendevio.Lambda
             return this.MdiChildren.FirstOrDefault(f => f.Name == ID_ || f.Name.Split('_')[0] == ID_);
         }
 
-        /// <summary>Opens the form of an error and moves to its field.</summary>
+        /// <summary>Opens the form of an error (or brings it forward when open) and moves to its field.</summary>
         protected void TyohyoOpen(string id_, string field_, int rowIndex_)
         {
             Form f = GetForm(id_);
@@ -115,6 +115,7 @@ namespace Hand.Fendevio.Lambda
                 UltraTreeNodeKeyOpen(id_);
                 f = GetForm(id_);
             }
+            else f.Activate();
             FormMDIBase mdi = f as FormMDIBase;
             // A screen of one record at a time lists its records (in VIEWIDX order, as the check reads them) in its grid: the error's record is chosen there.
             DataGridView records = mdi == null ? null : mdi.Controls.Find("dataGridView1", true).OfType<DataGridView>().FirstOrDefault();
