@@ -105,6 +105,7 @@ namespace Hand.Fendevio.Lambda
                 _attributes.Clear();
                 _runtimeColumns.Clear();
                 EnsureMainRow();
+                if (OldT.Tables.Count == 0) ReadRuntimeColumns(data);
                 if (CipherD != null && !ReferenceEquals(CipherD, this)) CipherD.ReadProtected(cipher, path);
             }
             finally { InvokeEvent = inv; }
@@ -127,6 +128,21 @@ namespace Hand.Fendevio.Lambda
             return old;
         }
 
+        /// <summary>Header fields added at run time (the print settings PRINT_T_* and the like) are not in the
+        /// data set: they come back with their type and value from the file's own schema.</summary>
+        private void ReadRuntimeColumns(byte[] data)
+        {
+            DataTable src = ReadUntyped(data).Tables[MainTableName], dst = _t.Tables[MainTableName];
+            if (src == null || src.Rows.Count == 0) return;
+            foreach (DataColumn c in src.Columns)
+            {
+                if (dst.Columns.Contains(c.ColumnName)) continue;
+                dst.Columns.Add(new DataColumn(c.ColumnName, c.DataType) { DefaultValue = c.DefaultValue });
+                _runtimeColumns.Add(c.ColumnName);
+                dst.Rows[0][c.ColumnName] = src.Rows[0][c];
+            }
+        }
+
         /// <summary>Loads a data file as last year's data (OldT), with the schema written in the file.</summary>
         public void LoadOldT(string path)
         {
@@ -147,14 +163,19 @@ namespace Hand.Fendevio.Lambda
                 // Any other file fails on its first bytes (a length that is no length, or an early end).
                 try { if (r.ReadString() != FileMagic) throw new InvalidDataException(notData); }
                 catch (Exception ex) when (ex is FormatException || ex is IOException || ex is ArgumentException) { throw new InvalidDataException(notData, ex); }
-                int format = r.ReadInt32();
-                if (format != FileFormat) throw new InvalidDataException("unknown data file format " + format);
-                version = r.ReadString();
-                edition = r.ReadString();
-                ban = r.ReadString();
-                written = r.ReadString();
-                data = r.ReadBytes(r.ReadInt32());
-                cipher = r.ReadBytes(r.ReadInt32());
+                // A data file cut short ends early after it.
+                try
+                {
+                    int format = r.ReadInt32();
+                    if (format != FileFormat) throw new InvalidDataException("unknown data file format " + format);
+                    version = r.ReadString();
+                    edition = r.ReadString();
+                    ban = r.ReadString();
+                    written = r.ReadString();
+                    data = r.ReadBytes(r.ReadInt32());
+                    cipher = r.ReadBytes(r.ReadInt32());
+                }
+                catch (Exception ex) when (ex is FormatException || ex is IOException || ex is ArgumentException) { throw new InvalidDataException(Path.GetFileName(path) + " は途中で切れているため読めません。", ex); }
             }
         }
 

@@ -226,6 +226,8 @@ namespace Hand.Fendevio.Lambda
                 f.SearchForm = search_;
                 f.ShowDialog(this);
             }
+            // The open data may have taken the master.
+            RedrawMDIChildren();
         }
 
         /// <summary>設定: the option dialog; the settings are saved when it closes with OK.</summary>

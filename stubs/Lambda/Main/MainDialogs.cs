@@ -629,6 +629,7 @@ namespace Hand.Fendevio.Lambda
         public int Execute()
         {
             int n = 0;
+            string why = "";
             Directory.CreateDirectory(DestinationFolder);
             foreach (string name in _files.CheckedItems.Cast<string>().ToList())
             {
@@ -645,8 +646,9 @@ namespace Hand.Fendevio.Lambda
                     catch (UnauthorizedAccessException ex) { result = ex.Message; }
                 }
                 FormBackupLogBase.AddLog(Text, name, SourceFolder, DestinationFolder, result, Path.GetFileNameWithoutExtension(name));
+                if (result != "正常終了") why += Environment.NewLine + name + "：" + result;
             }
-            MessageBox.Show(this, n.ToString() + "件の" + Text + "が終わりました。", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(this, n.ToString() + "件の" + Text + "が終わりました。" + why, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return n;
         }
     }
@@ -679,6 +681,13 @@ namespace Hand.Fendevio.Lambda
         protected override bool ExecuteSelected(string path_)
         {
             if (!FormZeirishiMaster.HasMaster(this)) return false;
+            // The open file: written into the open data and saved, so that the next 上書き keeps it.
+            if (DataManager != null && string.Equals(DataManager.FilePath, path_, StringComparison.OrdinalIgnoreCase))
+            {
+                if (!FormZeirishiMaster.CopyMaster(DataManager)) return false;
+                DataManager.Save(path_);
+                return true;
+            }
             DataManager d = new DataManager();
             d.Load(path_);
             if (!FormZeirishiMaster.CopyMaster(d)) return false;
