@@ -75,7 +75,7 @@ namespace Hand.Fendevio.Hotei37
 
         public partial class ASSENN1DataTable : HoteiTable<ASSENN1Row>
         {
-            public ASSENN1DataTable() : base("ASSENN1", "VIEWIDX:i C1:i C2:i C11:m C12:s C13:s C14:s C15:s C16:b C17:b C18:s C19:s C21:s C22:m C23:m C24:m C25:m C26:m C31:s C32:m C33:m C34:m C35:m C36:m C41:s C42:s C43:s C44:m C45:m C51:s C52:s C53:s C54:m C55:m C60:s C61:m C62:s C63:s C64:s C65:s C112:s C113:s C114:s C115:s C118:s C119:s C121:s C122:m C123:m C124:m C125:m C126:m C131:s C132:m C133:m C134:m C135:m C136:m C141:s C142:s C143:s C144:m C145:m C151:s C152:s C153:s C154:m C155:m C160:s C161:s C162:s C163:s C164:s") { }
+            public ASSENN1DataTable() : base("ASSENN1", "VIEWIDX:i C1:i C2:i C11:m C12:s C13:s C14:s C15:s C16:b C17:b C18:s C19:s C21:s C22:m C23:m C24:m C25:m C26:m C31:s C32:m C33:i C34:i C35:i C36:m C41:s C42:s C43:s C44:m C45:m C51:s C52:s C53:s C54:m C55:m C60:s C61:m C62:s C63:s C64:s C65:s C112:s C113:s C114:s C115:s C118:s C119:s C121:s C122:m C123:m C124:m C125:m C126:m C131:s C132:m C133:i C134:i C135:i C136:m C141:s C142:s C143:s C144:m C145:m C151:s C152:s C153:s C154:m C155:m C160:s C161:s C162:s C163:s C164:s") { }
             protected override DataTable CreateInstance() { return new ASSENN1DataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder rb) { return new ASSENN1Row(rb); }
             public ASSENN1Row NewASSENN1Row() { return (ASSENN1Row)NewRow(); }
@@ -105,9 +105,9 @@ namespace Hand.Fendevio.Hotei37
             public decimal C26 { get => M(); set => Set(value); }
             public string C31 { get => S(); set => Set(value); }
             public decimal C32 { get => M(); set => Set(value); }
-            public decimal C33 { get => M(); set => Set(value); }
-            public decimal C34 { get => M(); set => Set(value); }
-            public decimal C35 { get => M(); set => Set(value); }
+            public int C33 { get => I(); set => Set(value); }
+            public int C34 { get => I(); set => Set(value); }
+            public int C35 { get => I(); set => Set(value); }
             public decimal C36 { get => M(); set => Set(value); }
             public string C41 { get => S(); set => Set(value); }
             public string C42 { get => S(); set => Set(value); }
@@ -149,11 +149,11 @@ namespace Hand.Fendevio.Hotei37
             public string C131 { get => S(); set => Set(value); }
             public byte A_C131 { get => B(); set => Set(value); }
             public decimal C132 { get => M(); set => Set(value); }
-            public decimal C133 { get => M(); set => Set(value); }
+            public int C133 { get => I(); set => Set(value); }
             public byte A_C133 { get => B(); set => Set(value); }
-            public decimal C134 { get => M(); set => Set(value); }
+            public int C134 { get => I(); set => Set(value); }
             public byte A_C134 { get => B(); set => Set(value); }
-            public decimal C135 { get => M(); set => Set(value); }
+            public int C135 { get => I(); set => Set(value); }
             public byte A_C135 { get => B(); set => Set(value); }
             public decimal C136 { get => M(); set => Set(value); }
             public byte A_C136 { get => B(); set => Set(value); }
@@ -215,7 +215,7 @@ namespace Hand.Fendevio.Hotei37
         }
         public partial class HAITOU1DataTable : HoteiTable<HAITOU1Row>
         {
-            public HAITOU1DataTable() : base("HAITOU1", "VIEWIDX:i C11:s C12:s C13:s C14:s C15:s C16:m C17:m C18:m C19:b C20:s C21:s C22:s C23:m C24:s C25:m C26:m C27:m C28:m C29:m C31:m C32:m C33:m C34:m C35:m C36:m C37:m C38:m C39:m C40:m C41:m C42:s C43:m C44:m C45:m C46:s C47:s C48:s C49:s C50:s C51:s C52:s C53:s C58:m C112:s C113:s C114:s C115:s C120:s C121:s C122:s C123:m C124:s C125:m C126:m C127:m C128:m C129:m C131:m C132:m C133:m C134:m C135:m C136:m C137:m C138:m C139:m C140:m C141:m C142:s C143:m C144:m C145:m C146:s C147:s C148:s C149:s C150:s C151:s C152:s C153:s C154:s C155:s C156:s C157:s C158:m C57:b") { }
+            public HAITOU1DataTable() : base("HAITOU1", "VIEWIDX:i C11:s C12:s C13:s C14:s C15:s C16:b C17:b C18:b C19:b C20:s C21:s C22:s C23:m C24:s C25:m C26:m C27:m C28:m C29:m C31:m C32:m C33:m C34:m C35:m C36:m C37:m C38:m C39:m C40:m C41:m C42:s C43:m C44:m C45:m C46:s C47:s C48:s C49:s C50:s C51:s C52:s C53:s C58:m C112:s C113:s C114:s C115:s C120:s C121:s C122:s C123:m C124:s C125:m C126:m C127:m C128:m C129:m C131:m C132:m C133:m C134:m C135:m C136:m C137:m C138:m C139:m C140:m C141:m C142:s C143:m C144:m C145:m C146:s C147:s C148:s C149:s C150:s C151:s C152:s C153:s C154:s C155:s C156:s C157:s C158:m C57:b") { }
             protected override DataTable CreateInstance() { return new HAITOU1DataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder rb) { return new HAITOU1Row(rb); }
             public HAITOU1Row NewHAITOU1Row() { return (HAITOU1Row)NewRow(); }
@@ -230,9 +230,9 @@ namespace Hand.Fendevio.Hotei37
             public string C13 { get => S(); set => Set(value); }
             public string C14 { get => S(); set => Set(value); }
             public string C15 { get => S(); set => Set(value); }
-            public decimal C16 { get => M(); set => Set(value); }
-            public decimal C17 { get => M(); set => Set(value); }
-            public decimal C18 { get => M(); set => Set(value); }
+            public byte C16 { get => B(); set => Set(value); }
+            public byte C17 { get => B(); set => Set(value); }
+            public byte C18 { get => B(); set => Set(value); }
             public byte C19 { get => B(); set => Set(value); }
             public string C20 { get => S(); set => Set(value); }
             public string C21 { get => S(); set => Set(value); }
@@ -361,7 +361,7 @@ namespace Hand.Fendevio.Hotei37
         }
         public partial class HIFUDO1DataTable : HoteiTable<HIFUDO1Row>
         {
-            public HIFUDO1DataTable() : base("HIFUDO1", "VIEWIDX:i C11:s C12:s C13:s C14:s C15:s C16:m C17:m C18:b C19:s C20:s C21:s C22:s C23:s C24:s C25:m C26:m C27:m C31:s C32:s C33:s C34:s C35:m C36:m C37:m C41:s C42:s C43:s C44:s C45:m C46:m C47:m C51:s C52:s C53:s C54:s C55:m C56:m C57:m C61:s C62:s C63:s C64:s C65:m C66:m C67:m C71:s C72:s C73:s C74:m C75:m C76:s C77:s C79:s C80:s C112:s C113:s C114:s C115:s C117:s C119:s C120:s C121:s C122:s C123:s C124:s C125:m C126:m C127:m C131:s C132:s C133:s C134:s C135:m C136:m C137:m C141:s C142:s C143:s C144:s C145:m C146:m C147:m C151:s C152:s C153:s C154:s C155:m C156:m C157:m C161:s C162:s C163:s C164:s C165:m C166:m C167:m C171:s C172:s C173:s C174:m C175:m C176:s C177:s C178:s C179:s C180:s") { }
+            public HIFUDO1DataTable() : base("HIFUDO1", "VIEWIDX:i C11:s C12:s C13:s C14:s C15:s C16:b C17:b C18:b C19:s C20:s C21:s C22:s C23:s C24:s C25:m C26:m C27:m C31:s C32:s C33:s C34:s C35:m C36:m C37:m C41:s C42:s C43:s C44:s C45:m C46:m C47:m C51:s C52:s C53:s C54:s C55:m C56:m C57:m C61:s C62:s C63:s C64:s C65:m C66:m C67:m C71:s C72:s C73:s C74:m C75:m C76:s C77:s C79:s C80:s C112:s C113:s C114:s C115:s C117:s C119:s C120:s C121:s C122:s C123:s C124:s C125:m C126:m C127:m C131:s C132:s C133:s C134:s C135:m C136:m C137:m C141:s C142:s C143:s C144:s C145:m C146:m C147:m C151:s C152:s C153:s C154:s C155:m C156:m C157:m C161:s C162:s C163:s C164:s C165:m C166:m C167:m C171:s C172:s C173:s C174:m C175:m C176:s C177:s C178:s C179:s C180:s") { }
             protected override DataTable CreateInstance() { return new HIFUDO1DataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder rb) { return new HIFUDO1Row(rb); }
             public HIFUDO1Row NewHIFUDO1Row() { return (HIFUDO1Row)NewRow(); }
@@ -376,8 +376,8 @@ namespace Hand.Fendevio.Hotei37
             public string C13 { get => S(); set => Set(value); }
             public string C14 { get => S(); set => Set(value); }
             public string C15 { get => S(); set => Set(value); }
-            public decimal C16 { get => M(); set => Set(value); }
-            public decimal C17 { get => M(); set => Set(value); }
+            public byte C16 { get => B(); set => Set(value); }
+            public byte C17 { get => B(); set => Set(value); }
             public byte C18 { get => B(); set => Set(value); }
             public string C19 { get => S(); set => Set(value); }
             public string C20 { get => S(); set => Set(value); }
@@ -523,7 +523,7 @@ namespace Hand.Fendevio.Hotei37
         }
         public partial class HIKYJU1DataTable : HoteiTable<HIKYJU1Row>
         {
-            public HIKYJU1DataTable() : base("HIKYJU1", "VIEWIDX:i C11:m C12:s C13:s C14:s C15:s C16:m C17:b C18:b C19:s C20:s C21:s C22:s C23:s C24:m C25:m C26:m C31:s C32:s C33:s C34:m C35:m C36:m C41:s C42:s C43:s C44:m C45:m C46:m C51:s C52:s C53:s C54:m C55:m C56:m C61:s C62:s C71:m C72:m C73:m C74:s C75:m C76:m C77:m C78:m C79:s C80:m C81:m C82:m C83:s C84:m C85:s C86:s C87:s C88:s C112:s C113:s C114:s C115:s C119:s C120:s C121:s C122:s C123:s C124:m C125:m C126:m C131:s C132:s C133:s C134:m C135:m C136:m C141:s C142:s C143:s C144:m C145:m C146:m C151:s C152:s C153:s C154:m C155:m C156:m C161:s C162:s C171:m C172:m C173:m C174:s C175:m C176:m C177:m C178:m C179:s C180:m C181:m C182:m C183:s C184:s C185:s C186:s C187:s C188:s C189:s") { }
+            public HIKYJU1DataTable() : base("HIKYJU1", "VIEWIDX:i C11:m C12:s C13:s C14:s C15:s C16:b C17:b C18:b C19:s C20:s C21:s C22:s C23:s C24:m C25:m C26:m C31:s C32:s C33:s C34:m C35:m C36:m C41:s C42:s C43:s C44:m C45:m C46:m C51:s C52:s C53:s C54:m C55:m C56:m C61:s C62:s C71:m C72:m C73:m C74:s C75:m C76:m C77:m C78:m C79:s C80:m C81:m C82:m C83:s C84:m C85:s C86:s C87:s C88:s C112:s C113:s C114:s C115:s C119:s C120:s C121:s C122:s C123:s C124:m C125:m C126:m C131:s C132:s C133:s C134:m C135:m C136:m C141:s C142:s C143:s C144:m C145:m C146:m C151:s C152:s C153:s C154:m C155:m C156:m C161:s C162:s C171:m C172:m C173:m C174:s C175:m C176:m C177:m C178:m C179:s C180:m C181:m C182:m C183:s C184:s C185:s C186:s C187:s C188:s C189:s") { }
             protected override DataTable CreateInstance() { return new HIKYJU1DataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder rb) { return new HIKYJU1Row(rb); }
             public HIKYJU1Row NewHIKYJU1Row() { return (HIKYJU1Row)NewRow(); }
@@ -538,7 +538,7 @@ namespace Hand.Fendevio.Hotei37
             public string C13 { get => S(); set => Set(value); }
             public string C14 { get => S(); set => Set(value); }
             public string C15 { get => S(); set => Set(value); }
-            public decimal C16 { get => M(); set => Set(value); }
+            public byte C16 { get => B(); set => Set(value); }
             public byte C17 { get => B(); set => Set(value); }
             public byte C18 { get => B(); set => Set(value); }
             public string C19 { get => S(); set => Set(value); }
@@ -3404,7 +3404,7 @@ namespace Hand.Fendevio.Hotei37
         }
         public partial class SIYORY1DataTable : HoteiTable<SIYORY1Row>
         {
-            public SIYORY1DataTable() : base("SIYORY1", "VIEWIDX:i C1:i C2:i C3:m C4:i C11:m C12:s C13:s C14:s C15:s C16:m C17:b C18:s C19:s C21:s C22:s C23:s C24:s C25:m C31:s C32:s C33:s C34:s C35:m C41:s C42:s C43:s C44:s C45:m C51:s C52:s C53:s C54:s C55:m C61:s C62:s C63:s C64:s C65:m C70:s C81:s C82:s C83:m C84:m C85:m C86:m C87:m C88:m C89:s C90:s C91:s C92:s C93:s C94:s C97:m C112:s C113:s C114:s C115:s C118:s C119:s C121:s C122:s C123:s C124:s C125:m C131:s C132:s C133:s C134:s C135:m C141:s C142:s C143:s C144:s C145:m C151:s C152:s C153:s C154:s C155:m C161:s C162:s C163:s C164:s C165:m C170:s C181:s C182:s C183:m C184:m C185:m C186:m C187:m C188:s C189:s C190:s C191:s C192:s C193:s") { }
+            public SIYORY1DataTable() : base("SIYORY1", "VIEWIDX:i C1:i C2:i C3:m C4:i C11:m C12:s C13:s C14:s C15:s C16:b C17:b C18:s C19:s C21:s C22:s C23:s C24:s C25:m C31:s C32:s C33:s C34:s C35:m C41:s C42:s C43:s C44:s C45:m C51:s C52:s C53:s C54:s C55:m C61:s C62:s C63:s C64:s C65:m C70:s C81:s C82:s C83:m C84:m C85:m C86:m C87:m C88:m C89:s C90:s C91:s C92:s C93:s C94:s C97:m C112:s C113:s C114:s C115:s C118:s C119:s C121:s C122:s C123:s C124:s C125:m C131:s C132:s C133:s C134:s C135:m C141:s C142:s C143:s C144:s C145:m C151:s C152:s C153:s C154:s C155:m C161:s C162:s C163:s C164:s C165:m C170:s C181:s C182:s C183:m C184:m C185:m C186:m C187:m C188:s C189:s C190:s C191:s C192:s C193:s") { }
             protected override DataTable CreateInstance() { return new SIYORY1DataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder rb) { return new SIYORY1Row(rb); }
             public SIYORY1Row NewSIYORY1Row() { return (SIYORY1Row)NewRow(); }
@@ -3424,7 +3424,7 @@ namespace Hand.Fendevio.Hotei37
             public string C13 { get => S(); set => Set(value); }
             public string C14 { get => S(); set => Set(value); }
             public string C15 { get => S(); set => Set(value); }
-            public decimal C16 { get => M(); set => Set(value); }
+            public byte C16 { get => B(); set => Set(value); }
             public byte C17 { get => B(); set => Set(value); }
             public string C18 { get => S(); set => Set(value); }
             public string C19 { get => S(); set => Set(value); }
@@ -3838,7 +3838,7 @@ namespace Hand.Fendevio.Hotei37
         }
         public partial class YZRIUK1DataTable : HoteiTable<YZRIUK1Row>
         {
-            public YZRIUK1DataTable() : base("YZRIUK1", "VIEWIDX:i C1:i C2:i C3:m C4:i C11:m C12:s C13:s C14:s C15:m C16:m C17:b C18:s C19:s C21:m C22:m C23:m C24:m C25:m C26:m C27:m C28:m C29:m C30:m C41:m C42:m C43:m C44:m C45:m C46:m C47:m C48:m C49:m C50:m C61:m C62:m C63:m C64:m C65:m C66:m C67:m C68:m C69:m C70:m C80:m C91:s C92:s C93:m C94:m C95:m C96:m C97:m C98:m C99:s C100:s C101:s C102:s C103:s C104:s C112:s C113:s C114:s C115:m C118:s C119:s C121:m C122:m C123:m C124:m C125:m C126:m C127:m C128:m C129:m C130:m C141:m C142:m C143:m C144:m C145:m C146:m C147:m C148:m C149:m C150:m C161:m C162:m C163:m C164:m C165:m C166:m C167:m C168:m C169:m C170:m C180:m C191:s C192:s C193:m C194:m C195:m C196:m C197:m C198:s C199:s C200:s C201:s C202:s C203:s") { }
+            public YZRIUK1DataTable() : base("YZRIUK1", "VIEWIDX:i C1:i C2:i C3:m C4:i C11:m C12:s C13:s C14:s C15:m C16:b C17:b C18:s C19:s C21:m C22:m C23:m C24:m C25:m C26:m C27:m C28:m C29:m C30:m C41:m C42:m C43:m C44:m C45:m C46:m C47:m C48:m C49:m C50:m C61:m C62:m C63:m C64:m C65:m C66:m C67:m C68:m C69:m C70:m C80:m C91:s C92:s C93:m C94:m C95:m C96:m C97:m C98:m C99:s C100:s C101:s C102:s C103:s C104:s C112:s C113:s C114:s C115:m C118:s C119:s C121:m C122:m C123:m C124:m C125:m C126:m C127:m C128:m C129:m C130:m C141:m C142:m C143:m C144:m C145:m C146:m C147:m C148:m C149:m C150:m C161:m C162:m C163:m C164:m C165:m C166:m C167:m C168:m C169:m C170:m C180:m C191:s C192:s C193:m C194:m C195:m C196:m C197:m C198:s C199:s C200:s C201:s C202:s C203:s") { }
             protected override DataTable CreateInstance() { return new YZRIUK1DataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder rb) { return new YZRIUK1Row(rb); }
             public YZRIUK1Row NewYZRIUK1Row() { return (YZRIUK1Row)NewRow(); }
@@ -3858,7 +3858,7 @@ namespace Hand.Fendevio.Hotei37
             public string C13 { get => S(); set => Set(value); }
             public string C14 { get => S(); set => Set(value); }
             public decimal C15 { get => M(); set => Set(value); }
-            public decimal C16 { get => M(); set => Set(value); }
+            public byte C16 { get => B(); set => Set(value); }
             public byte C17 { get => B(); set => Set(value); }
             public string C18 { get => S(); set => Set(value); }
             public string C19 { get => S(); set => Set(value); }
