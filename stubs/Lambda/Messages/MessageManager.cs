@@ -93,20 +93,20 @@ namespace Hand.Fendevio.MahoujinCommon2
     /// <summary>Shows messages by ID and returns the ID of the button pressed.</summary>
     public partial class MessageManager : Component
     {
-        /// <summary>The framework's own messages (M…): OK only; text where the program or the stand-in tells it, else the ID.</summary>
+        /// <summary>The framework's own messages (M…): OK only; each text says what its callers show it for.</summary>
         private static readonly MessageSetting[] BuiltIn =
         {
-            new MessageSetting("M64", "エラー", "M64", "<0>", MessageIconType.Error, "OK", ""),
-            new MessageSetting("M73", "エラー", "M73", "", MessageIconType.Error, "OK", ""),
-            new MessageSetting("M74", "エラー", "M74", "", MessageIconType.Error, "OK", ""),
-            new MessageSetting("M75", "エラー", "M75", "", MessageIconType.Error, "OK", ""),
-            new MessageSetting("M91", "確認", "M91", "", MessageIconType.Information, "OK", ""),
-            new MessageSetting("M92", "確認", "M92", "", MessageIconType.Information, "OK", ""),
+            new MessageSetting("M64", "エラー", "印刷の処理中にエラーが発生しました。", "<0>", MessageIconType.Error, "OK", ""),
+            new MessageSetting("M73", "エラー", "印刷の設定を保存できませんでした。", "", MessageIconType.Error, "OK", ""),
+            new MessageSetting("M74", "エラー", "選択したプリンタは使用できません。プリンタの設定を確認してください。", "", MessageIconType.Error, "OK", ""),
+            new MessageSetting("M75", "エラー", "印刷できませんでした。プリンタの設定を確認してください。", "", MessageIconType.Error, "OK", ""),
+            new MessageSetting("M91", "確認", "印刷を中止しました。", "", MessageIconType.Information, "OK", ""),
+            new MessageSetting("M92", "確認", "印刷するものがありません。印刷する帳票の選択と印刷範囲を確認してください。", "", MessageIconType.Information, "OK", ""),
             new MessageSetting("M126", "エラー", "データチェックの定義（SchemaCheck.xml）を読み込めないため、チェックできません。", "<0>", MessageIconType.Error, "OK", ""),
             new MessageSetting("M129", "確認", "データチェックを終了しました。エラーはありません。", "", MessageIconType.Information, "OK", ""),
             new MessageSetting("M131", "確認", "データチェックでエラーが見つかりました。エラー一覧の行をダブルクリックすると、その入力欄へ移動します。", "", MessageIconType.Information, "OK", ""),
             new MessageSetting("M137", "確認", "未入力データはありません。", "", MessageIconType.Information, "OK", ""),
-            new MessageSetting("M147", "確認", "M147", "", MessageIconType.Information, "OK", ""),
+            new MessageSetting("M147", "確認", "マイナンバーが入力されていません。保存するマイナンバーを入力してください。", "", MessageIconType.Information, "OK", ""),
         };
 
         private static readonly Dictionary<string, string> StandardButtonText = new Dictionary<string, string>
