@@ -215,24 +215,24 @@ namespace Hand.Fendevio.Hotei37
                         # region [・改製前フラグ == なし or 頒布範囲=内部]　の場合は何もしない
                         // All of these must hold: X_NENBUN of 7 or less, a Kaiseimae setting of 0,
                         // and either no per-record condition or a record number inside
-                        // DataRows[3].
+                        // DataRows[0] (the KOBETU7 rows of the employee).
                         if ((base.DataManager["X_NENBUN"].I <= 7) && (ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption.Kaiseimae == 0) &&
-                            ((outrec_.Jyoken.個別判定要素 == "") || base.DataRows[3].Length > recno_))
+                            ((outrec_.Jyoken.個別判定要素 == "") || base.DataRows[0].Length > recno_))
                         {
                             DB.KOBETU2Row row = null;
                             DB.KOBETU5Row krow = null;
 
-                            // Records beyond DataRows[1] get no note. Indexing [0] below requires
+                            // Records beyond DataRows[0] get no note. Indexing [0] below requires
                             // a matching KOBETU2 row and a matching KOBETU5 row, or it throws.
-                            if (base.DataRows[1].Length > recno_)
+                            if (base.DataRows[0].Length > recno_)
                             {
                                 // 続紙の属する源泉項目の行を取得
                                 row = (DB.KOBETU2Row)base.DataManager.T.Tables["KOBETU2"].Select(
-                                    string.Format("VIEWIDX = {0}", base.DataRows[1][recno_]["VIEWIDX"]))[0];
+                                    string.Format("VIEWIDX = {0}", base.DataRows[0][recno_]["VIEWIDX"]))[0];
 
                                 // 個別情報 12 給与等が含まれているかをチェック
                                 krow = (DB.KOBETU5Row)base.DataManager.T.Tables["KOBETU5"].Select(
-                                    string.Format("VIEWIDX = {0}", base.DataRows[1][recno_]["VIEWIDX"]))[0];
+                                    string.Format("VIEWIDX = {0}", base.DataRows[0][recno_]["VIEWIDX"]))[0];
 
                                 // Both flags must be 1. The printed wording comes from the
                                 // KaiseimaeString setting.
