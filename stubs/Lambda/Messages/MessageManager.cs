@@ -148,7 +148,8 @@ namespace Hand.Fendevio.MahoujinCommon2
         {
             if (text_ == null) return "";
             if (args_ != null) for (int i = 0; i < args_.Length; i++) text_ = text_.Replace("<" + i + ">", args_[i] ?? "");
-            return text_;
+            // A place the caller gave nothing for shows nothing (M64 shown without its detail).
+            return System.Text.RegularExpressions.Regex.Replace(text_, "<[0-9]+>", "");
         }
 
         /// <summary>Makes the filled-in message for an ID (an unknown ID shows itself with OK).</summary>
