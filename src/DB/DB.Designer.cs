@@ -3838,7 +3838,7 @@ namespace Hand.Fendevio.Hotei37
         }
         public partial class YZRIUK1DataTable : HoteiTable<YZRIUK1Row>
         {
-            public YZRIUK1DataTable() : base("YZRIUK1", "VIEWIDX:i C1:i C2:i C3:m C4:i C11:m C12:s C13:s C14:s C15:m C16:b C17:b C18:s C19:s C21:m C22:m C23:m C24:m C25:m C26:m C27:m C28:m C29:m C30:m C41:m C42:m C43:m C44:m C45:m C46:m C47:m C48:m C49:m C50:m C61:m C62:m C63:m C64:m C65:m C66:m C67:m C68:m C69:m C70:m C80:m C91:s C92:s C93:m C94:m C95:m C96:m C97:m C98:m C99:s C100:s C101:s C102:s C103:s C104:s C112:s C113:s C114:s C115:m C118:s C119:s C121:m C122:m C123:m C124:m C125:m C126:m C127:m C128:m C129:m C130:m C141:m C142:m C143:m C144:m C145:m C146:m C147:m C148:m C149:m C150:m C161:m C162:m C163:m C164:m C165:m C166:m C167:m C168:m C169:m C170:m C180:m C191:s C192:s C193:m C194:m C195:m C196:m C197:m C198:s C199:s C200:s C201:s C202:s C203:s") { }
+            public YZRIUK1DataTable() : base("YZRIUK1", "VIEWIDX:i C1:i C2:i C3:m C4:i C11:m C12:s C13:s C14:s C15:s C16:b C17:b C18:s C19:s C21:s C22:s C23:s C24:s C25:m C26:m C27:i C28:i C29:i C30:m C41:s C42:s C43:s C44:s C45:m C46:m C47:i C48:i C49:i C50:m C61:s C62:s C63:s C64:s C65:m C66:m C67:i C68:i C69:i C70:m C80:m C91:s C92:s C93:m C94:m C95:m C96:m C97:m C98:m C99:s C100:s C101:s C102:s C103:s C104:s C112:s C113:s C114:s C115:s C118:s C119:s C121:s C122:s C123:s C124:s C125:m C126:m C127:i C128:i C129:i C130:m C141:s C142:s C143:s C144:s C145:m C146:m C147:i C148:i C149:i C150:m C161:s C162:s C163:s C164:s C165:m C166:m C167:i C168:i C169:i C170:m C180:m C191:s C192:s C193:m C194:m C195:m C196:m C197:m C198:s C199:s C200:s C201:s C202:s C203:s") { }
             protected override DataTable CreateInstance() { return new YZRIUK1DataTable(); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder rb) { return new YZRIUK1Row(rb); }
             public YZRIUK1Row NewYZRIUK1Row() { return (YZRIUK1Row)NewRow(); }
@@ -3857,40 +3857,40 @@ namespace Hand.Fendevio.Hotei37
             public string C12 { get => S(); set => Set(value); }
             public string C13 { get => S(); set => Set(value); }
             public string C14 { get => S(); set => Set(value); }
-            public decimal C15 { get => M(); set => Set(value); }
+            public string C15 { get => S(); set => Set(value); }
             public byte C16 { get => B(); set => Set(value); }
             public byte C17 { get => B(); set => Set(value); }
             public string C18 { get => S(); set => Set(value); }
             public string C19 { get => S(); set => Set(value); }
-            public decimal C21 { get => M(); set => Set(value); }
-            public decimal C22 { get => M(); set => Set(value); }
-            public decimal C23 { get => M(); set => Set(value); }
-            public decimal C24 { get => M(); set => Set(value); }
+            public string C21 { get => S(); set => Set(value); }
+            public string C22 { get => S(); set => Set(value); }
+            public string C23 { get => S(); set => Set(value); }
+            public string C24 { get => S(); set => Set(value); }
             public decimal C25 { get => M(); set => Set(value); }
             public decimal C26 { get => M(); set => Set(value); }
-            public decimal C27 { get => M(); set => Set(value); }
-            public decimal C28 { get => M(); set => Set(value); }
-            public decimal C29 { get => M(); set => Set(value); }
+            public int C27 { get => I(); set => Set(value); }
+            public int C28 { get => I(); set => Set(value); }
+            public int C29 { get => I(); set => Set(value); }
             public decimal C30 { get => M(); set => Set(value); }
-            public decimal C41 { get => M(); set => Set(value); }
-            public decimal C42 { get => M(); set => Set(value); }
-            public decimal C43 { get => M(); set => Set(value); }
-            public decimal C44 { get => M(); set => Set(value); }
+            public string C41 { get => S(); set => Set(value); }
+            public string C42 { get => S(); set => Set(value); }
+            public string C43 { get => S(); set => Set(value); }
+            public string C44 { get => S(); set => Set(value); }
             public decimal C45 { get => M(); set => Set(value); }
             public decimal C46 { get => M(); set => Set(value); }
-            public decimal C47 { get => M(); set => Set(value); }
-            public decimal C48 { get => M(); set => Set(value); }
-            public decimal C49 { get => M(); set => Set(value); }
+            public int C47 { get => I(); set => Set(value); }
+            public int C48 { get => I(); set => Set(value); }
+            public int C49 { get => I(); set => Set(value); }
             public decimal C50 { get => M(); set => Set(value); }
-            public decimal C61 { get => M(); set => Set(value); }
-            public decimal C62 { get => M(); set => Set(value); }
-            public decimal C63 { get => M(); set => Set(value); }
-            public decimal C64 { get => M(); set => Set(value); }
+            public string C61 { get => S(); set => Set(value); }
+            public string C62 { get => S(); set => Set(value); }
+            public string C63 { get => S(); set => Set(value); }
+            public string C64 { get => S(); set => Set(value); }
             public decimal C65 { get => M(); set => Set(value); }
             public decimal C66 { get => M(); set => Set(value); }
-            public decimal C67 { get => M(); set => Set(value); }
-            public decimal C68 { get => M(); set => Set(value); }
-            public decimal C69 { get => M(); set => Set(value); }
+            public int C67 { get => I(); set => Set(value); }
+            public int C68 { get => I(); set => Set(value); }
+            public int C69 { get => I(); set => Set(value); }
             public decimal C70 { get => M(); set => Set(value); }
             public decimal C80 { get => M(); set => Set(value); }
             public string C91 { get => S(); set => Set(value); }
@@ -3913,64 +3913,64 @@ namespace Hand.Fendevio.Hotei37
             public byte A_C113 { get => B(); set => Set(value); }
             public string C114 { get => S(); set => Set(value); }
             public byte A_C114 { get => B(); set => Set(value); }
-            public decimal C115 { get => M(); set => Set(value); }
+            public string C115 { get => S(); set => Set(value); }
             public byte A_C115 { get => B(); set => Set(value); }
             public string C118 { get => S(); set => Set(value); }
             public string C119 { get => S(); set => Set(value); }
-            public decimal C121 { get => M(); set => Set(value); }
+            public string C121 { get => S(); set => Set(value); }
             public byte A_C121 { get => B(); set => Set(value); }
-            public decimal C122 { get => M(); set => Set(value); }
+            public string C122 { get => S(); set => Set(value); }
             public byte A_C122 { get => B(); set => Set(value); }
-            public decimal C123 { get => M(); set => Set(value); }
+            public string C123 { get => S(); set => Set(value); }
             public byte A_C123 { get => B(); set => Set(value); }
-            public decimal C124 { get => M(); set => Set(value); }
+            public string C124 { get => S(); set => Set(value); }
             public byte A_C124 { get => B(); set => Set(value); }
             public decimal C125 { get => M(); set => Set(value); }
             public byte A_C125 { get => B(); set => Set(value); }
             public decimal C126 { get => M(); set => Set(value); }
-            public decimal C127 { get => M(); set => Set(value); }
+            public int C127 { get => I(); set => Set(value); }
             public byte A_C127 { get => B(); set => Set(value); }
-            public decimal C128 { get => M(); set => Set(value); }
+            public int C128 { get => I(); set => Set(value); }
             public byte A_C128 { get => B(); set => Set(value); }
-            public decimal C129 { get => M(); set => Set(value); }
+            public int C129 { get => I(); set => Set(value); }
             public byte A_C129 { get => B(); set => Set(value); }
             public decimal C130 { get => M(); set => Set(value); }
             public byte A_C130 { get => B(); set => Set(value); }
-            public decimal C141 { get => M(); set => Set(value); }
+            public string C141 { get => S(); set => Set(value); }
             public byte A_C141 { get => B(); set => Set(value); }
-            public decimal C142 { get => M(); set => Set(value); }
+            public string C142 { get => S(); set => Set(value); }
             public byte A_C142 { get => B(); set => Set(value); }
-            public decimal C143 { get => M(); set => Set(value); }
+            public string C143 { get => S(); set => Set(value); }
             public byte A_C143 { get => B(); set => Set(value); }
-            public decimal C144 { get => M(); set => Set(value); }
+            public string C144 { get => S(); set => Set(value); }
             public byte A_C144 { get => B(); set => Set(value); }
             public decimal C145 { get => M(); set => Set(value); }
             public byte A_C145 { get => B(); set => Set(value); }
             public decimal C146 { get => M(); set => Set(value); }
-            public decimal C147 { get => M(); set => Set(value); }
+            public int C147 { get => I(); set => Set(value); }
             public byte A_C147 { get => B(); set => Set(value); }
-            public decimal C148 { get => M(); set => Set(value); }
+            public int C148 { get => I(); set => Set(value); }
             public byte A_C148 { get => B(); set => Set(value); }
-            public decimal C149 { get => M(); set => Set(value); }
+            public int C149 { get => I(); set => Set(value); }
             public byte A_C149 { get => B(); set => Set(value); }
             public decimal C150 { get => M(); set => Set(value); }
             public byte A_C150 { get => B(); set => Set(value); }
-            public decimal C161 { get => M(); set => Set(value); }
+            public string C161 { get => S(); set => Set(value); }
             public byte A_C161 { get => B(); set => Set(value); }
-            public decimal C162 { get => M(); set => Set(value); }
+            public string C162 { get => S(); set => Set(value); }
             public byte A_C162 { get => B(); set => Set(value); }
-            public decimal C163 { get => M(); set => Set(value); }
+            public string C163 { get => S(); set => Set(value); }
             public byte A_C163 { get => B(); set => Set(value); }
-            public decimal C164 { get => M(); set => Set(value); }
+            public string C164 { get => S(); set => Set(value); }
             public byte A_C164 { get => B(); set => Set(value); }
             public decimal C165 { get => M(); set => Set(value); }
             public byte A_C165 { get => B(); set => Set(value); }
             public decimal C166 { get => M(); set => Set(value); }
-            public decimal C167 { get => M(); set => Set(value); }
+            public int C167 { get => I(); set => Set(value); }
             public byte A_C167 { get => B(); set => Set(value); }
-            public decimal C168 { get => M(); set => Set(value); }
+            public int C168 { get => I(); set => Set(value); }
             public byte A_C168 { get => B(); set => Set(value); }
-            public decimal C169 { get => M(); set => Set(value); }
+            public int C169 { get => I(); set => Set(value); }
             public byte A_C169 { get => B(); set => Set(value); }
             public decimal C170 { get => M(); set => Set(value); }
             public byte A_C170 { get => B(); set => Set(value); }
