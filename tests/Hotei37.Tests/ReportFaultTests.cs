@@ -60,6 +60,31 @@ namespace Hand.Fendevio.Hotei37.Tests
             }
         }
 
+        /// <summary>譲受けの対価: 物件の種類, 取得年 and amount typed into the first slot on its screen; the 一覧表 prints one detail line with them, and the slip previews.</summary>
+        [Fact]
+        public void TransferListPrintsOneLineForOneFilledSlot()
+        {
+            _main.TyouhyouShow("KFUDOU_KIHON", "KFUDOU_KIHON");
+            _main.TyouhyouShow("YZRIUK_TYOSYO", "YZRIUK_TYOSYO");
+            Application.DoEvents();
+            var screen = (FormMDIBaseHotei)_main.SearchChildForm("YZRIUK_TYOSYO");
+            foreach (var cell in new[] { new[] { "C21", "土地" }, new[] { "C27", "5" }, new[] { "C30", "1000000" } })
+            {
+                Assert.True(screen.MoveFieldNo("YZRIUK_D_1_" + cell[0], 0));
+                var box = (Hand.Fendevio.Lambda.Controls.laTextBox)screen.Row.Editor;
+                box.Text = cell[1];
+                box.LeaveCell();
+            }
+            Assert.Equal("土地", _main.DataManager.T.Tables["YZRIUK1"].Rows[0]["C21"]);
+
+            List<OutRecClass> items = Preview("YUZRRN_ITIRAN");
+            Func<string, IEnumerable<string>> printed = c => items.Where(o => o.FieldName.ToString() == "YZRIUK_D_1_" + c && o.IsPrint).Select(o => string.Join("", o.Text));
+            Assert.Equal(new[] { "土地" }, printed("C21"));
+            Assert.Equal(new[] { "5" }, printed("C27"));
+            Assert.Equal(new[] { "1,000,000" }, printed("C30"));
+            Assert.Contains("土地", Preview("YZRIUK_TYOSYO", c => { }).Select(o => string.Join("", o.Text)));
+        }
+
         /// <summary>白紙印刷 with no form ticked says in words that there is nothing to print.</summary>
         [Fact]
         public void NothingTickedToPrintIsSaidInWords()
