@@ -11,9 +11,10 @@
 #   - a place in a plain grid (label + cell pairs, as many pairs across as the row's width holds)
 #     and the moves between the cells in that order;
 #   - then the fields whose cells ImportClass asks for (GetCell), since it checks the imported values against
-#     those cells; where these take room, the columns the screen's code sets itself (serial and recipient
-#     numbers) come last;
-#   - each FixedCell a label: the field's caption, the name of the text import's item checked against its cell,
+#     those cells, and the fields it writes into the screen's rows (a date item's era, year, month and day);
+#     where these take room, the columns the screen's code sets itself (serial and recipient numbers) come last;
+#   - each FixedCell a label: the field's caption, the name of the text import's item checked against its cell
+#     (a date item's fields: the item's name with _元号, _年, _月, _日),
 #     else a comment beside the field in the code, else its name.
 #   The cells are read through any ComponentResourceManager of the designer code (resources, designMan, ...).
 # Entries are text read back through the cell types' TypeConverter (see stubs/Lambda/Controls/Cell.cs).
@@ -104,6 +105,12 @@ items = {name: dict(re.findall(r'\{\s*"(\d+)"\s*,\s*"([^"]+)"', body)) for name,
 parts = re.split(r'((?:\bcase\s+"?\d+"?\s*:\s*(?:/\*.*?\*/|//[^\n]*)?\s*)+)', text_of[os.path.join(SRC, 'ImportClass.cs')])
 for labels, block in zip(parts[1::2], parts[2::2]):
     fs = set(re.findall(r'GetCell\("([A-Z]+_D_\d+_C\d+)"\)', block))
+    d = re.search(r'GetDate\(\w+, out (\w+), out (\w+), out (\w+), out (\w+)', block)
+    if d and not fs:  # a date item: the fields it writes are its era, year, month and day as GetDate gives them
+        for t, n, c, v in re.findall(r'\(DB\.([A-Z]+)(\d+)Row\)dataRow\)\.(C\d+) = (\w+);', block):
+            name = items.get(IMPORT_ITEMS.get(t, ''), {}).get(re.search(r'\d+', labels).group())
+            if name and v in d.groups():
+                caption.setdefault('%s_D_%s_%s' % (t, n, c), name + '_' + ('元号', '年', '月', '日')[d.groups().index(v)])
     if len(fs) != 1:
         continue
     f = fs.pop()
@@ -174,7 +181,11 @@ def write_screen(cls, files):
     for f in FIELD.findall(code):
         if f not in named and ftype(f) is not None:
             named.append(f)
-    asked = [f for f in re.findall(r'GetCell\("(%s_D_\d+_C\d+)"\)' % ident, text_of[os.path.join(SRC, 'ImportClass.cs')])
+    imp = text_of[os.path.join(SRC, 'ImportClass.cs')]
+    setc = set(re.findall(r'\["(C\d+)"\]\s*=[^=]', code))
+    # and the fields the import writes into the screen's rows ((DB.KSYAIN1Row)dataRow).C55 = ...), but those the code sets itself
+    wrote = ['%s_D_%s_%s' % (ident, n, c) for n, c in re.findall(r'\(DB\.%s(\d+)Row\)dataRow\)\.(C\d+) =' % ident, imp) if c not in setc]
+    asked = [f for f in re.findall(r'GetCell\("(%s_D_\d+_C\d+)"\)' % ident, imp) + wrote
              if f not in named and ftype(f) is not None]
     named += sorted(set(asked), key=asked.index)
     own_ids |= {tid(f) for f in named}
@@ -187,7 +198,6 @@ def write_screen(cls, files):
     own_tables = [g for g in grid if g in tables] + sorted(t for t in tables if re.match(ident + r'\d+$', t) and t not in grid)
     rest_d = [f for t in own_tables for f in detail_fields(t)]
     if asked:  # the import's cells take room: of the rest, the columns the code sets itself through a DataRow (row["C1"] = ...) give way first
-        setc = set(re.findall(r'\["(C\d+)"\]\s*=[^=]', code))
         rest_d.sort(key=lambda f: DETAIL.match(f).group(3) in setc)
     rest_h = header_fields(ident)
     order = named + calc
