@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Hand.Fendevio.Lambda.Controls
@@ -71,11 +72,16 @@ namespace Hand.Fendevio.Lambda.Controls
             SelectAll();
         }
         public virtual void RefreshCell() { LoadCell(); }
-        /// <summary>Numbers without separators; text cut to the width the cell allows.</summary>
+        /// <summary>Numbers as the cell allows them (Row.GetDisplayValue), without separators: text that is no number leaves the
+        /// stored value; text cut to the width the cell allows.</summary>
         public virtual string GetEditValue()
         {
             if (Cell != null && Cell.ValueType != ValueType.String && Cell.ValueType != ValueType.CHR && Cell.ValueType != ValueType.Text)
-                return Text.Replace(",", "").Trim();
+            {
+                string t = Text.Replace(",", "").Trim(), v = Row.GetDisplayValue(Cell, t).Replace(",", "");
+                decimal d;
+                return v == "" && t != "" && !decimal.TryParse(t, NumberStyles.Number, CultureInfo.InvariantCulture, out d) ? EditorSupport.Stored(this, this) : v;
+            }
             var row = EditorSupport.RowOf(this);
             if (row != null && Cell != null) return Multiline ? row.MultiInputCheckStr(Cell, Text) : row.LimitInputCheckStr(Cell, Text);
             return Text;

@@ -156,7 +156,8 @@ namespace Hand.Fendevio.Lambda.Controls
             return shown.TryGetValue(fieldName + "#" + recordNum, out s) ? s : null;
         }
 
-        /// <summary>Text for a value as a cell shows it (numbers with thousands separators).</summary>
+        /// <summary>Text for a value as a cell shows it (numbers with thousands separators). A number cell shows a number only
+        /// ("" for other text) and of its integer digits the first MaxInt.</summary>
         public static string GetDisplayValue(Cell cell_, string text_)
         {
             if (cell_ == null || text_ == null) return text_ ?? "";
@@ -173,7 +174,9 @@ namespace Hand.Fendevio.Lambda.Controls
             if (cell_.ValueType == ValueType.Num || cell_.ValueType == ValueType.Numeric || cell_.ValueType == ValueType.NUMERIC || cell_.ValueType == ValueType.INTEGER)
             {
                 decimal d;
-                if (!decimal.TryParse(text_, NumberStyles.Number, CultureInfo.InvariantCulture, out d)) return text_;
+                if (!decimal.TryParse(text_, NumberStyles.Number, CultureInfo.InvariantCulture, out d)) return "";
+                string whole = decimal.Truncate(Math.Abs(d)).ToString(CultureInfo.InvariantCulture);
+                if (cell_.MaxInt > 0 && whole.Length > cell_.MaxInt) d = Math.Sign(d) * decimal.Parse(whole.Substring(0, cell_.MaxInt), CultureInfo.InvariantCulture);
                 if (d == 0 && cell_.ZeroBlank) return "";
                 return d.ToString((cell_.Comma ? "#,0" : "0") + (cell_.MaxDec > 0 ? "." + new string('0', cell_.MaxDec) : ""), CultureInfo.InvariantCulture);
             }
