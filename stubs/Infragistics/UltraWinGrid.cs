@@ -627,7 +627,7 @@ namespace Infragistics.Win.UltraWinGrid
             };
             _view.CellEndEdit += (s, e) =>
             {
-                if (_editingControl != null) { _editingControl.TextChanged -= OnEditingTextChanged; _editingControl = null; }
+                if (_editingControl != null) { _editingControl.TextChanged -= OnEditingTextChanged; _editingControl.KeyDown -= OnEditingKeyDown; _editingControl = null; }
                 AfterExitEditMode?.Invoke(this, EventArgs.Empty);
             };
             _view.CellBeginEdit += (s, e) =>
@@ -637,9 +637,10 @@ namespace Infragistics.Win.UltraWinGrid
             };
             _view.EditingControlShowing += (s, e) =>
             {
-                if (_editingControl != null) _editingControl.TextChanged -= OnEditingTextChanged;
+                if (_editingControl != null) { _editingControl.TextChanged -= OnEditingTextChanged; _editingControl.KeyDown -= OnEditingKeyDown; }
                 _editingControl = e.Control;
                 _editingControl.TextChanged += OnEditingTextChanged;
+                _editingControl.KeyDown += OnEditingKeyDown;
             };
             _view.CurrentCellDirtyStateChanged += (s, e) =>
             {
@@ -660,6 +661,12 @@ namespace Infragistics.Win.UltraWinGrid
             _view.MouseUp += (s, e) => OnMouseUp(e);
             _view.Click += (s, e) => OnClick(e);
             _view.DoubleClick += (s, e) => OnDoubleClick(e);
+        }
+
+        /// <summary>Enter and Tab end the edit, as the grid's keys do (under Mono they reach the editor itself, and the view kept editing).</summary>
+        private void OnEditingKeyDown(object sender, KeyEventArgs e)
+        {
+            if ((e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) && _view.IsCurrentCellInEditMode && _view.EndEdit()) e.Handled = true;
         }
 
         /// <summary>CellChange: raised as the active cell's editor text changes.</summary>
