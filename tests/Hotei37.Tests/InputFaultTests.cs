@@ -69,6 +69,8 @@ namespace Hand.Fendevio.Hotei37.Tests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
             var screen = (Table_KSYAIN)_main.ActiveMdiChild;
             Assert.Equal("KSYAIN_D_1_C55", screen.GetActiveFldNo());
+            // The 特別徴収/普通徴収 radio panel shows only while its own cell is entered: it covered the date's cells.
+            Assert.False(Field<Control>(screen, "laRadioGroup1").Visible);
             foreach (string[] typed in new[] { new[] { "C55", "昭" }, new[] { "C56", "50" }, new[] { "C53", "4" }, new[] { "C54", "1" } })
                 Type(screen, "KSYAIN_D_1_" + typed[0], typed[1]);
 

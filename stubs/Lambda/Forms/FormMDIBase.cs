@@ -104,7 +104,8 @@ namespace Hand.Fendevio.Lambda
 
         private void Hook(Control c)
         {
-            if (!(c is laRadioGroup) && c.Parent != null && !(c.Parent is Row)) c.Visible = false;
+            // A designer editor (a radio group too) shows only while its cell is entered: the screens hide a radio group when another cell is.
+            if (c.Parent != null && !(c.Parent is Row)) c.Visible = false;
             c.Leave += (s, e) => { var ed = s as IInputCompo; if (ed != null && ed.Cell != null && row != null && row.Editor == s) ed.LeaveCell(); };
             if (c is laCheckBox) ((laCheckBox)c).CheckedChanged += (s, e) => { var ed = (IInputCompo)s; if (ed.Cell != null && row != null && row.Editor == s && enterDepth == 0) ed.LeaveCell(); };
         }
