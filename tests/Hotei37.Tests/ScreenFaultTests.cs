@@ -11,32 +11,8 @@ using Xunit;
 namespace Hand.Fendevio.Hotei37.Tests
 {
     /// <summary>Faults seen by typing on the screens (issue 28): the name list, 提出区分設定, the check's jump.</summary>
-    [Collection("MainWindow")]
-    public class ScreenFaultTests : MainWindowFixture
+    public partial class ScreenTests
     {
-        private readonly DataManager D;
-        private readonly NewDataWindow.AnsweringMessages messages = new NewDataWindow.AnsweringMessages();
-
-        public ScreenFaultTests()
-        {
-            _main = NewDataWindow.Start(messages);
-            D = _main.DataManager;
-        }
-
-        public override void Dispose()
-        {
-            D.IsDataAlive = false;
-            base.Dispose();
-        }
-
-        private T Open<T>(string id_, string kubun_, string text_) where T : FormMDIBaseHotei
-        {
-            _main.MDIFormShow(id_, kubun_, text_);
-            T screen = _main.MdiChildren.OfType<T>().First();
-            screen.MessageMan = messages;
-            return screen;
-        }
-
         private static string[] Names(FormMDIBaseHotei screen_)
         {
             return screen_.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + "").ToArray();

@@ -19,7 +19,7 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// screen's row list in code.
     /// </summary>
     [Collection("MainWindow")]
-    public class ScreenTests : MainWindowFixture
+    public partial class ScreenTests : MainWindowFixture
     {
         private readonly DataManager D;
         private readonly NewDataWindow.AnsweringMessages messages = new NewDataWindow.AnsweringMessages();
