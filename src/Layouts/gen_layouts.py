@@ -287,6 +287,20 @@ def write_screen(cls, files):
                 if os.environ.get('DEBUG'): print('reuse', cls, row, part, nc, len(fields))
             fields.append(f)
         fields.sort(key=colorder)  # the chosen fields in their columns' order
+        # rows the screen's code takes away under a setting (Table_KSYAIN.OnLoad: the cells at Y 5*3 to 6*3 when
+        # KKIHON_T_1_1_21 is set) hold only what the import gives up under it: the field whose moves the code unlinks
+        # and the column after it (取込用ID C42, パスワード C43); the other fields go on below those rows
+        place = {}
+        gone = re.search(r'Location\.Y >= \((\d+) \* 3\) && \w+\.Location\.Y <= \((\d+) \* 3\)', code)
+        to = re.search(r'MoveDown == @?"(\w+)"', code)
+        if gone and to and part == 'Meisai' and to.group(1) in fields and re.search(r'RowList \w+ = this\.%s;' % row, code):
+            a, b = int(gone.group(1)), int(gone.group(2))
+            g = fields[fields.index(to.group(1)):][:ncols]
+            rest = [f for f in fields if f not in g]
+            fields = rest[:a * ncols] + g + rest[a * ncols:]
+            for i in range(nc):
+                k = i - a * ncols - len(g)
+                place[i] = divmod(i, ncols) if k < 0 else (b + 1 + k // ncols, k % ncols)
         if part in ('Meisai', ''):
             meisai_fields[row] = fields
         ref = fields or meisai_fields.get(row) or []
@@ -299,8 +313,8 @@ def write_screen(cls, files):
                 stats['fixed'] += 1
             continue
         for i in range(slots):
-            x = (i % ncols) * (LABEL_W + CELL_W + 1)
-            y = (i // ncols) * H
+            r, c = place.get(i, divmod(i, ncols))
+            x, y = c * (LABEL_W + CELL_W + 1), r * H
             if i < nf:
                 txt = label(ref[i % len(ref)]) if ref else row
                 # labels beyond the section's cells name its fields again, hidden (no label without its cell)

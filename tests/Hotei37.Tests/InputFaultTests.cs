@@ -75,6 +75,11 @@ namespace Hand.Fendevio.Hotei37.Tests
                 Type(screen, "KSYAIN_D_1_" + typed[0], typed[1]);
 
             Assert.Equal(new object[] { "昭", 50, 4, 1 }, new[] { emp["C55"], emp["C56"], emp["C53"], emp["C54"] });
+            // 入社年月日 too: its cells are not among those the screen takes away for new data (取込用ID, パスワード).
+            Assert.NotEqual(0, D["KKIHON_T_1_1_21"].I);
+            foreach (string[] typed in new[] { new[] { "C32", "令" }, new[] { "C25", "3" }, new[] { "C26", "4" }, new[] { "C27", "1" } })
+                Type(screen, "KSYAIN_D_1_" + typed[0], typed[1]);
+            Assert.Equal(new object[] { "令", 3, 4, 1 }, new[] { emp["C32"], emp["C25"], emp["C26"], emp["C27"] });
             Assert.Empty(check().Items);
             Assert.Equal("M129", messages.Shown.Single().ID);
         }
