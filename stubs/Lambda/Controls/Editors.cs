@@ -78,9 +78,9 @@ namespace Hand.Fendevio.Lambda.Controls
         {
             if (Cell != null && Cell.ValueType != ValueType.String && Cell.ValueType != ValueType.CHR && Cell.ValueType != ValueType.Text)
             {
-                string t = Text.Replace(",", "").Trim(), v = Row.GetDisplayValue(Cell, t).Replace(",", "");
+                string t = Text.Replace(",", "").Trim();
                 decimal d;
-                return v == "" && t != "" && !decimal.TryParse(t, NumberStyles.Number, CultureInfo.InvariantCulture, out d) ? EditorSupport.Stored(this, this) : v;
+                return t != "" && !decimal.TryParse(t, NumberStyles.Number, CultureInfo.InvariantCulture, out d) ? EditorSupport.Stored(this, this) : Row.GetDisplayValue(Cell, t).Replace(",", "");
             }
             var row = EditorSupport.RowOf(this);
             if (row != null && Cell != null) return Multiline ? row.MultiInputCheckStr(Cell, Text) : row.LimitInputCheckStr(Cell, Text);
