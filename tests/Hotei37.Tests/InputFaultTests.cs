@@ -6,28 +6,16 @@ using System.Reflection;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.MyNumberInput;
 using Hand.Fendevio.SchemaCheck;
-using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
 {
-    /// <summary>What the input screens take: 社員情報's birth date, a number cell, a text import's amount, a personal number.</summary>
+    /// <summary>What the input screens take: 社員情報's birth date, a number cell, a text import's amount.</summary>
     [Collection("MainWindow")]
     public class InputFaultTests : MainWindowFixture
     {
         private readonly NewDataWindow.AnsweringMessages messages = new NewDataWindow.AnsweringMessages();
-
-        private static T Field<T>(object o_, string name_)
-        {
-            for (Type t = o_.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name_, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o_);
-            }
-            throw new MissingFieldException(name_);
-        }
 
         /// <summary>Enters the screen's cell of the field and types the text into it, as a user does.</summary>
         private static void Type(FormMDIBase screen_, string field_, string text_)
@@ -121,48 +109,6 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Contains(messages.Shown, m => m.MessageDetail.Contains("データ型変換エラー"));
             DataRow pay = D.T.Tables["KMESAI1"].Select("VIEWIDX = " + emp["C1"])[0];
             Assert.Equal(new[] { "0", "5000" }, new[] { pay["C1301"], pay["C1304"] }.Select(Convert.ToString));
-        }
-
-        [Fact]
-        public void EnterEndsTheEditOfAPersonalNumber()
-        {
-            // Saved data of two employees (MyNumberTests' way), the dialog on 社員情報, the first one's number typed.
-            ConfigManager.GetInstance().Setting.DataFolder = _dir;
-            Start();
-            Click(_main, "新規作成");
-            DataManager d = _main.DataManager;
-            d.InvokeEvent = false;
-            d["X_TYOSYUGIMUSYANM"].S = "株式会社テスト";
-            foreach (string t in new[] { "KSYAIN1", "KOBETU1", "KOBETU2", "KOBETU6" }) d.CreateInitDBRows(t, 2);
-            DataRow[] emp = d.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
-            for (int i = 0; i < 2; i++) { emp[i]["C1"] = i + 1; emp[i]["C14"] = i == 0 ? "山田　太郎" : "佐藤　花子"; }
-            d.InvokeEvent = true;
-            d.Modified = true;
-            d.FilePath = Path.Combine(_dir, "data" + ConfigManager.DataFileExtension);
-            Click(_main, "上書き");
-            string after = null;
-            WhenShown<MyNumberInputDialogHotei2>(dlg =>
-            {
-                try
-                {
-                    MynumberGridKSYAIN grid = Field<MynumberGridKSYAIN>(dlg, "mynumberGrid1");
-                    DataGridView view = grid.Controls.OfType<DataGridView>().Single();
-                    Field<TabControl>(dlg, "tabControl1").SelectedIndex = 1;
-                    Application.DoEvents();
-                    UltraGridCell cell = grid.Rows[view.Rows.Cast<DataGridViewRow>().First(r => r.Visible).Index].Cells["Number"];
-                    grid.ActiveCell = cell;
-                    grid.PerformAction(UltraGridAction.EnterEditMode);
-                    view.EditingControl.Text = "123456789018";
-                    // Enter as Mono hands it on: a key-down message to the editor's window.
-                    Message enter = Message.Create(view.EditingControl.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero);
-                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view.EditingControl, new object[] { enter });
-                    after = view.IsCurrentCellInEditMode + " " + cell.Text;
-                }
-                finally { dlg.Close(); }
-            });
-            _main.TyouhyouShow("MNUMIN_MYNUM", "マイナンバー入力");
-
-            Assert.Equal("False 123456789018", after);
         }
     }
 }

@@ -44,16 +44,6 @@ namespace Hand.Fendevio.Hotei37.Tests
             return d;
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
         [Fact]
         public void GridCheckDigitRuleRefusesAWrongPersonalOrCorporateNumber()
         {
@@ -91,16 +81,6 @@ namespace Hand.Fendevio.Hotei37.Tests
         {
             SchemaUtility.DefinitionFile = _definition;
             base.Dispose();
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
         }
 
         /// <summary>New data of a payer with two employees, saved; FormMain started.</summary>
@@ -326,6 +306,36 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal("氏名", error.Mei);
             Assert.Equal(1, error.RowIndex);
             Assert.Equal("入力が必要です。", error.Message);
+        }
+
+        [Fact]
+        public void EnterEndsTheEditOfAPersonalNumber()
+        {
+            // The dialog on 社員情報, the first employee's number typed.
+            StartWithTwoEmployees();
+            string after = null;
+            WhenShown<MyNumberInputDialogHotei2>(dlg =>
+            {
+                try
+                {
+                    MynumberGridKSYAIN grid = Field<MynumberGridKSYAIN>(dlg, "mynumberGrid1");
+                    DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+                    Field<TabControl>(dlg, "tabControl1").SelectedIndex = 1;
+                    Application.DoEvents();
+                    UltraGridCell cell = grid.Rows[view.Rows.Cast<DataGridViewRow>().First(r => r.Visible).Index].Cells["Number"];
+                    grid.ActiveCell = cell;
+                    grid.PerformAction(UltraGridAction.EnterEditMode);
+                    view.EditingControl.Text = "123456789018";
+                    // Enter as Mono hands it on: a key-down message to the editor's window.
+                    Message enter = Message.Create(view.EditingControl.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero);
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view.EditingControl, new object[] { enter });
+                    after = view.IsCurrentCellInEditMode + " " + cell.Text;
+                }
+                finally { dlg.Close(); }
+            });
+            _main.TyouhyouShow("MNUMIN_MYNUM", "マイナンバー入力");
+
+            Assert.Equal("False 123456789018", after);
         }
     }
 }

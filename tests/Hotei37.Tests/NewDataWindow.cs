@@ -59,6 +59,17 @@ namespace Hand.Fendevio.Hotei37.Tests
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
+        /// <summary>A field of a form or control, public or not (its own or a base class's).</summary>
+        protected static T Field<T>(object o_, string name_)
+        {
+            for (Type t = o_.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name_, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o_);
+            }
+            throw new MissingFieldException(name_);
+        }
+
         /// <summary>Closes the main window without saving its data.</summary>
         protected void CloseMain()
         {

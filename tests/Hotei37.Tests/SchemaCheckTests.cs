@@ -18,16 +18,6 @@ namespace Hand.Fendevio.Hotei37.Tests
     {
         private readonly NewDataWindow.AnsweringMessages messages = new NewDataWindow.AnsweringMessages();
 
-        private static T Field<T>(object o_, string name_)
-        {
-            for (Type t = o_.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name_, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o_);
-            }
-            throw new MissingFieldException(name_);
-        }
-
         /// <summary>Runs データチェック from the tree and returns the error list.</summary>
         private ListView RunCheck()
         {
