@@ -998,11 +998,11 @@ namespace Hand.Fendevio.Hotei37
                                                     break;
                                                 case 14:        /*被扶養者数*/
                                                     this.checkInputVal(outData, itemMei, fileName, i, errMsgAlert, false, _formMDI2.GetCell("KMESAI_D_1_C1311")); break;
-                                                case 16:        /*報酬月額1*/
+                                                case 15:        /*報酬月額1*/
                                                     this.checkInputVal(outData, itemMei, fileName, i, errMsgAlert, false, _formMDI2.GetCell("KMESAI_D_1_C1312")); break;
-                                                case 17:        /*報酬月額2*/
+                                                case 16:        /*報酬月額2*/
                                                     this.checkInputVal(outData, itemMei, fileName, i, errMsgAlert, false, _formMDI2.GetCell("KMESAI_D_1_C1313")); break;
-                                                case 20:        /*2次端数調整額*/
+                                                case 19:        /*2次端数調整額*/
                                                     this.checkInputVal(outData, itemMei, fileName, i, errMsgAlert, false, _formMDI2.GetCell("KMESAI_D_1_C1316")); break;
                                             }
                                         }

@@ -15,6 +15,7 @@
 #     where these take room, the columns the screen's code sets itself (serial and recipient numbers) come last;
 #   - each FixedCell a label: the field's caption, the name of the text import's item checked against its cell
 #     (a date item's fields: the item's name with _元号, _年, _月, _日),
+#     or of an item it leaves to the calculation, between two such items as its column between theirs,
 #     else a comment beside the field in the code, else its name.
 #   The cells are read through any ComponentResourceManager of the designer code (resources, designMan, ...).
 # Entries are text read back through the cell types' TypeConverter (see stubs/Lambda/Controls/Cell.cs).
@@ -102,6 +103,7 @@ IMPORT_ITEMS = {'KSITYO': 'KSITYO_ITEM', 'KSYAIN': 'KSYAIN_ITEM_NENCHO', 'KOBETU
                 'KFUDOU': 'KJUKYU_ITEM', 'KMESAI': 'KYUYO_SYOUYO_ITEM', 'GOTRAN': 'GOTRAN_ITEM'}
 items = {name: dict(re.findall(r'\{\s*"(\d+)"\s*,\s*"([^"]+)"', body)) for name, body in
          re.findall(r'string\[,\] (\w+_ITEM\w*) = \{(.*?)\};', text_of[os.path.join(SRC, 'TextImportManager.cs')], re.S)}
+stored = {}  # the cell each import item is checked against or stored in, by item list and item number
 parts = re.split(r'((?:\bcase\s+"?\d+"?\s*:\s*(?:/\*.*?\*/|//[^\n]*)?\s*)+)', text_of[os.path.join(SRC, 'ImportClass.cs')])
 for labels, block in zip(parts[1::2], parts[2::2]):
     fs = set(re.findall(r'GetCell\("([A-Z]+_D_\d+_C\d+)"\)', block))
@@ -114,9 +116,24 @@ for labels, block in zip(parts[1::2], parts[2::2]):
     if len(fs) != 1:
         continue
     f = fs.pop()
-    name = items.get(IMPORT_ITEMS.get(tid(f), ''), {}).get(re.search(r'\d+', labels).group())
+    n = re.search(r'\d+', labels).group()
+    stored.setdefault(IMPORT_ITEMS.get(tid(f), ''), {}).setdefault(int(n), f)
+    name = items.get(IMPORT_ITEMS.get(tid(f), ''), {}).get(n)
     if name and f not in caption:
         caption[f] = name
+# items the import reads but does not store (totals the calculation makes) lie in the item list between stored items as
+# their columns lie between those items' cells: where as many items as columns lie between, they name those columns in
+# order (給与・賞与's 控除額計 and 差引支給額 between その他控除額 C1313 and 扶養者数 C1316)
+for lst, got in stored.items():
+    ns = sorted(got)
+    for a, b in zip(ns, ns[1:]):
+        fa, fb = DETAIL.match(got[a]), DETAIL.match(got[b])
+        ca, cb = int(fa.group(3)[1:]), int(fb.group(3)[1:])
+        if fa.group(1, 2) == fb.group(1, 2) and b - a > 1 and cb - ca == b - a:
+            for k in range(1, b - a):
+                f = '%s_D_%s_C%d' % (fa.group(1), fa.group(2), ca + k)
+                if str(a + k) in items.get(lst, {}) and ftype(f) is not None:
+                    caption.setdefault(f, items[lst][str(a + k)])
 def group_comments(lines):
     # case labels falling through together where only some carry a comment: a comment after the group's first
     # label tells of the group, not of its own field (`case "KOBETU_D_2_C441": //続柄` among the dependants' names)
