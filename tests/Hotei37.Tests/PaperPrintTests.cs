@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,40 +28,38 @@ namespace Hand.Fendevio.Hotei37.Tests
 
         private static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
-        /// <summary>The text of the next PDF the PDF printer writes (waits for it), whitespace dropped.</summary>
-        private static string NextPdf(string[] before_)
+        /// <summary>The text of the next PDF the PDF printer writes (waits for it), as pdftotext with options_ gives it.</summary>
+        private static string NextPdf(string[] before_, string options_)
         {
             for (int i = 0; i < 120; i++, Thread.Sleep(500))
             {
                 string pdf = Directory.Exists(PdfFolder) ? Directory.GetFiles(PdfFolder, "*.pdf").Except(before_).FirstOrDefault() : null;
                 if (pdf == null) continue;
-                var psi = new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+                var psi = new ProcessStartInfo("pdftotext", options_ + " \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
                 using (Process p = Process.Start(psi))
                 {
                     string text = p.StandardOutput.ReadToEnd();
                     p.WaitForExit();
                     if (p.ExitCode != 0 || text.Trim().Length == 0) continue;
                     File.Delete(pdf);
-                    return Regex.Replace(text, @"\s", "");
+                    return text;
                 }
             }
             throw new TimeoutException("the PDF printer wrote nothing");
         }
 
-        /// <summary>The fee statement previewed, then printed from the preview's 印刷 on the PDF printer: the
-        /// page holds every item the preview shows (its field name, then its value), not only its left part.</summary>
-        [Fact]
-        public void PrintedSlipShowsEveryValueOfThePreview()
+        /// <summary>The fee statement previewed, then printed from the preview's 印刷 on the PDF printer: the items
+        /// of the preview's page, and the printed PDF as pdftotext with options_ gives it.</summary>
+        private string PrintFromPreview(string options_, out List<OutRecClass> page_)
         {
             string[] before = Directory.Exists(PdfFolder) ? Directory.GetFiles(PdfFolder, "*.pdf") : new string[0];
             _main.TyouhyouShow("HOUSYU_TYOSYO", "HOUSYU_TYOSYO");
             Application.DoEvents();
             _main.SearchChildForm("HOUSYU_TYOSYO").Activate();
-            string[] shown = null;
+            List<OutRecClass> page = null;
             WhenShown<PrintPreviewDialog>(v =>
             {
-                shown = v.Document.Pages.Single().Where(o => o.IsPrint && !o.FieldName.ToString().StartsWith("<"))
-                    .Select(o => Regex.Replace(o.FieldName + string.Join("", o.Text), @"\s", "")).ToArray();
+                page = v.Document.Pages.Single();
                 WhenShown<PrintKobetsuDialog>(k =>
                 {
                     All(k).OfType<ComboBox>().Single().Text = "PDF";
@@ -69,10 +69,33 @@ namespace Hand.Fendevio.Hotei37.Tests
                 v.Close();
             });
             Click(_main, "印刷プレビュー");
+            page_ = page;
+            return NextPdf(before, options_);
+        }
 
-            string printed = NextPdf(before);
+        /// <summary>The printed page holds every item the preview shows (its field name, then its value), not only its left part.</summary>
+        [Fact]
+        public void PrintedSlipShowsEveryValueOfThePreview()
+        {
+            List<OutRecClass> page;
+            string printed = Regex.Replace(PrintFromPreview("-layout", out page), @"\s", "");
+            string[] shown = page.Where(o => o.IsPrint && !o.FieldName.ToString().StartsWith("<"))
+                .Select(o => Regex.Replace(o.FieldName + string.Join("", o.Text), @"\s", "")).ToArray();
             Assert.Contains("HOUSYU_D_4_C115500,000", shown);
             Assert.Empty(shown.Where(s => !printed.Contains(s)));
+        }
+
+        /// <summary>The printed text has the preview's size: an amount is as wide in points as at its font in the preview.</summary>
+        [Fact]
+        public void PrintedTextHasThePreviewsSize()
+        {
+            List<OutRecClass> page;
+            Match word = Regex.Match(PrintFromPreview("-bbox", out page), @"xMin=""([\d.]+)"" yMin=""[\d.]+"" xMax=""([\d.]+)"" yMax=""[\d.]+"">500,000<");
+            float printed = float.Parse(word.Groups[2].Value) - float.Parse(word.Groups[1].Value), shown;
+            using (var image = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(image))
+                shown = g.MeasureString("500,000", page.Single(o => o.FieldName.ToString() == "HOUSYU_D_4_C115").Font).Width * 72f / g.DpiX;
+            Assert.InRange(printed / shown, 0.95f, 1.05f);
         }
 
         /// <summary>白紙印刷, tab 源泉徴収票: each form ticked prints its pages; nothing ticked says so (M92).</summary>

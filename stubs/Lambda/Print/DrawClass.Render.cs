@@ -194,7 +194,9 @@ namespace Hand.Fendevio.Lambda.Print
         }
 
         /// <summary>Draws one item. Layout positions are millimetres from the page's top left corner;
-        /// they are turned into the page's units here (PageUnits), fonts too.</summary>
+        /// they are turned into the page's units here (PageUnits), fonts too: in world units, as libgdiplus
+        /// draws a font at its size in 96 dpi pixels taken as page units (a font in points came out 96/72 too
+        /// large on a page in points) and gives a font's height in the page's units only from GetHeight().</summary>
         protected virtual void DrawItem(Graphics g_, OutRecClass rec_)
         {
             SizeF k = PageUnits(g_);
@@ -228,14 +230,14 @@ namespace Hand.Fendevio.Lambda.Print
                         // Items bound to a data field show its name before the text; the others only their text.
                         if (label.StartsWith("<") || rec_.Jyoken.実体なし) label = "";
                         float mm = rec_.Font.SizeInPoints * 25.4f / 72f;
-                        using (var font = new Font(rec_.Font.FontFamily, Math.Max(1f, mm * ky), rec_.Font.Style, g_.PageUnit))
-                        using (var small = new Font(FontFamily.GenericSansSerif, Math.Max(1f, r.Height * 0.45f), FontStyle.Regular, g_.PageUnit))
+                        using (var font = new Font(rec_.Font.FontFamily, Math.Max(1f, mm * ky), rec_.Font.Style, GraphicsUnit.World))
+                        using (var small = new Font(FontFamily.GenericSansSerif, Math.Max(1f, r.Height * 0.45f), FontStyle.Regular, GraphicsUnit.World))
                         {
                             // Drawn from a point, not into a rectangle: text is not clipped to its box.
                             float labelWidth = label.Length == 0 ? 0 : Math.Min(r.Width * 0.45f, g_.MeasureString(label, small).Width);
-                            if (label.Length > 0) g_.DrawString(label, small, Brushes.Gray, r.X, r.Y + Math.Max(0f, r.Height - small.GetHeight(g_)));
+                            if (label.Length > 0) g_.DrawString(label, small, Brushes.Gray, r.X, r.Y + Math.Max(0f, r.Height - small.GetHeight()));
                             float avail = Math.Max(0f, r.Width - labelWidth);
-                            float lineHeight = font.GetHeight(g_);
+                            float lineHeight = font.GetHeight();
                             float y = lines.Length == 1 ? r.Y + Math.Max(0f, r.Height - lineHeight) : r.Y;
                             foreach (string line in lines)
                             {
