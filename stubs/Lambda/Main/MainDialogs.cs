@@ -543,15 +543,15 @@ namespace Hand.Fendevio.Lambda
         /// <summary>Copies the log into a data set (for printing).</summary>
         protected void MakeDataSet(DataSet ds_) { ds_.Merge(backupDB); }
 
-        /// <summary>Adds one entry to the log file.</summary>
-        public static void AddLog(string shubetsu_, string fileName_, string source_, string destination_, string result_, string name_)
+        /// <summary>Adds one entry to the log file (kind_: the file's 種類, kept in EXT1).</summary>
+        public static void AddLog(string shubetsu_, string fileName_, string source_, string destination_, string result_, string name_, string kind_ = "")
         {
             DataSet ds = NewLog();
             if (File.Exists(LogFilePath)) ds.ReadXml(LogFilePath);
             DataTable t = ds.Tables["LOGLST"];
             DataRow r = t.NewRow();
             r["SHUBETSU"] = shubetsu_; r["FILENAME"] = fileName_; r["SOURCE"] = source_; r["DESTINATION"] = destination_;
-            r["RESULT"] = result_; r["NO"] = (t.Rows.Count + 1).ToString(); r["NAME"] = name_; r["DATETIME"] = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+            r["RESULT"] = result_; r["NO"] = (t.Rows.Count + 1).ToString(); r["NAME"] = name_; r["EXT1"] = kind_; r["DATETIME"] = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             t.Rows.Add(r);
             Directory.CreateDirectory(ConfigManager.SettingFolder);
             ds.WriteXml(LogFilePath);
@@ -645,7 +645,8 @@ namespace Hand.Fendevio.Lambda
                     catch (IOException ex) { result = ex.Message; }
                     catch (UnauthorizedAccessException ex) { result = ex.Message; }
                 }
-                FormBackupLogBase.AddLog(Text, name, SourceFolder, DestinationFolder, result, new MahoujinData(src).ItItem("X_TYOSYUGIMUSYANM"));
+                MahoujinData md = new MahoujinData(src);
+                FormBackupLogBase.AddLog(Text, name, SourceFolder, DestinationFolder, result, md.ItItem("X_TYOSYUGIMUSYANM"), md.ItItem("X_SOSINKUBUN") == "0" ? "新規分" : md.ItItem("X_SOSINKUBUN") == "1" ? "訂正分" : "");
                 if (result != "正常終了") why += Environment.NewLine + name + "：" + result;
             }
             MessageBox.Show(this, n.ToString() + "件の" + Text + "が終わりました。" + why, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
