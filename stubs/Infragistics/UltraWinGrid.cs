@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
 
@@ -286,12 +287,21 @@ namespace Infragistics.Win.UltraWinGrid
                 if (value && (view.CurrentRow == ViewRow || bs != null && bs.Position == ViewRow.Index))
                 {
                     // The current row and the row at the currency manager's position cannot be hidden: the current
-                    // cell moves to another shown row first; with none, the position moves to another row.
+                    // cell moves to another shown row first; with none, the position moves to another row. The list's
+                    // only row keeps the position, which is put aside while the row is hidden (the grid hides every row).
                     DataGridViewCell next = null;
                     foreach (DataGridViewRow r in view.Rows)
                         if (r != ViewRow && r.Visible && !r.IsNewRow) { foreach (DataGridViewCell c in r.Cells) if (c.Visible) { next = c; break; } if (next != null) break; }
                     if (next == null && bs != null && bs.Count > 1) bs.Position = ViewRow.Index == 0 ? 1 : 0;
                     view.CurrentCell = next;
+                    if (bs != null && bs.Count == 1)
+                    {
+                        FieldInfo position = typeof(CurrencyManager).GetField("listposition", BindingFlags.Instance | BindingFlags.NonPublic);
+                        object old = position.GetValue(bs.CurrencyManager);
+                        position.SetValue(bs.CurrencyManager, -1);
+                        try { ViewRow.Visible = false; } finally { position.SetValue(bs.CurrencyManager, old); }
+                        return;
+                    }
                 }
                 ViewRow.Visible = !value;
             }

@@ -68,7 +68,7 @@ namespace Hand.Fendevio.Hotei37.Tests
     /// refused licence: the test calls FormMain's own handlers and answers each dialog as it shows.
     /// </summary>
     [Collection("MainWindow")]
-    public class MyNumberMainWindowTests : MainWindowFixture
+    public partial class MyNumberMainWindowTests : MainWindowFixture
     {
         private readonly string _definition = SchemaUtility.DefinitionFile;
 
