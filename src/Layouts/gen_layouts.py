@@ -107,18 +107,19 @@ stored = {}  # the cell each import item is checked against or stored in, by ite
 parts = re.split(r'((?:\bcase\s+"?\d+"?\s*:\s*(?:/\*.*?\*/|//[^\n]*)?\s*)+)', text_of[os.path.join(SRC, 'ImportClass.cs')])
 for labels, block in zip(parts[1::2], parts[2::2]):
     fs = set(re.findall(r'GetCell\("([A-Z]+_D_\d+_C\d+)"\)', block))
+    item = re.search(r'\d+', labels).group()
     d = re.search(r'GetDate\(\w+, out (\w+), out (\w+), out (\w+), out (\w+)', block)
     if d and not fs:  # a date item: the fields it writes are its era, year, month and day as GetDate gives them
         for t, n, c, v in re.findall(r'\(DB\.([A-Z]+)(\d+)Row\)dataRow\)\.(C\d+) = (\w+);', block):
-            name = items.get(IMPORT_ITEMS.get(t, ''), {}).get(re.search(r'\d+', labels).group())
+            name = items.get(IMPORT_ITEMS.get(t, ''), {}).get(item)
             if name and v in d.groups():
                 caption.setdefault('%s_D_%s_%s' % (t, n, c), name + '_' + ('元号', '年', '月', '日')[d.groups().index(v)])
     if len(fs) != 1:
         continue
     f = fs.pop()
-    n = re.search(r'\d+', labels).group()
-    stored.setdefault(IMPORT_ITEMS.get(tid(f), ''), {}).setdefault(int(n), f)
-    name = items.get(IMPORT_ITEMS.get(tid(f), ''), {}).get(n)
+    lst = IMPORT_ITEMS.get(tid(f), '')
+    stored.setdefault(lst, {}).setdefault(int(item), f)
+    name = items.get(lst, {}).get(item)
     if name and f not in caption:
         caption[f] = name
 # items the import reads but does not store (totals the calculation makes) lie in the item list between stored items as

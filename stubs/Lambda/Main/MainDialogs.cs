@@ -646,7 +646,8 @@ namespace Hand.Fendevio.Lambda
                     catch (UnauthorizedAccessException ex) { result = ex.Message; }
                 }
                 MahoujinData md = new MahoujinData(src);
-                FormBackupLogBase.AddLog(Text, name, SourceFolder, DestinationFolder, result, md.ItItem("X_TYOSYUGIMUSYANM"), md.ItItem("X_SOSINKUBUN") == "0" ? "新規分" : md.ItItem("X_SOSINKUBUN") == "1" ? "訂正分" : "");
+                string kubun = md.ItItem("X_SOSINKUBUN");
+                FormBackupLogBase.AddLog(Text, name, SourceFolder, DestinationFolder, result, md.ItItem("X_TYOSYUGIMUSYANM"), kubun == "0" ? "新規分" : kubun == "1" ? "訂正分" : "");
                 if (result != "正常終了") why += Environment.NewLine + name + "：" + result;
             }
             MessageBox.Show(this, n.ToString() + "件の" + Text + "が終わりました。" + why, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
