@@ -390,6 +390,7 @@ namespace Hand.Fendevio.Hotei37 {
                 D[string.Format("GHAITO_T_{0}1_1_26", DataCounterFlg)].I = Utility.GengoNo(D[string.Format("GHAITO_T_{0}1_1_27", DataCounterFlg)].S);
                 D[string.Format("GHAITO_T_{0}1_1_28", DataCounterFlg)].I = D[string.Format("GHAITO_T_{0}1_1_14", DataCounterFlg)].I != 0 ? 5 : 0;
             } catch {
+                throw;
             }
         }
 
