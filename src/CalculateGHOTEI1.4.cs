@@ -99,7 +99,7 @@ namespace Hand.Fendevio.Hotei37
 									// C1066 is nonzero and C1070 is zero. The form field subtracts
 									// that count from the 2_A count.
 									this.GHOTEI_T_2_1_1_A	+= (camelKOBETU6Row.C1066 == 0 ? 1 : 0);
-									this.GHOTEI_T_2_1_2_A	+= (camelKOBETU7Row.C1210 == 0 ? 1 : 0);
+									this.GHOTEI_T_2_1_2_A	+= (camelKOBETU7Row.C1206 != 0 && camelKOBETU7Row.C1210 == 0 ? 1 : 0);
 									this.GHOTEI_T_2_1_2_B	+= (camelKOBETU7Row.C1206 != 0 && camelKOBETU6Row.C1066 != 0 && camelKOBETU6Row.C1070 == 0 ? 1 : 0);
 									this.GHOTEI_T_2_1_3_C	+= (camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299);
 									this.GHOTEI_T_2_1_4_C	+= (camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301);
