@@ -17,6 +17,7 @@ namespace Hand.Fendevio.Hotei37
 
         public void Calculate(Hand.Fendevio.Lambda.DataManager D, System.EventArgs eventArgs_)
         {
+            DB.HIFUDO1Row editing_ = null;
             try
             {
                 // The flag is 1 when DKIHON_T_1_1_2 is 0, otherwise 2. Every row gets the same
@@ -27,6 +28,7 @@ namespace Hand.Fendevio.Hotei37
                 foreach (DB.HIFUDO1Row dr in D.T.Tables["HIFUDO1"].Select("", "VIEWIDX"))
                 {
                     // BeginEdit and EndEdit group all of a row's changes into one edit.
+                    editing_ = dr;
                     dr.BeginEdit();
 
                     // C74 and C75 feed the GHFUDO counts and sums, so GHFUDO reads them as they
@@ -100,11 +102,14 @@ namespace Hand.Fendevio.Hotei37
                     dr.C180 = D["KKIHON_T_3_1_4"].S;
 
                     dr.EndEdit();
+                    editing_ = null;
                 }
             }
             catch
             {
-                // 無視する。
+                // 編集中の行を取り消し、例外を呼び出し元へ伝える。
+                if (editing_ != null) editing_.CancelEdit();
+                throw;
             }
         }
     }
