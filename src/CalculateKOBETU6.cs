@@ -224,7 +224,10 @@ namespace Hand.Fendevio.Hotei37 {
                         {
                             row6_.A_C1052 = 1;
                         }
-                        row6_.A_C1052 = 2;
+                        else
+                        {
+                            row6_.A_C1052 = 2;
+                        }
                     }
 
                     if (isYoken1_A) {
