@@ -419,25 +419,21 @@ namespace Hand.Fendevio.Hotei37
                     if (!string.IsNullOrEmpty(Row.C1469)) vec2.Add(Row.C1469);
                     Row.C1312 = string.Join(Environment.NewLine, vec2.ToArray());
 
-                    // The flag comes from KKIHON_T_1_1_7 == 1. Only C1217 is checked. When it is
-                    // empty, all ten fields from C1217 to C1226 are reset to "0", overwriting any
-                    // values already in C1218 to C1226.
+                    // The flag comes from KKIHON_T_1_1_7 == 1. Each field from C1217 to C1226 is
+                    // checked on its own, and only the empty ones are set to "0".
                     if (isPost)
                     {
                         #region C1217～C1226は、0、空白の場合には、「０」を設定する。
-                        if (Row.C1217 == string.Empty)
-                        {
-                            Row.C1217 = "0";
-                            Row.C1218 = "0";
-                            Row.C1219 = "0";
-                            Row.C1220 = "0";
-                            Row.C1221 = "0";
-                            Row.C1222 = "0";
-                            Row.C1223 = "0";
-                            Row.C1224 = "0";
-                            Row.C1225 = "0";
-                            Row.C1226 = "0";
-                        }
+                        if (Row.C1217 == string.Empty) Row.C1217 = "0";
+                        if (Row.C1218 == string.Empty) Row.C1218 = "0";
+                        if (Row.C1219 == string.Empty) Row.C1219 = "0";
+                        if (Row.C1220 == string.Empty) Row.C1220 = "0";
+                        if (Row.C1221 == string.Empty) Row.C1221 = "0";
+                        if (Row.C1222 == string.Empty) Row.C1222 = "0";
+                        if (Row.C1223 == string.Empty) Row.C1223 = "0";
+                        if (Row.C1224 == string.Empty) Row.C1224 = "0";
+                        if (Row.C1225 == string.Empty) Row.C1225 = "0";
+                        if (Row.C1226 == string.Empty) Row.C1226 = "0";
                         #endregion
                     }
                     Row.C1417 = Employee.C36;
