@@ -419,6 +419,7 @@ namespace Hand.Fendevio.Hotei37
                     nnotok_.C86 = sigma_;
 
                     // 差引不足税額計算(80-83)
+                    tmpsigma2_ = decimal.Zero;
                     switch (i_)
                     {
                         case 1:
@@ -426,8 +427,7 @@ namespace Hand.Fendevio.Hotei37
                             if (D["KKIHON_T_1_1_16"].I == 12)
                             {
                                 // A_C73 values 0 and 4 take C91, and 3 takes -C73. For any other
-                                // value, tmpsigma2_ is left unchanged; because it is declared
-                                // outside the row loop, it then carries the previous row's value.
+                                // value, tmpsigma2_ stays at the 0 it is reset to for each row.
                                 if (nnotok_.A_C73 == 4 || nnotok_.A_C73 == 0)
                                 {
                                     // C91 - 90 - 500
