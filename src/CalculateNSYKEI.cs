@@ -675,6 +675,7 @@ namespace Hand.Fendevio.Hotei37
                             aryTn[wCntSp11, wMontth - 1, 0] = 1;
                             if (dB_GOTRAN1Row.C309 != 0)
                             {
+                                wKey1Exists = false;
                                 foreach (string keySp11 in lstSp11)
                                 {
                                     if (keySp11 == wKey2)
