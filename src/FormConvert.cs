@@ -118,8 +118,9 @@ namespace Hand.Fendevio.Hotei37
 				// selected after it changes. BeginUpdate holds repainting until all rows are
 				// cleared.
 				this.userControlDataList1.ultraGridDataList.BeginUpdate();
-				foreach (UltraGridRow row in this.userControlDataList1.ultraGridDataList.Selected.Rows)
+				for (int i = this.userControlDataList1.ultraGridDataList.Selected.Rows.Count - 1; i >= 0; i--)
 				{
+					UltraGridRow row = this.userControlDataList1.ultraGridDataList.Selected.Rows[i];
 					row.Selected = false;
 				}
 				// The active row is cleared too. Afterwards Open is enabled only while it is

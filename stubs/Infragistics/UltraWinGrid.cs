@@ -347,12 +347,15 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly UltraGrid _grid;
         internal SelectedRowsCollection(UltraGrid grid) { _grid = grid; }
-        public IEnumerator<UltraGridRow> GetEnumerator()
+        private List<UltraGridRow> List()
         {
             List<UltraGridRow> l = new List<UltraGridRow>();
             foreach (UltraGridRow r in _grid.Rows) if (r.Selected) l.Add(r);
-            return l.GetEnumerator();
+            return l;
         }
+        public int Count { get { return List().Count; } }
+        public UltraGridRow this[int index] { get { return List()[index]; } }
+        public IEnumerator<UltraGridRow> GetEnumerator() { return List().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
