@@ -1042,7 +1042,7 @@ namespace Hand.Fendevio.Hotei37
                             SelectReDraw(); // 再描画
                             MoveFieldNo(GetActiveFldNo(), 0);
                         }
-                        else
+                        else if (index > 0)
                         {
                             Index = dataGridView1.Rows[index - 1].Cells[0].Value.ToString();
                             SubSelectReDraw(); // 再描画
