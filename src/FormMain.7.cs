@@ -41,7 +41,7 @@ namespace Hand.Fendevio.Hotei37 {
 			// データ処理終了
 			try {
 				// Events stay suppressed while columns are rewritten one at a time; it is set back
-				// to true after the try, so an exception caught below still restores it.
+				// to true in the finally, so an early return or an exception still restores it.
 				_dataManager.InvokeEvent = false;
 				DataRow row;				// アクティブ行
 				DataRow rowbk;				// アクティブ行(バックアップ)
@@ -375,19 +375,25 @@ namespace Hand.Fendevio.Hotei37 {
 						break;
 				}
 			} catch {
+			} finally {
+				_dataManager.InvokeEvent = true;
+				// ゴム印の計算前照合フラグを復帰する
+				if (mdi_ is Table_GOTRAN_0) (mdi_ as Table_GOTRAN_0).SetIsNoChangeBeforeCalc(true);
+				// 給料・歳費の計算前照合フラグを復帰する
+				else if (mdi_ is Table_SIYORY_0) (mdi_ as Table_SIYORY_0).SetIsNoChangeBeforeCalc(true);
+				else if (mdi_ is Table_SIYORY_1) (mdi_ as Table_SIYORY_1).SetIsNoChangeBeforeCalc(true);
+				// 家賃・共益費の計算前照合フラグを復帰する
+				else if (mdi_ is Table_YZRIUK_0) (mdi_ as Table_YZRIUK_0).SetIsNoChangeBeforeCalc(true);
+				else if (mdi_ is Table_YZRIUK_1) (mdi_ as Table_YZRIUK_1).SetIsNoChangeBeforeCalc(true);
+				// 私費(家族手当)の計算前照合フラグを復帰する
+				else if (mdi_ is Table_ASSENN_0) (mdi_ as Table_ASSENN_0).SetIsNoChangeBeforeCalc(true);
+				else if (mdi_ is Table_ASSENN_1) (mdi_ as Table_ASSENN_1).SetIsNoChangeBeforeCalc(true);
+				// 厚生事業の計算前照合フラグを復帰する
+				else if (mdi_ is Table_KSYAIN) (mdi_ as Table_KSYAIN).SetIsNoChangeBeforeCalc(true);
+				// 退職載せ替えの計算前照合フラグを復帰する
+				else if (mdi_ is Table_TAISYK_2) (mdi_ as Table_TAISYK_2).SetIsNoChangeBeforeCalc(true);
+				else if (mdi_ is Table_TAISYK_3) (mdi_ as Table_TAISYK_3).SetIsNoChangeBeforeCalc(true);
 			}
-			_dataManager.InvokeEvent = true;
-			// ゴム印の計算前照合フラグを復帰する
-			if (mdi_ is Table_GOTRAN_0) (mdi_ as Table_GOTRAN_0).SetIsNoChangeBeforeCalc(true);
-			// 給料・歳費の計算前照合フラグを復帰する
-			else if (mdi_ is Table_SIYORY_0) (mdi_ as Table_SIYORY_0).SetIsNoChangeBeforeCalc(true);
-			else if (mdi_ is Table_SIYORY_1) (mdi_ as Table_SIYORY_1).SetIsNoChangeBeforeCalc(true);
-			// 家賃・共益費の計算前照合フラグを復帰する
-			else if (mdi_ is Table_YZRIUK_0) (mdi_ as Table_YZRIUK_0).SetIsNoChangeBeforeCalc(true);
-			else if (mdi_ is Table_YZRIUK_1) (mdi_ as Table_YZRIUK_1).SetIsNoChangeBeforeCalc(true);
-			// 私費(家族手当)の計算前照合フラグを復帰する
-			else if (mdi_ is Table_ASSENN_0) (mdi_ as Table_ASSENN_0).SetIsNoChangeBeforeCalc(true);
-			else if (mdi_ is Table_ASSENN_1) (mdi_ as Table_ASSENN_1).SetIsNoChangeBeforeCalc(true);
 		}
 		#endregion イベント処理
 
