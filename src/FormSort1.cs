@@ -140,7 +140,7 @@ namespace Hand.Fendevio.Hotei37 {
                 false );
               for ( int i = 0; i < T.Rows.Count; i++ ) {
                 // C2 of 0 means no municipality, and the row gets key 0.
-                if ( (int)T.Rows[i]["C2"] != 0 )
+                if ( (int)T.Rows[i]["C2"] != 0 && T.Rows[i].GetParentRow( "R_KSITYO1" ) != null )
                   T.Rows[i][SKEY] = T.Rows[i].GetParentRow( "R_KSITYO1" )["VIEWIDX"];
                 else
                   T.Rows[i][SKEY] = 0;
