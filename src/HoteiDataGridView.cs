@@ -74,6 +74,7 @@ namespace Hand.Fendevio.Hotei37
         // クリックした位置のRowIndexが-1の行だったら何もしない
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
+            base.OnCellClick(e);
             try
             {
                 if (CurrentCell == null || ColumnCount == 0 || RowCount == 0) return;
