@@ -1611,6 +1611,7 @@ namespace Hand.Fendevio.Hotei37
 			else if (nengo_ == "大") return 2;
 			else if (nengo_ == "昭") return 3;
 			else if (nengo_ == "平") return 4;
+			else if (nengo_ == "令") return 5;
 			else return 0;
 		}
 
@@ -1808,13 +1809,17 @@ namespace Hand.Fendevio.Hotei37
 					num = (uEnc.GetByteCount(StrMoji_) % (MojiLen_ * 2)) == 0 ? uEnc.GetByteCount(StrMoji_) / (MojiLen_ * 2) : (uEnc.GetByteCount(StrMoji_) / (MojiLen_ * 2)) + 1;
 
 
-					for (int iLoop = 0; iLoop < num; iLoop++)
+					for (int iLoop = 0; ichi < ret.Length; iLoop++)
 					{
-						if (iLoop != num - 1)
-						{ moji = moji + MojiSubString(ref ichi, MojiLen_, ret) + "\n\r"; }
+						int before = ichi;
+						string piece = MojiSubString(ref ichi, MojiLen_, ret);
+						if (ichi == before)
+						{ break; }
+						if (ichi < ret.Length)
+						{ moji = moji + piece + "\n\r"; }
 						else
 						{
-							moji = moji + MojiSubString(ref ichi, MojiLen_, ret);
+							moji = moji + piece;
 						}
 					}
 				}
