@@ -77,6 +77,22 @@ namespace Hand.Fendevio.Hotei37
 		}
 
 		/// <summary>
+		/// enum値に対応する保存用テーブル名を取得
+		/// </summary>
+		private string GetTableName(CSVTyohyo csvTyohyo_)
+		{
+			switch (csvTyohyo_)
+			{
+				case CSVTyohyo.非居住者_給与等:
+					return "非居住者（給与等）";
+				case CSVTyohyo.非居住者_使用料:
+					return "非居住者（使用料）";
+				default:
+					return csvTyohyo_.ToString();
+			}
+		}
+
+		/// <summary>
 		/// CSV出力処理
 		/// </summary>
 		/// <param name="isCSV_">常にtrue</param>
@@ -177,6 +193,7 @@ namespace Hand.Fendevio.Hotei37
 											errMsg = String.Format("不明なエラーです。");
 											break;
 									}
+									if (errMsg != "") MessageBox.Show(errMsg, "魔法陣", MessageBoxButtons.OK, MessageBoxIcon.Error);
 								}
 								catch
 								{
@@ -273,7 +290,7 @@ namespace Hand.Fendevio.Hotei37
 											// this.viewIndex, which is handed to the exporter,
 											// does not move.
 											int viewIndex = this.viewIndex;
-											this.SaveSub(grid, "社員情報", ref viewIndex);
+											this.SaveSub(grid, this.GetTableName(pair.Value), ref viewIndex);
 										}
 										
 										//　出力/
@@ -317,6 +334,7 @@ namespace Hand.Fendevio.Hotei37
 												errMsg = String.Format("不明なエラーです。");
 												break;
 										}
+										if (deCode != -1 && deCode != 0 && deCode != 410) MessageBox.Show(errMsg + Environment.NewLine + System.IO.Path.GetFileName(wrkFileName), "魔法陣", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 										++i;
 									}
