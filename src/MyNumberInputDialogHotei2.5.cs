@@ -205,9 +205,9 @@ namespace Hand.Fendevio.Hotei37
             //出力済みリスト
             List<string> list = new List<string>();
 
-            // Starts at "AllYes024", so while it stays there no overwrite prompt is shown and
-            // every existing file is overwritten; only a prompt answer can change it.
-            string _result = "AllYes024";
+            // Starts at "Yes024", so the first existing file prompts; only a prompt answer of
+            // "AllYes024" stops further prompts and overwrites every later existing file.
+            string _result = "Yes024";
 
             Action<object> action = (e) =>
             {
@@ -422,6 +422,7 @@ namespace Hand.Fendevio.Hotei37
                     }
                     catch (Exception exception)
                     {
+                        _grid = null;
                         try
                         {
                             // DialogResult is set before the message, so the window closes even if
@@ -456,8 +457,9 @@ namespace Hand.Fendevio.Hotei37
             // after the first is closed, so _csvTable is complete by then.
             try
             {
-                // _grid is set only once the read worker gets as far as GetGrid, so when opening
-                // the file or creating the parser failed, the second pass is skipped.
+                // _grid is set only once the read worker gets as far as GetGrid and is cleared when
+                // reading fails, so when opening, creating the parser or parsing failed, the second
+                // pass is skipped.
                 if (_grid != null)
                 {
                     //処理中のダイアログ表示
