@@ -69,6 +69,8 @@ namespace Hand.Fendevio.Hotei37
 									// On cancel the active row gets its old number back and the
 									// method returns at once, skipping the duplicate search below.
 									activeGridRow_.Cells["Number"].Value = oldNumber_;
+									flag = false;
+									messageManagerKobetu.IsDetailMessageDisp = false;
 									return flag;
 								}
 								// Only the first other occurrence triggers the prompt, because the
@@ -81,7 +83,7 @@ namespace Hand.Fendevio.Hotei37
 					{
 						// An equal number on a row with a different Key is a different person
 						// holding the same number. HOTEI085 offers to merge the two.
-						if (number_ == rows_[i].GetCellValue("Number").ToString())
+						if (number_ != string.Empty && number_ == rows_[i].GetCellValue("Number").ToString())
 						{
 							if (activeGridRow_.Cells["key"].Text != rows_[i].GetCellValue("key").ToString())
 							{
@@ -135,6 +137,7 @@ namespace Hand.Fendevio.Hotei37
 								// Declining the overwrite restores the old number, but unlike the
 								// branch without a master, the method does not return early.
 								activeGridRow_.Cells["Number"].Value = oldNumber_;
+								flag = false;
 							}
 						}
 						else
@@ -258,6 +261,8 @@ namespace Hand.Fendevio.Hotei37
 								else
 								{
 									activeGridRow_.Cells["Number"].Value = oldNumber_;
+									flag = false;
+									messageManagerKobetu.IsDetailMessageDisp = false;
 									return flag;
 								}
 								break;
@@ -266,7 +271,7 @@ namespace Hand.Fendevio.Hotei37
 					}
 					for (int i = 0; i < rows_.Count; i++)
 					{
-						if (number_ == rows_[i].GetCellValue("Number").ToString())
+						if (number_ != string.Empty && number_ == rows_[i].GetCellValue("Number").ToString())
 						{
 							if (activeGridRow_.Cells["key"].Text != rows_[i].GetCellValue("key").ToString())
 							{
@@ -311,6 +316,7 @@ namespace Hand.Fendevio.Hotei37
 							else
 							{
 								activeGridRow_.Cells["Number"].Value = oldNumber_;
+								flag = false;
 							}
 						}
 						else
@@ -1008,9 +1014,9 @@ namespace Hand.Fendevio.Hotei37
 					case "社員情報":
 						if (this.dataGridView1.CurrentRow.Index > 0)
 						{
-							// Selecting the first cell of row 0 moves dataGridView1's current row
-							// there.
-							this.dataGridView1.Rows[0].Cells[0].Selected = true;
+							// Making the first cell of row 0 current moves dataGridView1's current
+							// row there.
+							this.dataGridView1.CurrentCell = this.dataGridView1.Rows[0].Cells[0];
 						}
 						break;
 					case "退職所得":
