@@ -12,7 +12,7 @@ namespace Hand.Fendevio.Hotei37.PDF
         private const int CSIDL_FONTS = 0x0014;
         private static readonly string FontsPath;
 
-        private const uint TTCF = 0x66637474;
+        private const uint TTCF = 0x74746366;
 
         /// <summary>
         /// Fields are declared in reverse file order on purpose. Marshalling the struct and then
