@@ -490,7 +490,6 @@ namespace Hand.Fendevio.Hotei37.PDF
         Double lastWidth = MeasureString(gfx, GetTextForMeasurementInJustify(textItems[index].Text), textItems[index].XFont).Width;
         width -= lastWidth;
         measure -= lastWidth;
-        count--;
       }
       else if (Regex.IsMatch(text, "^[0-9.-]{2,}[^0-9.-]+$"))
       {
