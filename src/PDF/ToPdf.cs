@@ -595,7 +595,7 @@ namespace Hand.Fendevio.Hotei37.PDF {
                             if (verticalAlignment == TextVerticalAlignment.Justify) {
                                 //平均割り付け
                                 for (int i = 0; i < strs.Length; i++) {
-                                    strs[i] = "(" + strs[0] + ")";
+                                    strs[i] = "(" + strs[i] + ")";
                                 }
                             }
                             else {
