@@ -97,9 +97,8 @@ namespace Hand.Fendevio.Hotei37.PDF
 			StringBuilder sb = new StringBuilder ();
 			int i;
 			TextItem textItem;
-			// When isGengouNen is true the bound is 2, so the remaining digits are never turned
-			// into items.
-			for (i = 0; i < (isGengouNen ? 2 : text.Length); i++)
+			// Every character is visited; when isGengouNen is true the digits are not joined.
+			for (i = 0; i < text.Length; i++)
 			{
 				// Control characters, including '\n', are dropped except under Justify, where they
 				// stay as items.
