@@ -30,12 +30,12 @@ namespace Hand.Fendevio.Hotei37
 
 			// Rows are equal on the first column only when their text matches exactly; only then
 			// is the second column used, unless its index is negative.
-			if( a.Cells[SortColumnIndex1].Value.ToString() == b.Cells[SortColumnIndex1].Value.ToString() )
+			if( Convert.ToString( a.Cells[SortColumnIndex1].Value ) == Convert.ToString( b.Cells[SortColumnIndex1].Value ) )
 			{
 				if( SortColumnIndex2 >= 0 )
-					return CompareTo( a.DataGridView.Columns[SortColumnIndex2].HeaderText, a.Cells[SortColumnIndex2].Value.ToString(), b.Cells[SortColumnIndex2].Value.ToString() ) * Order2;
+					return CompareTo( a.DataGridView.Columns[SortColumnIndex2].HeaderText, Convert.ToString( a.Cells[SortColumnIndex2].Value ), Convert.ToString( b.Cells[SortColumnIndex2].Value ) ) * Order2;
 			}
-			return CompareTo( a.DataGridView.Columns[SortColumnIndex1].HeaderText, a.Cells[SortColumnIndex1].Value.ToString(), b.Cells[SortColumnIndex1].Value.ToString() ) * Order1;
+			return CompareTo( a.DataGridView.Columns[SortColumnIndex1].HeaderText, Convert.ToString( a.Cells[SortColumnIndex1].Value ), Convert.ToString( b.Cells[SortColumnIndex1].Value ) ) * Order1;
 
 		}
 
