@@ -119,8 +119,8 @@ namespace Hand.Fendevio.Hotei37.Print
 
         /// <summary>
         /// Bad input and a result with no matching row both return from inside the try, so finally
-        /// restores the cursor and the dialog stays open. An exception instead falls through the
-        /// empty catch and reaches Close.
+        /// restores the cursor and the dialog stays open. An exception is shown to the user and
+        /// the dialog also stays open.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
@@ -297,8 +297,10 @@ namespace Hand.Fendevio.Hotei37.Print
                 }
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             finally
             {
