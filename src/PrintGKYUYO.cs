@@ -221,11 +221,13 @@ namespace Hand.Fendevio.Hotei37
 							{
 								case "合計":
 
-									// Convert.ToDecimal on a DBNull sum from an empty table is a
-									// runtime failure, unlike the DBNull check used by the other
-									// total cells.
-									dSogaku = Convert.ToDecimal(dm_.T.Tables["KOBETU6"].Compute("Sum(C1066)", ""));
-									dSogakuSyafu = Convert.ToDecimal(dm_.T.Tables["KOBETU6"].Compute("Sum(C1070)", ""));
+									// Compute returns DBNull when the table has no rows, so both
+									// sums fall back to zero, like the DBNull check used by the
+									// other total cells.
+									o = dm_.T.Tables["KOBETU6"].Compute("Sum(C1066)", "");
+									dSogaku = (o is System.DBNull) ? 0m : Convert.ToDecimal(o);
+									o = dm_.T.Tables["KOBETU6"].Compute("Sum(C1070)", "");
+									dSogakuSyafu = (o is System.DBNull) ? 0m : Convert.ToDecimal(o);
 
 									outrec_.Text[0] = "";
 
