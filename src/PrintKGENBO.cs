@@ -683,6 +683,7 @@ namespace Hand.Fendevio.Hotei37 {
                         // With setting 0 the era comes from KSYAIN1 C55. A year of three digits or
                         // more shifts the box 2 units left so the wider number fits.
                         if (ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption.Seinengappi == 0) {
+                            if (this.DataRows[0].Length <= recno_) { outrec_.IsPrint = false; break; }
                             var rowKOBETU1Roww = (DB.KSYAIN1Row)this.DataRows[0][recno_];
                             outrec_.Text[0] = rowKOBETU1Roww.C55;
                             if (rowKOBETU1Roww.C56 >= 100) outrec_.Range = new RectangleF(outrec_.Range.X - 2, outrec_.Range.Y, outrec_.Range.Width, outrec_.Range.Height); //年が3桁の場合は2ミリ左にシフトする
@@ -714,6 +715,7 @@ namespace Hand.Fendevio.Hotei37 {
                     case "KSYAIN_D_1_C52":
                         if (ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption.Seinengappi == 0) {
                             //0だったらリストを印字しない
+                            if (this.DataRows[0].Length <= recno_) { outrec_.IsPrint = false; break; }
                             var rowKOBETU1Roww = (DB.KSYAIN1Row)this.DataRows[0][recno_];
                             // A zero year is left blank rather than printed as 0.
                             if (rowKOBETU1Roww.C56 != 0) {
