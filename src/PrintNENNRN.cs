@@ -475,16 +475,16 @@ namespace Hand.Fendevio.Hotei37
 
             /// <summary>
             /// Decides whether a zero value prints. KOBETU_D_4_C1049 shows zero only for 年末調整 rows.
-            /// No range check on recno_, so it assumes a KOBETU5 row exists for that record number.
+            /// A record number with no KOBETU5 row is a blank line, so KOBETU_D_4_C1049 shows no zero there.
             /// </summary>
             private bool Zero(FieldNameClass fieldname_, DataManager dm_, int recno_)
             {
-                DB.KOBETU5Row k5 = DataRows[3][recno_] as DB.KOBETU5Row;
+                DB.KOBETU5Row k5 = DataRows[3].Length > recno_ ? DataRows[3][recno_] as DB.KOBETU5Row : null;
 
                 switch (fieldname_.ToString())
                 {
                     case "KOBETU_D_4_C1049":
-                        return k5.C1051 == 1;
+                        return k5 != null && k5.C1051 == 1;
                     default:
                         return true;
                 }
