@@ -201,7 +201,7 @@ namespace Hand.Fendevio.Hotei37
 							}
 							else
 							{
-								outrec_.Text[0] = DataRows[0][recno_][key].ToString().Substring( 0, 2 );
+								outrec_.Text[0] = DataRows[0][recno_][key].ToString().Substring( 0, Math.Min( 2, DataRows[0][recno_][key].ToString().Length ) );
 							}
 							break;
 						case "NHOSYU_D_1_C12":
