@@ -784,9 +784,8 @@ namespace Hand.Fendevio.Hotei37
             private bool ZeroCheck(string FildName_, int Yoso1, int recno_)
             {
                 bool rsret = false;
-                // This guard compares against recno_ - 1, while the lookups below index with
-                // recno_.
-                if ((this.DataRows[Yoso1].Length > (recno_ - 1)))
+                // This guard checks that recno_ is a valid index for the lookups below.
+                if ((this.DataRows[Yoso1].Length > recno_))
                 {
                     switch (FildName_)
                     {
