@@ -199,7 +199,7 @@ namespace Hand.Fendevio.Hotei37 {
 
                     if (outrec_.FieldName.ToString() == "TAISYK_D_1_C11") {
                         // 資格喪失年月日対応
-                        string expr = _TAISYK1Filter;
+                        string expr = outrec_.Jyoken.個別判定要素 == "頁計2" ? GetPageSumFilter() : _TAISYK1Filter;
                         if (expr != "") {
                             expr += " AND ";
                         }
