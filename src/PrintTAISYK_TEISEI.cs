@@ -40,7 +40,7 @@ namespace Hand.Fendevio.Hotei37
                     // here for each row.
                     if (DataManager[DB.Main.X_NENBUN.Name].I == 8)
                     {
-                        string sCri = String.Format("VIEWIDX = {0}", items_[i]);
+                        string sCri = String.Format("VIEWIDX = {0}", pDTable.Rows[i]["VIEWIDX"]);
                         DataRow[] dra = DataManager.T.Tables[DB.Main.TAISYK1.Name].Select(sCri);
                         if (dra.Length > 0)
                         {
@@ -326,9 +326,9 @@ namespace Hand.Fendevio.Hotei37
                     case "153":
                     case "154":
                         // The column comes from the middle digit of element 3, so "132" reads C131
-                        // and "154" reads C151, and each group of three shares one column. The row
-                        // is indexed with no length check.
-                        return (Decimal)DataRows[int.Parse(fieldname_.要素１)-1][recno_][string.Format("C1{0}1", fieldname_.要素３.Substring(1, 1))] != 0;
+                        // and "154" reads C151, and each group of three shares one column. A
+                        // missing row gives false.
+                        return DataRows[int.Parse(fieldname_.要素１)-1].Length > recno_ && (Decimal)DataRows[int.Parse(fieldname_.要素１)-1][recno_][string.Format("C1{0}1", fieldname_.要素３.Substring(1, 1))] != 0;
 
                     default:
                         return false;
