@@ -516,9 +516,9 @@ namespace Hand.Fendevio.Hotei37
 									int.Parse(outrec_.FieldName.要素３) - 5 + i)];
 							}
 
-							// Unlike C160 and C180/C250, the minus flag is set when the total is
-							// positive here.
-							outrec_.IsMinus = total > decimal.Zero;
+							// As with C160 and C180/C250, the minus flag is set when the total is
+							// negative here.
+							outrec_.IsMinus = total < decimal.Zero;
 
 							// (合計 = "")  給与＋控除
 							if (outrec_.Jyoken.個別判定要素 == "")
