@@ -16,7 +16,7 @@ namespace Hand.Fendevio.Hotei37 {
 		int IComparer.Compare(object x, object y) {
 			DataGridViewRow e = (DataGridViewRow)x;
 			DataGridViewRow g = (DataGridViewRow)y;
-			return CompareTo(e.DataGridView.Columns[SortColumnIndex1].Name, e.Cells[SortColumnIndex1].Value.ToString(), g.Cells[SortColumnIndex1].Value.ToString()) * Order1;
+			return CompareTo(e.DataGridView.Columns[SortColumnIndex1].Name, Convert.ToString(e.Cells[SortColumnIndex1].Value), Convert.ToString(g.Cells[SortColumnIndex1].Value)) * Order1;
 		}
 
 		private int CompareTo(string header_, string value1_, string value2_) {
