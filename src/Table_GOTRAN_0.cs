@@ -335,7 +335,7 @@ namespace Hand.Fendevio.Hotei37
 							rowJ = rows[laComboBox1.SelectedIndex - 1];
 							srNo = (int)rowJ["C1"];
 							if (iNo == srNo)
-								return;
+								break;
 
 							row.BeginEdit();
 
