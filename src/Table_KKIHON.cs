@@ -1250,7 +1250,8 @@ namespace Hand.Fendevio.Hotei37
                             }
 
                             // 役員報酬支給有効開始年分
-                            if (!e.Handled && D["X_NENBUN"].I > 7)
+                            int newNenbun;
+                            if (!e.Handled && D["X_NENBUN"].I > 7 && (!int.TryParse(e.Value, out newNenbun) || newNenbun <= 7))
                             {
                                 foreach (DB.TSYKEI1Row tsykei1 in D.T.Tables["TSYKEI1"].Select("", "VIEWIDX"))
                                 {
