@@ -361,11 +361,11 @@ namespace Hand.Fendevio.Hotei37
         private void tabControl2_2_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This one handler serves both nested dependant tab controls. The sender's name picks
-            // the pre-year-8 rowLists (2_1/2_2) or the year-8 ones (2_4/2_5), but the selected
-            // index is always read from tabControl2_2.
+            // the pre-year-8 rowLists (2_1/2_2) or the year-8 ones (2_4/2_5), and the selected
+            // index is read from that same control.
             if ((sender as TabControl).Name == "tabControl2_1")
             {
-                if (this.tabControl2_2.SelectedIndex == 0)
+                if ((sender as TabControl).SelectedIndex == 0)
                 {
                     this.rowList2_1.meisai.MoveFieldNo("KOBETU_D_2_C421");
                 }
