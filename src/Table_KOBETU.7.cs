@@ -155,15 +155,14 @@ namespace Hand.Fendevio.Hotei37
                                         if (g.C724 <= 10000000)
                                         {
                                             //(a) 前年収入が基準額以下である場合
-                                            if (g.C427 <= limitSalary && cAge >= 0)
+                                            if (cSalary <= limitSalary && cAge >= 0)
                                             {
-                                                // These tests read g.C427, the committed income,
-                                                // rather than cSalary, so an income edit still
-                                                // pending in value_ is not seen here.
+                                                // These tests read cSalary, so an income edit
+                                                // still pending in value_ is seen here.
                                                 taishoku = cAge >= 70 ? "老人" : "一般";
                                             }
                                             //(b) 前年収入が基準額を超え 133万円以下である場合
-                                            else if (g.C427 > limitSalary && g.C427 <= 1330000 && cAge >= 0)
+                                            else if (cSalary > limitSalary && cSalary <= 1330000 && cAge >= 0)
                                             {
                                                 // The range is above the limit and at most 1330000.
                                                 // For example, with C1925 = 0, an income of 600000
