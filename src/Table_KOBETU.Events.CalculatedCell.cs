@@ -259,11 +259,13 @@ namespace Hand.Fendevio.Hotei37
                         break;
                     }
                     t = (DB.KOBETU2Row)D.T.Tables["KOBETU2"].Select(String.Format("VIEWIDX = '{0}'", row8.VIEWIDX))[0];
+                    decimal amount1947;
+                    bool parsed1947 = decimal.TryParse(e.Value, out amount1947);
                     if (t.C1925 == 1)
                     {
                         // Limit 480000 when C1925 is 1, 580000 when it is 0. Any other C1925 value
-                        // has no limit. decimal.Parse throws on empty or non-numeric input.
-                        isError = decimal.Parse(e.Value) > 480000;
+                        // has no limit. Empty or non-numeric input is not held to a limit.
+                        isError = parsed1947 && amount1947 > 480000;
                     }
                     else
                     {
@@ -284,7 +286,7 @@ namespace Hand.Fendevio.Hotei37
                     {
                         if (t.C1925 == 0)
                         {
-                            if (decimal.Parse(e.Value) > 580000)
+                            if (parsed1947 && amount1947 > 580000)
                             {
                                 if (isShownMessage == false)
                                 {
