@@ -392,7 +392,7 @@ namespace Hand.Fendevio.Hotei37
                 else
                 {
                   // The dependant rows copy this row's C17 and C18 along with the new name.
-                  DB.KSITYO1Row rowKSITYO = (DB.KSITYO1Row)D.T.Tables["KSITYO1"].Select("VIEWIDX = " + key_)[0];
+                  DB.KSITYO1Row rowKSITYO = (DB.KSITYO1Row)D.T.Tables["KSITYO1"].Select("C1 = " + key_)[0];
 
                   // 市町村名を更新してるだけ
                   foreach (DB.TAISYK1Row r in rows)
