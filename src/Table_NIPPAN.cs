@@ -21,6 +21,14 @@ namespace Hand.Fendevio.Hotei37
 		/// </summary>
 		int FormerRowIndex = 0;
 		/// <summary>
+		/// 翌月還付金額の固定セル
+		/// </summary>
+		private FixedCell refundFixedCell;
+		/// <summary>
+		/// 本税の固定セル
+		/// </summary>
+		private FixedCell taxFixedCell;
+		/// <summary>
 		/// 入力データ判定ブール配列
 		/// </summary>
 		private bool[] isInput = new bool[]
@@ -497,10 +505,11 @@ namespace Hand.Fendevio.Hotei37
 			{
 				if (_row.Parent.Parent.Name == "rowList1")
 				{
-					// The cell is matched on its design-time label as well as its position. Once
-					// its text has been replaced, this branch no longer matches that cell.
-					if (_fixedCell.Location.X == 0 && _fixedCell.Location.Y == 13 && _fixedCell.Text == "翌月還付金額")
+					// The cell is first matched on its design-time label as well as its position,
+					// then remembered so it still matches after its text has been replaced.
+					if (object.ReferenceEquals(_fixedCell, refundFixedCell) || (_fixedCell.Location.X == 0 && _fixedCell.Location.Y == 13 && _fixedCell.Text == "翌月還付金額"))
 					{
+						refundFixedCell = _fixedCell;
 						if ((string)rowList1.meisai.DataRows[0]["C85"] != string.Empty)
 						{
 							_fixedCell.Text = (string)rowList1.meisai.DataRows[0]["C85"];
@@ -512,8 +521,9 @@ namespace Hand.Fendevio.Hotei37
 							_fixedCell.BorderOff = true;
 						}
 					}
-					else if (_fixedCell.Location.X == 12 && _fixedCell.Location.Y == 13 && _fixedCell.Text == "本税")
+					else if (object.ReferenceEquals(_fixedCell, taxFixedCell) || (_fixedCell.Location.X == 12 && _fixedCell.Location.Y == 13 && _fixedCell.Text == "本税"))
 					{
+						taxFixedCell = _fixedCell;
 						// The tax cell is filled or blanked on whether C85 is empty, not C86, so
 						// both cells always appear or vanish together.
 						if ((string)rowList1.meisai.DataRows[0]["C85"] != string.Empty)
