@@ -189,7 +189,7 @@ namespace Hand.Fendevio.Hotei37 {
 							DataRow d = GetActiveRow();
 							DataRow c = row[ laComboBox1.SelectedIndex - 1 ];
 							m = ( int ) c["C1"];
-							if ( s == m ) return;
+							if ( s == m ) break;
 						}
 
 						if ( s != m  ) {
