@@ -188,7 +188,7 @@ namespace Hand.Fendevio.Hotei37
                                 DataRow _row2=_rows[laComboBox1.SelectedIndex-1];
                                 receiptNo=(int)_row2["C1"];
                                 // The row already holds this recipient, so nothing is written.
-                                if (ocR==receiptNo) return;
+                                if (ocR==receiptNo) break;
                             }
                             // With the blank entry selected, receiptNo stays 0, so an existing
                             // link is cleared to 0.
