@@ -326,6 +326,7 @@ namespace Hand.Fendevio.Hotei37
                             comboBoxIndex = (int)nowRow["C1"];
                             if (kfudoU1ID == comboBoxIndex)
                             {
+                                this.D.InvokeEvent = true;
                                 return;
                             }
                         }
