@@ -882,7 +882,7 @@ namespace Hand.Fendevio.Hotei37
         }
         /// <summary>
         /// Builds TAISYK sheets. Here the layout is chosen by ID_, not by the Hitokumi option:
-        /// TAISYK_2 prints one record per sheet, and the grouped IDs print four.
+        /// TAISYK_2 and TAISYK_6 print one record per sheet, and the grouped IDs print four.
         /// </summary>
         private static void SetSelectedItems_TAISYK(string ID_, List<bool> SelectItems_, List<int> ViewIdx_, List<string> TargetTeisei_, Lambda.DataManager dm_, ArrayList drawClasses)
         {
@@ -898,7 +898,8 @@ namespace Hand.Fendevio.Hotei37
                     {
                         //-2（1名常時）、20121125
                         case "TAISYK_2":
-                            // TAISYK_2 repeats each record in all four slots of its own sheet.
+                        case "TAISYK_6":
+                            // TAISYK_2 and TAISYK_6 repeat each record in all four slots of its own sheet.
                             for (int j = 0; j < SelectItems_.Count; j++)
                             {
                                 viewIndex = new int[] { -1, -1, -1, -1 };
@@ -935,6 +936,7 @@ namespace Hand.Fendevio.Hotei37
                         case "TAISYK_4":
                         case "TAISYK_5":
                         case "TAISYK_7":
+                        case "TAISYK_8":
                         case "TAISYK_9":
                             //viewIndexとisTeiseiのカウント数を調整する
                             //viewIndexとisTeiseiの配列は二つ使用する。
