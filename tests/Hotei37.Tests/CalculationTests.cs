@@ -259,5 +259,26 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal("神田税務署長", D["KZDAIR_T_1_1_5"].S);
             Assert.Equal("", a["C39"].ToString());
         }
+
+        [Fact]
+        public void CorrectionData_KeepsTheEnteredDependantCounts_WhenTheFirstIsEmpty()
+        {
+            DataManager D = NewData();
+            D["KKIHON_T_1_1_7"].I = 1;   // correction data (訂正分)
+            D.InvokeEvent = true;
+            Add(D, "KSYAIN1", "VIEWIDX", 1, "C1", 1);
+            DataRow k7 = D.T.Tables["KOBETU7"].Rows[0];
+
+            D.InvokeEvent = false;
+            k7["C1217"] = "";
+            k7["C1218"] = "2";
+            D.InvokeEvent = true;
+            k7["C1219"] = "1";   // the edit recalculates from KOBETU6 on
+
+            Assert.Equal("0", k7["C1217"].ToString());
+            Assert.Equal("2", k7["C1218"].ToString());
+            Assert.Equal("1", k7["C1219"].ToString());
+            Assert.Equal("0", k7["C1226"].ToString());
+        }
     }
 }
