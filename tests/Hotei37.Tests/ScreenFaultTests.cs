@@ -53,6 +53,27 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
         [Fact]
+        public void SortByMunicipalityRenumbersWhenAnEmployeeNamesNoMunicipality()
+        {
+            var screen = Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
+            HoteiUtility.CreateNewData(D, 2, "KSYAIN1");
+            D.InvokeEvent = false;
+            DataRow[] emp = D.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            emp[0]["C14"] = "山田　太郎"; emp[0]["C2"] = 9;   // a municipality number with no municipality row
+            emp[1]["C14"] = "上野　次郎";
+            D.InvokeEvent = true;
+            screen.DBReDraw();
+            WhenShown<FormSort1>(d =>
+            {
+                ((ComboBox)d.Controls.Find("comboBox1", true)[0]).SelectedItem = "提出市町村";
+                ((RadioButton)d.Controls.Find("radioButton2", true)[0]).Checked = true;   // 降順
+                ((Button)d.Controls.Find("buttonOK", true)[0]).PerformClick();
+            });
+            ((Button)screen.Controls.Find("buttonSort", true)[0]).PerformClick();
+            Assert.Equal(new[] { "上野　次郎", "山田　太郎" }, Names(screen));
+        }
+
+        [Fact]
         public void SubmissionDialogTicksZeroShowsTheEmployeeAndCountsOnTheTotals()
         {
             Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
