@@ -58,6 +58,32 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal(920000m, Convert.ToDecimal(pay["C154"]));
         }
 
+        /// <summary>Answers Cancel to the overwrite question (HOTEI013), OK to the rest.</summary>
+        private class DecliningOverwrite : NewDataWindow.AnsweringMessages
+        {
+            protected override void Show(Hand.Fendevio.MahoujinCommon2.MessageInfo m) { base.Show(m); if (m.ID == "HOTEI013") m.Result = m.CancelButton; }
+        }
+
+        [Fact]
+        public void DeclinedRowCopyKeepsMarchAndLaterEditsRecalculate()
+        {
+            DataRow pay = D.T.Tables["KOBETU1"].Select("", "VIEWIDX")[0];
+            D.InvokeEvent = false;
+            pay["C141"] = 300000m; pay["C142"] = 310000m; pay["C143"] = 320000m;
+            D.InvokeEvent = true;
+            var declining = new DecliningOverwrite();
+            declining.MessageSettings.AddRange(messages.MessageSettings);
+            D.MessageManKobetu = declining;
+            PayTab(3);
+
+            Click(_main, "行のコピー");
+            Assert.Equal("HOTEI013", declining.Shown.Single().ID);
+            Assert.Equal(320000m, Convert.ToDecimal(pay["C143"]));
+
+            pay["C144"] = 330000m;
+            Assert.Equal(1260000m, Convert.ToDecimal(pay["C154"]));
+        }
+
         [Fact]
         public void RowToolsFollowThePayTab()
         {
