@@ -309,6 +309,45 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
         [Fact]
+        public void TheBatchExportWithEmptyNumbersKeepsARetireesNumberUnderItsOwnForm()
+        {
+            // A retiree (TAISYK1 name C19, number ID C102) beside the two employees.
+            FormMain f = StartWithTwoEmployees();
+            string id = CipherUtility.UuidCreate();
+            f.DataManager.InvokeEvent = false;
+            f.DataManager.CreateInitDBRows("TAISYK1", 1);
+            DataRow retiree = f.DataManager.T.Tables["TAISYK1"].Select("", "VIEWIDX")[0];
+            retiree["C19"] = "鈴木　一郎";
+            retiree["C102"] = id;
+            f.DataManager.InvokeEvent = true;
+            string csv = Path.Combine(_dir, "taisyoku.csv");
+            // The progress dialog is closed once its work is done.
+            EventHandler closer = (s, e) =>
+            {
+                foreach (DialogProgress1 d in Application.OpenForms.OfType<DialogProgress1>().Where(x => x.Visible && x.Modal).ToList())
+                {
+                    Button b = d.Controls.OfType<Button>().FirstOrDefault(x => x.Visible && x.Text == "閉じる");
+                    if (b != null) b.PerformClick();
+                }
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && !(x is DialogProgress1) && !(x is MyNumberInputDialogHotei2)).ToList()) d.Close();
+            };
+            WhenShown<MyNumberInputDialogHotei2>(dlg =>
+            {
+                Application.Idle += closer;
+                try
+                {
+                    Field<MynumberGrid>(dlg, "mynumberGrid4").Rows.Single(r => r.Cells["Key"].Text == id).Cells["Number"].Value = "123456789018";
+                    // 印刷管理's export of the retirement form, with persons without a number written too.
+                    dlg.OutPutExecute(true, new Dictionary<string, MyNumberInputDialogHotei2.CSVTyohyo> { { csv, MyNumberInputDialogHotei2.CSVTyohyo.退職所得 } }, _dir, true);
+                }
+                finally { Application.Idle -= closer; dlg.Close(); }
+            });
+            f.TyouhyouShow("MNUMIN_MYNUM", "マイナンバー入力");
+
+            Assert.Equal("退職所得", f.DataManager.CipherD.T.Tables["NUMBER1"].Select("mynumber_id = '" + id + "'")[0]["tablename"]);
+        }
+
+        [Fact]
         public void EnterEndsTheEditOfAPersonalNumber()
         {
             // The dialog on 社員情報, the first employee's number typed.
