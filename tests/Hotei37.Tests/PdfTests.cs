@@ -93,6 +93,22 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
         [Fact]
+        public void JustifiedVerticalEraYearKeepsAllItsDigits()
+        {
+            DrawClass form = Form("令05", 1m);
+            var vertical = new OutRecClass { FieldName = new FieldNameClass("KSYAIN_D_1_C14"), Code = DrawCode.Text, IsVert = true, Range = new RectangleF(150, 20, 8, 60), Font = new Font("ＭＳ 明朝", 5f, FontStyle.Regular, GraphicsUnit.Millimeter) };
+            vertical.IsJustify[1] = true;
+            form.DrawItems = new List<string> { vertical.ToString() };
+            string path = Path.Combine(dir, "era.pdf");
+            new ToPdf(new List<DrawClass> { form }).Output(path, PdfDefaultEncryption.None, "");
+
+            string text = PdfText(path);
+            Assert.Contains("令", text);
+            Assert.Contains("0", text);
+            Assert.Contains("5", text);
+        }
+
+        [Fact]
         public void EncryptionWithoutPasswordIsRefusedBeforeWriting()
         {
             string path = Path.Combine(dir, "locked.pdf");
