@@ -109,6 +109,26 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
         [Fact]
+        public void JustifiedLabelEndingInDigitsEndsAtTheRightEdgeOfItsCell()
+        {
+            DrawClass form = Form("令和5", 1m);
+            var justified = new OutRecClass { FieldName = new FieldNameClass("KSYAIN_D_1_C14"), Code = DrawCode.Text, Range = new RectangleF(20, 20, 60, 8), Font = new Font("ＭＳ 明朝", 4f, FontStyle.Regular, GraphicsUnit.Millimeter) };
+            justified.IsJustify[0] = true;
+            form.DrawItems = new List<string> { justified.ToString() };
+            string path = Path.Combine(dir, "justify.pdf");
+            new ToPdf(new List<DrawClass> { form }).Output(path, PdfDefaultEncryption.None, "");
+
+            // The digit's box as pdftotext -bbox gives it, against the cell's right edge at 80 mm (226.8 pt).
+            var psi = new ProcessStartInfo("pdftotext", "-bbox \"" + path + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            string html;
+            using (Process p = Process.Start(psi)) { html = p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
+            var word = System.Text.RegularExpressions.Regex.Match(html, "xMax=\"([0-9.]+)\"[^>]*>5</word>");
+            Assert.True(word.Success);
+            double right = double.Parse(word.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            Assert.InRange(right, 220.0, 228.0);
+        }
+
+        [Fact]
         public void EncryptionWithoutPasswordIsRefusedBeforeWriting()
         {
             string path = Path.Combine(dir, "locked.pdf");
