@@ -103,8 +103,14 @@ namespace Hand.Fendevio.Hotei37.Tests
         /// <summary>The items of every page of a report previewed on the given row.</summary>
         private static List<List<OutRecClass>> Preview(DataManager d, string id_, int row_)
         {
+            return Preview(d, id_, r => r.SetSelectedItems(row_));
+        }
+
+        /// <summary>The items of every page of a report whose records select_ chooses.</summary>
+        private static List<List<OutRecClass>> Preview(DataManager d, string id_, Action<PrintClass> select_)
+        {
             PrintClass report = PrintHotei.Load(id_, d, true);
-            report.SetSelectedItems(row_);
+            select_(report);
             var document = new HandDocument { PrintMode = PrintMode.Print, DocumentName = report.DocumentName };
             document.DrawClassList.AddRange(report.DrawClasses);
             document.RenderPages().ForEach(b => b.Dispose());
@@ -166,6 +172,34 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal("佐藤次郎", Text(second, "HOUSYU_D_1_C12"));
             // No payment: the tax of the line prints no zero.
             Assert.Equal("", Text(second, "HOUSYU_D_1_C117"));
+        }
+
+        /// <summary>月別一覧: a net pay (差引支給額 C370) of 250,000 prints as it is, without the minus mark.</summary>
+        [Fact]
+        public void MonthlyListPrintsAPositiveNetPayWithoutTheMinusMark()
+        {
+            DataManager d = NewData();
+            d.T.Tables["KOBETU1"].Select("VIEWIDX = 1")[0]["C351"] = 250000m;
+
+            OutRecClass net = Preview(d, "TUKIRN", 1)[0].First(o => o.FieldName.ToString() == "KOBETU_D_1_C370" && o.Jyoken.個別判定要素 == "");
+
+            Assert.Equal("250,000", string.Join("", net.Text));
+            Assert.False(net.IsMinus);
+        }
+
+        /// <summary>Amended data of year 8: the retirement slip TAISYK_6 chosen for correction prints its one record in all four slots, as TAISYK_2 does.</summary>
+        [Fact]
+        public void AmendedRetirementSlipOfYear8PrintsTheRecordInEverySlot()
+        {
+            DataManager d = NewData();
+            d["X_NENBUN"].I = 8;
+            d.CreateInitDBRows("TAISYK1", 1);
+            d.T.Tables["TAISYK1"].Rows[0]["C31"] = 10000000m;
+
+            List<List<OutRecClass>> pages = Preview(d, "TAISYK_6", r => r.SetSelectedItems(new List<bool> { true }, new List<int> { 1 }, new List<string> { "訂　正" }));
+
+            foreach (string slot in new[] { "1", "2", "3", "4" })
+                Assert.Equal("10,000,000", Text(pages.Single(), "TAISYK_D_" + slot + "_C31"));
         }
     }
 
