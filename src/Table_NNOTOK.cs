@@ -31,6 +31,14 @@ namespace Hand.Fendevio.Hotei37
 
 		private int FormerColumnIndex = 0;
 		private int FormerRowIndex = 0;
+		/// <summary>
+		/// 翌月還付金額の固定セル
+		/// </summary>
+		private Lambda.Controls.FixedCell refundFixedCell;
+		/// <summary>
+		/// 本税の固定セル
+		/// </summary>
+		private Lambda.Controls.FixedCell taxFixedCell;
 
 		//#31635 Add 2010/1/7 現症入力ボタンを入力画面に登載
 		private ToolBarDataSelect1 toolBarDataSelect11;
@@ -457,13 +465,14 @@ namespace Hand.Fendevio.Hotei37
 		{
 			try
 			{
-				// Cells are matched by position and by their label text. Once a cell's text is
-				// replaced, it no longer matches on later calls.
+				// Cells are first matched by position and by their label text, then remembered so
+				// they still match after their text has been replaced.
 				if (_row.Parent.Parent.Name == "rowList1")
 				{
 					// 翌月還付金額
-					if (_fixedCell.Location.X == 0 && _fixedCell.Location.Y == 13 && _fixedCell.Text == "翌月還付金額")				//#32318	Add 2010/3/20	画面一部文字変更
+					if (object.ReferenceEquals(_fixedCell, refundFixedCell) || (_fixedCell.Location.X == 0 && _fixedCell.Location.Y == 13 && _fixedCell.Text == "翌月還付金額"))				//#32318	Add 2010/3/20	画面一部文字変更
 					{
+						refundFixedCell = _fixedCell;
 						if (((string)rowList1.meisai.DataRows[0]["C89"]) != string.Empty)
 						{
 							_fixedCell.Text = (string)rowList1.meisai.DataRows[0]["C89"];
@@ -475,8 +484,9 @@ namespace Hand.Fendevio.Hotei37
 							_fixedCell.BorderOff = true;
 						}
 					}
-					else if (_fixedCell.Location.X == 12 && _fixedCell.Location.Y == 13 && _fixedCell.Text == "本税")
+					else if (object.ReferenceEquals(_fixedCell, taxFixedCell) || (_fixedCell.Location.X == 12 && _fixedCell.Location.Y == 13 && _fixedCell.Text == "本税"))
 					{
+						taxFixedCell = _fixedCell;
 						// The tax cell shows C90 only when C89 has text. Example: 1234567 becomes
 						// "1,234,567", and 0 becomes "0".
 						if (((string)rowList1.meisai.DataRows[0]["C89"]) != string.Empty)
