@@ -114,5 +114,28 @@ namespace Hand.Fendevio.Hotei37.Tests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(errors, new object[] { EventArgs.Empty });
             Assert.Same(payer, _main.ActiveMdiChild);
         }
+
+        [Fact]
+        public void YearChangeBetweenLaterYearsKeepsRetirementEntriesElevenToTwentyTwo()
+        {
+            _main.MDIFormShow("KKIHON", "KIHON", "基本情報");
+            var screen = _main.MdiChildren.OfType<Table_KKIHON>().First();
+            D.CreateInitDBRows("TSYKEI1", 1);
+            D.CreateInitDBRows("TNONYU1", 1);
+            D.InvokeEvent = false;
+            D["X_NENBUN"].I = 8;
+            D.T.Tables["TSYKEI1"].Rows[0]["C11"] = 1;
+            D.T.Tables["TNONYU1"].Rows[0]["C1105"] = 300000;
+            D.InvokeEvent = true;
+            screen.DBReDraw();
+
+            Assert.True(screen.MoveFieldNo("X_NENBUN", 0));
+            Type(screen, "9");
+
+            // Year 9 still allows entries 11-22: no clearing prompt, the entry stays.
+            Assert.Equal(9, D["X_NENBUN"].I);
+            Assert.DoesNotContain(messages.Shown, m => m.ID == "HOTEI191");
+            Assert.Equal(300000, Convert.ToInt32(D.T.Tables["TNONYU1"].Rows[0]["C1105"]));
+        }
     }
 }
