@@ -1,5 +1,5 @@
 // The part of FormMain that no first-commit file holds (its designer file): the constructor, the
-// message settings and buttons that InitializeComponent (FormMain.13.cs) fills, the schema error
+// message settings and buttons that InitializeComponent (FormMain.InitializeComponent.cs) fills, the schema error
 // pane, the top menu groups of the tree and the search state the search dialogs keep here.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The product's namespace Hand.Fendevio.Hotei37.Data, which FormMain.8.cs imports and no file of
+// The product's namespace Hand.Fendevio.Hotei37.Data, which FormMain.MyNumberUpload.cs imports and no file of
 // the first commit declares; one empty marker class makes it exist.
 namespace Hand.Fendevio.Hotei37.Data
 {
