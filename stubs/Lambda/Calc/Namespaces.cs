@@ -1,5 +1,5 @@
 // Stand-in for the maker's shared libraries: namespaces that only the product's calculation files
-// (CalculateMain.cs, CalculateGhotei1.cs) import and from which they use nothing. A namespace reaches
+// (CalculateMain.cs, CalculateGHOTEI1.cs) import and from which they use nothing. A namespace reaches
 // another assembly only through a type in it, hence one empty marker class each.
 namespace Hand.Fendevio.Lambda.LISTDB { /// <summary>Marks the namespace.</summary>
     public static class CalcNamespaceMarker { } }

@@ -39,7 +39,7 @@ namespace Hand.Fendevio.Hotei37 {
         private DB.ASSENN1Row camelASSENNRow;
 
 
-#if false // repeats the fields of CalculateGHOTEI1.7.cs; its copies (zeroed, lists created) are the ones built
+#if false // repeats the fields of CalculateGHOTEI1.Fields.cs; its copies (zeroed, lists created) are the ones built
         private decimal GHOTEI_T_2_1_1,     GHOTEI_T_2_1_2,     GHOTEI_T_2_1_3, GHOTEI_T_2_1_4;
 
         private decimal GHOTEI_T_2_1_5,     GHOTEI_T_2_1_6,     GHOTEI_T_2_1_7, GHOTEI_T_2_1_8, GHOTEI_T_2_1_9;
