@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
 {
-    /// <summary>The framework's file dialogs reached from the main window's commands (issue 29).</summary>
+    /// <summary>The framework's file dialogs reached from the main window's commands.</summary>
     [Collection("MainWindow")]
     public class DialogFaultTests : MainWindowFixture
     {

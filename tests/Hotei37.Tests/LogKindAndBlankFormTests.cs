@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
 {
-    /// <summary>The backup log's 種類 and the titles of 白紙印刷's list (issue 32).</summary>
+    /// <summary>The backup log's 種類 and the titles of 白紙印刷's list.</summary>
     [Collection("MainWindow")]
     public class LogKindAndBlankFormTests : MainWindowFixture
     {

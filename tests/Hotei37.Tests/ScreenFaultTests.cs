@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
 {
-    /// <summary>Faults seen by typing on the screens (issue 28): the name list, 提出区分設定, the check's jump.</summary>
+    /// <summary>Faults seen by typing on the screens: the name list, 提出区分設定, the check's jump.</summary>
     public partial class ScreenTests
     {
         private static string[] Names(FormMDIBaseHotei screen_)
