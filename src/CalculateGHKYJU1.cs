@@ -15,14 +15,14 @@ namespace Hand.Fendevio.Hotei37
 		#region ・エンティティ
 
 		private DB.HIKYJU1Row
-			camelRow = null;
+			hikyjuRow = null;
 
 		#endregion
 
 		#region ・配列
 
 		private System.Data.DataRow[]
-			camelRows = null;
+			hikyjuRows = null;
 
 		#endregion
 
@@ -210,7 +210,7 @@ namespace Hand.Fendevio.Hotei37
 			try
 			{
 				// データを表示順に並び替えた行を取得
-				camelRows = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
+				hikyjuRows = D.T.Tables["HIKYJU1"].Select(string.Empty, "VIEWIDX");
 
 				// 各数値を初期化
 				#region 集計１
@@ -250,22 +250,22 @@ namespace Hand.Fendevio.Hotei37
 				#endregion
 
 				// 明細枚数分くるくる
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
 					// ○情報取得
 					// 何枚目かを取得
 					bool[,] isDiscovery = new bool[4, 3];
 
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
 
 					// The same flag array goes through all four slots of the row. That is what
 					// limits the head count to one per row and kind.
-					isDiscovery = Syukei(D, camelRow.C21, camelRow.C17, camelRow.C25, camelRow.C26, isDiscovery);
-					isDiscovery = Syukei(D, camelRow.C31, camelRow.C17, camelRow.C35, camelRow.C36, isDiscovery);
-					isDiscovery = Syukei(D, camelRow.C41, camelRow.C17, camelRow.C45, camelRow.C46, isDiscovery);
-					isDiscovery = Syukei(D, camelRow.C51, camelRow.C17, camelRow.C55, camelRow.C56, isDiscovery);
-					camelRow.EndEdit();
+					isDiscovery = Syukei(D, hikyjuRow.C21, hikyjuRow.C17, hikyjuRow.C25, hikyjuRow.C26, isDiscovery);
+					isDiscovery = Syukei(D, hikyjuRow.C31, hikyjuRow.C17, hikyjuRow.C35, hikyjuRow.C36, isDiscovery);
+					isDiscovery = Syukei(D, hikyjuRow.C41, hikyjuRow.C17, hikyjuRow.C45, hikyjuRow.C46, isDiscovery);
+					isDiscovery = Syukei(D, hikyjuRow.C51, hikyjuRow.C17, hikyjuRow.C55, hikyjuRow.C56, isDiscovery);
+					hikyjuRow.EndEdit();
 				}
 
 				// The row total is odd columns plus even columns of each line. For example, 2_1_9
@@ -295,15 +295,15 @@ namespace Hand.Fendevio.Hotei37
 				D["GHKYJU_T_1_1_11"].I = D["GHKYJU_T_1_1_1"].I != 0 ? 5 : 0;
 				D["GHKYJU_T_1_1_13"].I = D["GHKYJU_T_1_1_5"].I != 0 ? 5 : 0;
 
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
 					// A slot is counted only when it names a kind and has a non-zero payment. A
 					// kind with an empty name or zero payment adds neither amount nor head count
 					// here.
-					bool check0 = camelRow.C21 != "" && camelRow.C25 != 0, check1 = camelRow.C31 != "" && camelRow.C35 != 0;
-					bool check2 = camelRow.C41 != "" && camelRow.C45 != 0, check3 = camelRow.C51 != "" && camelRow.C55 != 0;
+					bool check0 = hikyjuRow.C21 != "" && hikyjuRow.C25 != 0, check1 = hikyjuRow.C31 != "" && hikyjuRow.C35 != 0;
+					bool check2 = hikyjuRow.C41 != "" && hikyjuRow.C45 != 0, check3 = hikyjuRow.C51 != "" && hikyjuRow.C55 != 0;
 
 					if (check0 || check1 || check2 || check3)
 					{
@@ -311,7 +311,7 @@ namespace Hand.Fendevio.Hotei37
 
 						if (check0)
 						{
-							switch (camelRow.C21)
+							switch (hikyjuRow.C21)
 							{
 								case "給料賞与等":
 									isDiscovery[0] = true;
@@ -329,7 +329,7 @@ namespace Hand.Fendevio.Hotei37
 						}
 						if (check1)
 						{
-							switch (camelRow.C31)
+							switch (hikyjuRow.C31)
 							{
 								case "給料賞与等":
 									isDiscovery[0] = true;
@@ -347,7 +347,7 @@ namespace Hand.Fendevio.Hotei37
 						}
 						if (check2)
 						{
-							switch (camelRow.C41)
+							switch (hikyjuRow.C41)
 							{
 								case "給料賞与等":
 									isDiscovery[0] = true;
@@ -365,7 +365,7 @@ namespace Hand.Fendevio.Hotei37
 						}
 						if (check3)
 						{
-							switch (camelRow.C51)
+							switch (hikyjuRow.C51)
 							{
 								case "給料賞与等":
 									isDiscovery[0] = true;
@@ -391,39 +391,39 @@ namespace Hand.Fendevio.Hotei37
 
 						// Only rows with C16 == 0 count toward these lines. Class 1 is added to
 						// both the _1 and the _2 fields, and class 0 only to _2.
-						if (camelRow.C16 == 0)
+						if (hikyjuRow.C16 == 0)
 						{
-							if (camelRow.C17 == 1)
+							if (hikyjuRow.C17 == 1)
 							{
 								D["GHKYJU_T_2_6_1"].C += count;
-								D["GHKYJU_T_2_7_1"].C += (check0 ? camelRow.C25 : 0)
-															 + (check1 ? camelRow.C35 : 0)
-															 + (check2 ? camelRow.C45 : 0)
-															 + (check3 ? camelRow.C55 : 0);
-								D["GHKYJU_T_2_8_1"].C += (check0 ? camelRow.C26 : 0)
-															+ (check1 ? camelRow.C36 : 0)
-															+ (check2 ? camelRow.C46 : 0)
-															+ (check3 ? camelRow.C56 : 0);
+								D["GHKYJU_T_2_7_1"].C += (check0 ? hikyjuRow.C25 : 0)
+															 + (check1 ? hikyjuRow.C35 : 0)
+															 + (check2 ? hikyjuRow.C45 : 0)
+															 + (check3 ? hikyjuRow.C55 : 0);
+								D["GHKYJU_T_2_8_1"].C += (check0 ? hikyjuRow.C26 : 0)
+															+ (check1 ? hikyjuRow.C36 : 0)
+															+ (check2 ? hikyjuRow.C46 : 0)
+															+ (check3 ? hikyjuRow.C56 : 0);
 							}
-							if (camelRow.C17 == 0 || camelRow.C17 == 1)
+							if (hikyjuRow.C17 == 0 || hikyjuRow.C17 == 1)
 							{
 								D["GHKYJU_T_2_6_2"].C += count;
-								D["GHKYJU_T_2_7_2"].C += (check0 ? camelRow.C25 : 0)
-															 + (check1 ? camelRow.C35 : 0)
-															 + (check2 ? camelRow.C45 : 0)
-															 + (check3 ? camelRow.C55 : 0);
-								D["GHKYJU_T_2_8_2"].C += (check0 ? camelRow.C26 : 0)
-															+ (check1 ? camelRow.C36 : 0)
-															+ (check2 ? camelRow.C46 : 0)
-															+ (check3 ? camelRow.C56 : 0);
+								D["GHKYJU_T_2_7_2"].C += (check0 ? hikyjuRow.C25 : 0)
+															 + (check1 ? hikyjuRow.C35 : 0)
+															 + (check2 ? hikyjuRow.C45 : 0)
+															 + (check3 ? hikyjuRow.C55 : 0);
+								D["GHKYJU_T_2_8_2"].C += (check0 ? hikyjuRow.C26 : 0)
+															+ (check1 ? hikyjuRow.C36 : 0)
+															+ (check2 ? hikyjuRow.C46 : 0)
+															+ (check3 ? hikyjuRow.C56 : 0);
 							}
-							if (camelRow.C17 == 2)
+							if (hikyjuRow.C17 == 2)
 							{
 								D["GHKYJU_T_2_9_1"].C += count;
-								D["GHKYJU_T_2_10_1"].C += (check0 ? camelRow.C25 : 0)
-															 + (check1 ? camelRow.C35 : 0)
-															 + (check2 ? camelRow.C45 : 0)
-															 + (check3 ? camelRow.C55 : 0);
+								D["GHKYJU_T_2_10_1"].C += (check0 ? hikyjuRow.C25 : 0)
+															 + (check1 ? hikyjuRow.C35 : 0)
+															 + (check2 ? hikyjuRow.C45 : 0)
+															 + (check3 ? hikyjuRow.C55 : 0);
 							}
 
 							// 2_11_1 counts rows. It rises once for any C16 == 0 row with at least
@@ -432,7 +432,7 @@ namespace Hand.Fendevio.Hotei37
 						}
 					}
 
-					camelRow.EndEdit();
+					hikyjuRow.EndEdit();
 				}
 				#endregion
 			}
@@ -489,40 +489,40 @@ namespace Hand.Fendevio.Hotei37
 				#endregion
 
 				// 条件に合うデータを表示順に並び替えた行を取得
-				camelRows = D.T.Tables["HIKYJU1"].Select("C20 = '" + JokenName_ + "'", "VIEWIDX");
+				hikyjuRows = D.T.Tables["HIKYJU1"].Select("C20 = '" + JokenName_ + "'", "VIEWIDX");
 
 				// 明細枚数分くるくる
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
 					// ○情報取得
 					// 何枚目かを取得
 					bool[,] isDiscovery = new bool[4, 3];
 
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
 
-					isDiscovery = Syukei(D, camelRow.C21, camelRow.C17, camelRow.C25, camelRow.C26, isDiscovery, DataCounterFlg_);
-					isDiscovery = Syukei(D, camelRow.C31, camelRow.C17, camelRow.C35, camelRow.C36, isDiscovery, DataCounterFlg_);
-					isDiscovery = Syukei(D, camelRow.C41, camelRow.C17, camelRow.C45, camelRow.C46, isDiscovery, DataCounterFlg_);
-					isDiscovery = Syukei(D, camelRow.C51, camelRow.C17, camelRow.C55, camelRow.C56, isDiscovery, DataCounterFlg_);
-					camelRow.EndEdit();
+					isDiscovery = Syukei(D, hikyjuRow.C21, hikyjuRow.C17, hikyjuRow.C25, hikyjuRow.C26, isDiscovery, DataCounterFlg_);
+					isDiscovery = Syukei(D, hikyjuRow.C31, hikyjuRow.C17, hikyjuRow.C35, hikyjuRow.C36, isDiscovery, DataCounterFlg_);
+					isDiscovery = Syukei(D, hikyjuRow.C41, hikyjuRow.C17, hikyjuRow.C45, hikyjuRow.C46, isDiscovery, DataCounterFlg_);
+					isDiscovery = Syukei(D, hikyjuRow.C51, hikyjuRow.C17, hikyjuRow.C55, hikyjuRow.C56, isDiscovery, DataCounterFlg_);
+					hikyjuRow.EndEdit();
 				}
 
 				// Head counts for the addition page come only from SyukeiSub, because the Syukei
 				// overload skips them for "1".
 				if (DataCounterFlg_ == "1")
 				{
-					for (int i = 0; i < camelRows.Length; i++)
+					for (int i = 0; i < hikyjuRows.Length; i++)
 					{
-						camelRow = camelRows[i] as DB.HIKYJU1Row;
-						camelRow.BeginEdit();
+						hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+						hikyjuRow.BeginEdit();
 
-						SyukeiSub(D, "給料賞与等", camelRow);
-						SyukeiSub(D, "退職手当等", camelRow);
-						SyukeiSub(D, "役務の報酬", camelRow);
-						SyukeiSub(D, "賞　　　金", camelRow);
+						SyukeiSub(D, "給料賞与等", hikyjuRow);
+						SyukeiSub(D, "退職手当等", hikyjuRow);
+						SyukeiSub(D, "役務の報酬", hikyjuRow);
+						SyukeiSub(D, "賞　　　金", hikyjuRow);
 
-						camelRow.EndEdit();
+						hikyjuRow.EndEdit();
 					}
 				}
 
@@ -550,12 +550,12 @@ namespace Hand.Fendevio.Hotei37
 				D[string.Format("GHKYJU_T_{0}1_1_11", DataCounterFlg_)].I = D[string.Format("GHKYJU_T_{0}1_1_1", DataCounterFlg_)].I != 0 ? 5 : 0;
 				D[string.Format("GHKYJU_T_{0}1_1_13", DataCounterFlg_)].I = D[string.Format("GHKYJU_T_{0}1_1_5", DataCounterFlg_)].I != 0 ? 5 : 0;
 
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
-					bool check0 = camelRow.C21 != "" && camelRow.C25 != 0, check1 = camelRow.C31 != "" && camelRow.C35 != 0;
-					bool check2 = camelRow.C41 != "" && camelRow.C45 != 0, check3 = camelRow.C51 != "" && camelRow.C55 != 0;
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
+					bool check0 = hikyjuRow.C21 != "" && hikyjuRow.C25 != 0, check1 = hikyjuRow.C31 != "" && hikyjuRow.C35 != 0;
+					bool check2 = hikyjuRow.C41 != "" && hikyjuRow.C45 != 0, check3 = hikyjuRow.C51 != "" && hikyjuRow.C55 != 0;
 
 					if (check0 || check1 || check2 || check3)
 					{
@@ -563,7 +563,7 @@ namespace Hand.Fendevio.Hotei37
 
 						if (check0)
 						{
-							switch (camelRow.C21)
+							switch (hikyjuRow.C21)
 							{
 								case "給料賞与等":
 									isDiscovery[0] = true;
@@ -581,7 +581,7 @@ namespace Hand.Fendevio.Hotei37
 						}
 						if (check1)
 						{
-							switch (camelRow.C31)
+							switch (hikyjuRow.C31)
 							{
 								case "給料賞与等":
 									isDiscovery[0] = true;
@@ -599,7 +599,7 @@ namespace Hand.Fendevio.Hotei37
 						}
 						if (check2)
 						{
-							switch (camelRow.C41)
+							switch (hikyjuRow.C41)
 							{
 								case "給料賞与等":
 									isDiscovery[0] = true;
@@ -617,7 +617,7 @@ namespace Hand.Fendevio.Hotei37
 						}
 						if (check3)
 						{
-							switch (camelRow.C51)
+							switch (hikyjuRow.C51)
 							{
 								case "給料賞与等":
 									isDiscovery[0] = true;
@@ -641,46 +641,46 @@ namespace Hand.Fendevio.Hotei37
 								count++;
 						}
 
-						if (camelRow.C16 == 0)
+						if (hikyjuRow.C16 == 0)
 						{
-							if (camelRow.C17 == 1)
+							if (hikyjuRow.C17 == 1)
 							{
 								D[string.Format("GHKYJU_T_{0}2_6_1", DataCounterFlg_)].C += count;
-								D[string.Format("GHKYJU_T_{0}2_7_1", DataCounterFlg_)].C += (check0 ? camelRow.C25 : 0)
-															 + (check1 ? camelRow.C35 : 0)
-															 + (check2 ? camelRow.C45 : 0)
-															 + (check3 ? camelRow.C55 : 0);
-								D[string.Format("GHKYJU_T_{0}2_8_1", DataCounterFlg_)].C += (check0 ? camelRow.C26 : 0)
-															+ (check1 ? camelRow.C36 : 0)
-															+ (check2 ? camelRow.C46 : 0)
-															+ (check3 ? camelRow.C56 : 0);
+								D[string.Format("GHKYJU_T_{0}2_7_1", DataCounterFlg_)].C += (check0 ? hikyjuRow.C25 : 0)
+															 + (check1 ? hikyjuRow.C35 : 0)
+															 + (check2 ? hikyjuRow.C45 : 0)
+															 + (check3 ? hikyjuRow.C55 : 0);
+								D[string.Format("GHKYJU_T_{0}2_8_1", DataCounterFlg_)].C += (check0 ? hikyjuRow.C26 : 0)
+															+ (check1 ? hikyjuRow.C36 : 0)
+															+ (check2 ? hikyjuRow.C46 : 0)
+															+ (check3 ? hikyjuRow.C56 : 0);
 							}
-							if (camelRow.C17 == 0 || camelRow.C17 == 1)
+							if (hikyjuRow.C17 == 0 || hikyjuRow.C17 == 1)
 							{
 								D[string.Format("GHKYJU_T_{0}2_6_2", DataCounterFlg_)].C += count;
-								D[string.Format("GHKYJU_T_{0}2_7_2", DataCounterFlg_)].C += (check0 ? camelRow.C25 : 0)
-															 + (check1 ? camelRow.C35 : 0)
-															 + (check2 ? camelRow.C45 : 0)
-															 + (check3 ? camelRow.C55 : 0);
-								D[string.Format("GHKYJU_T_{0}2_8_2", DataCounterFlg_)].C += (check0 ? camelRow.C26 : 0)
-															+ (check1 ? camelRow.C36 : 0)
-															+ (check2 ? camelRow.C46 : 0)
-															+ (check3 ? camelRow.C56 : 0);
+								D[string.Format("GHKYJU_T_{0}2_7_2", DataCounterFlg_)].C += (check0 ? hikyjuRow.C25 : 0)
+															 + (check1 ? hikyjuRow.C35 : 0)
+															 + (check2 ? hikyjuRow.C45 : 0)
+															 + (check3 ? hikyjuRow.C55 : 0);
+								D[string.Format("GHKYJU_T_{0}2_8_2", DataCounterFlg_)].C += (check0 ? hikyjuRow.C26 : 0)
+															+ (check1 ? hikyjuRow.C36 : 0)
+															+ (check2 ? hikyjuRow.C46 : 0)
+															+ (check3 ? hikyjuRow.C56 : 0);
 							}
-							if (camelRow.C17 == 2)
+							if (hikyjuRow.C17 == 2)
 							{
 								D[string.Format("GHKYJU_T_{0}2_9_1", DataCounterFlg_)].C += count;
-								D[string.Format("GHKYJU_T_{0}2_10_1", DataCounterFlg_)].C += (check0 ? camelRow.C25 : 0)
-															 + (check1 ? camelRow.C35 : 0)
-															 + (check2 ? camelRow.C45 : 0)
-															 + (check3 ? camelRow.C55 : 0);
+								D[string.Format("GHKYJU_T_{0}2_10_1", DataCounterFlg_)].C += (check0 ? hikyjuRow.C25 : 0)
+															 + (check1 ? hikyjuRow.C35 : 0)
+															 + (check2 ? hikyjuRow.C45 : 0)
+															 + (check3 ? hikyjuRow.C55 : 0);
 							}
 
 							D[string.Format("GHKYJU_T_{0}2_11_1", DataCounterFlg_)].C += 1;
 						}
 					}
 
-					camelRow.EndEdit();
+					hikyjuRow.EndEdit();
 				}
 
 				// SetTuikaSum runs only for the addition page and must come before the sums below,
@@ -821,32 +821,32 @@ namespace Hand.Fendevio.Hotei37
 			{
 				// 明細枚数分くるくる
 				// ○情報取得
-				camelRows = D.T.Tables["HIKYJU1"].Select("", "VIEWIDX");
+				hikyjuRows = D.T.Tables["HIKYJU1"].Select("", "VIEWIDX");
 
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
 
 					// 減免対象だろうか？
-					if (camelRow.C18 == 3)
+					if (hikyjuRow.C18 == 3)
 					{
 						// For C18 == 3 rows the head count column takes only the net delta from
 						// MukouSyukeiSub. The second loop below adds whole counts for C18 == 1
 						// rows into the same field.
-						D["GHKYJU_T_32_1_1"].C = D["GHKYJU_T_32_1_1"].C + MukouSyukeiSub(D, "給料賞与等", camelRow, KazeiKubun.軽減分);
-						D["GHKYJU_T_32_1_3"].C = D["GHKYJU_T_32_1_3"].C + MukouSyukeiSub(D, "退職手当等", camelRow, KazeiKubun.軽減分);
-						D["GHKYJU_T_32_1_5"].C = D["GHKYJU_T_32_1_5"].C + MukouSyukeiSub(D, "役務の報酬", camelRow, KazeiKubun.軽減分);
-						D["GHKYJU_T_32_1_7"].C = D["GHKYJU_T_32_1_7"].C + MukouSyukeiSub(D, "賞　　　金", camelRow, KazeiKubun.軽減分);
+						D["GHKYJU_T_32_1_1"].C = D["GHKYJU_T_32_1_1"].C + MukouSyukeiSub(D, "給料賞与等", hikyjuRow, KazeiKubun.軽減分);
+						D["GHKYJU_T_32_1_3"].C = D["GHKYJU_T_32_1_3"].C + MukouSyukeiSub(D, "退職手当等", hikyjuRow, KazeiKubun.軽減分);
+						D["GHKYJU_T_32_1_5"].C = D["GHKYJU_T_32_1_5"].C + MukouSyukeiSub(D, "役務の報酬", hikyjuRow, KazeiKubun.軽減分);
+						D["GHKYJU_T_32_1_7"].C = D["GHKYJU_T_32_1_7"].C + MukouSyukeiSub(D, "賞　　　金", hikyjuRow, KazeiKubun.軽減分);
 					}
-					camelRow.EndEdit();
+					hikyjuRow.EndEdit();
 				}
 
 				// ○情報取得（軽減分）
-				camelRows = D.T.Tables["HIKYJU1"].Select("C184 = '軽減分'", "VIEWIDX");
+				hikyjuRows = D.T.Tables["HIKYJU1"].Select("C184 = '軽減分'", "VIEWIDX");
 
 				// 各変数に初期値を設定
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
 					// The found flags are reset per row, so each row counts at most once per kind
 					// in each column.
@@ -859,41 +859,41 @@ namespace Hand.Fendevio.Hotei37
 					isDiscoveryMuko[2] = false;
 					isDiscoveryMuko[3] = false;
 
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
 
 					for (int j = 2; j <= 5; j++)
 					{
 						// j runs 2 to 5, which builds the names C121/C125/C126 up to
 						// C151/C155/C156 (the earlier slots).
-						switch ((string)camelRow["C1" + j.ToString() + "1"])
+						switch ((string)hikyjuRow["C1" + j.ToString() + "1"])
 						{
 							case "給料賞与等":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_2_1_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_1_1 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_1_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_1_1 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
-										if (!isDiscoveryRoutine[0] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+										if (!isDiscoveryRoutine[0] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 										{
 											D["GHKYJU_T_32_1_1"].C += 1;
 											isDiscoveryRoutine[0] = true;
 										}
 										break;
 									case 3:
-										_32_2_1_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_1_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_1_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_1_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_7_1"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
-										D["GHKYJU_T_32_8_1"].C += (decimal)camelRow["C1" + j.ToString() + "6"];
+										D["GHKYJU_T_32_7_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_8_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[0])
@@ -905,31 +905,31 @@ namespace Hand.Fendevio.Hotei37
 								}
 								break;
 							case "退職手当等":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_2_3_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_3_1 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_3_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_3_1 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
-										if (!isDiscoveryRoutine[1] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+										if (!isDiscoveryRoutine[1] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 										{
 											D["GHKYJU_T_32_1_3"].C += 1;
 											isDiscoveryRoutine[1] = true;
 										}
 										break;
 									case 3:
-										_32_2_3_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_3_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_3_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_3_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_7_1"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
-										D["GHKYJU_T_32_8_1"].C += (decimal)camelRow["C1" + j.ToString() + "6"];
+										D["GHKYJU_T_32_7_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_8_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[1])
@@ -941,31 +941,31 @@ namespace Hand.Fendevio.Hotei37
 								}
 								break;
 							case "役務の報酬":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_2_5_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_5_1 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_5_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_5_1 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
-										if (!isDiscoveryRoutine[2] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+										if (!isDiscoveryRoutine[2] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 										{
 											D["GHKYJU_T_32_1_5"].C += 1;
 											isDiscoveryRoutine[2] = true;
 										}
 										break;
 									case 3:
-										_32_2_5_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_5_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_5_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_5_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_7_1"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
-										D["GHKYJU_T_32_8_1"].C += (decimal)camelRow["C1" + j.ToString() + "6"];
+										D["GHKYJU_T_32_7_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_8_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[2])
@@ -977,16 +977,16 @@ namespace Hand.Fendevio.Hotei37
 								}
 								break;
 							case "賞　　　金":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_2_7_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_7_1 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_7_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_7_1 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryRoutine[3])
 										{
-											if (!isDiscoveryRoutine[3] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+											if (!isDiscoveryRoutine[3] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 											{
 												D["GHKYJU_T_32_1_7"].C += 1;
 												isDiscoveryRoutine[3] = true;
@@ -994,17 +994,17 @@ namespace Hand.Fendevio.Hotei37
 										}
 										break;
 									case 3:
-										_32_2_7_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_7_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_7_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_7_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_7_1"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
-										D["GHKYJU_T_32_8_1"].C += (decimal)camelRow["C1" + j.ToString() + "6"];
+										D["GHKYJU_T_32_7_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_8_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[3])
@@ -1017,7 +1017,7 @@ namespace Hand.Fendevio.Hotei37
 								break;
 						}
 					}
-					camelRow.EndEdit();
+					hikyjuRow.EndEdit();
 				}
 			}
 			catch
@@ -1040,29 +1040,29 @@ namespace Hand.Fendevio.Hotei37
 			{
 				// 明細枚数分くるくる
 				// ○情報取得
-				camelRows = D.T.Tables["HIKYJU1"].Select("", "VIEWIDX");
+				hikyjuRows = D.T.Tables["HIKYJU1"].Select("", "VIEWIDX");
 
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
 
 					// 減免対象だろうか？
-					if (camelRow.C18 == 3)
+					if (hikyjuRow.C18 == 3)
 					{
-						D["GHKYJU_T_32_1_2"].C = D["GHKYJU_T_32_1_2"].C + MukouSyukeiSub(D, "給料賞与等", camelRow, KazeiKubun.課税分);
-						D["GHKYJU_T_32_1_4"].C = D["GHKYJU_T_32_1_4"].C + MukouSyukeiSub(D, "退職手当等", camelRow, KazeiKubun.課税分);
-						D["GHKYJU_T_32_1_6"].C = D["GHKYJU_T_32_1_6"].C + MukouSyukeiSub(D, "役務の報酬", camelRow, KazeiKubun.課税分);
-						D["GHKYJU_T_32_1_8"].C = D["GHKYJU_T_32_1_8"].C + MukouSyukeiSub(D, "賞　　　金", camelRow, KazeiKubun.課税分);
+						D["GHKYJU_T_32_1_2"].C = D["GHKYJU_T_32_1_2"].C + MukouSyukeiSub(D, "給料賞与等", hikyjuRow, KazeiKubun.課税分);
+						D["GHKYJU_T_32_1_4"].C = D["GHKYJU_T_32_1_4"].C + MukouSyukeiSub(D, "退職手当等", hikyjuRow, KazeiKubun.課税分);
+						D["GHKYJU_T_32_1_6"].C = D["GHKYJU_T_32_1_6"].C + MukouSyukeiSub(D, "役務の報酬", hikyjuRow, KazeiKubun.課税分);
+						D["GHKYJU_T_32_1_8"].C = D["GHKYJU_T_32_1_8"].C + MukouSyukeiSub(D, "賞　　　金", hikyjuRow, KazeiKubun.課税分);
 					}
 
-					camelRow.EndEdit();
+					hikyjuRow.EndEdit();
 				}
 
 				// ○情報取得（軽減分＋課税分）
-				camelRows = D.T.Tables["HIKYJU1"].Select("(C184 = '軽減分' OR C184 = '課税分')", "VIEWIDX");
+				hikyjuRows = D.T.Tables["HIKYJU1"].Select("(C184 = '軽減分' OR C184 = '課税分')", "VIEWIDX");
 
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
 					isDiscoveryRoutine[0] = false;
 					isDiscoveryRoutine[1] = false;
@@ -1073,39 +1073,39 @@ namespace Hand.Fendevio.Hotei37
 					isDiscoveryMuko[2] = false;
 					isDiscoveryMuko[3] = false;
 
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
 
 					for (int j = 2; j <= 5; j++)
 					{
-						switch ((string)camelRow["C1" + j.ToString() + "1"])
+						switch ((string)hikyjuRow["C1" + j.ToString() + "1"])
 						{
 							case "給料賞与等":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_2_2_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_2_1 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_2_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_2_1 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
-										if (!isDiscoveryRoutine[0] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+										if (!isDiscoveryRoutine[0] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 										{
 											D["GHKYJU_T_32_1_2"].C += 1;
 											isDiscoveryRoutine[0] = true;
 										}
 										break;
 									case 3:
-										_32_2_2_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_2_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_2_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_2_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_7_2"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
-										D["GHKYJU_T_32_8_2"].C += (decimal)camelRow["C1" + j.ToString() + "6"];
+										D["GHKYJU_T_32_7_2"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_8_2"].C += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[0])
@@ -1117,31 +1117,31 @@ namespace Hand.Fendevio.Hotei37
 								}
 								break;
 							case "退職手当等":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_2_4_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_4_1 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_4_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_4_1 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
-										if (!isDiscoveryRoutine[1] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+										if (!isDiscoveryRoutine[1] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 										{
 											D["GHKYJU_T_32_1_4"].C += 1;
 											isDiscoveryRoutine[1] = true;
 										}
 										break;
 									case 3:
-										_32_2_4_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_4_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_4_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_4_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_7_2"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
-										D["GHKYJU_T_32_8_2"].C += (decimal)camelRow["C1" + j.ToString() + "6"];
+										D["GHKYJU_T_32_7_2"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_8_2"].C += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[1])
@@ -1153,31 +1153,31 @@ namespace Hand.Fendevio.Hotei37
 								}
 								break;
 							case "役務の報酬":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_2_6_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_6_1 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_6_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_6_1 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
-										if (!isDiscoveryRoutine[2] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+										if (!isDiscoveryRoutine[2] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 										{
 											D["GHKYJU_T_32_1_6"].C += 1;
 											isDiscoveryRoutine[2] = true;
 										}
 										break;
 									case 3:
-										_32_2_6_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_6_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_6_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_6_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_7_2"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
-										D["GHKYJU_T_32_8_2"].C += (decimal)camelRow["C1" + j.ToString() + "6"];
+										D["GHKYJU_T_32_7_2"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_8_2"].C += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[2])
@@ -1189,16 +1189,16 @@ namespace Hand.Fendevio.Hotei37
 								}
 								break;
 							case "賞　　　金":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_2_8_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_8_1 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_8_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_8_1 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryRoutine[3])
 										{
-											if (!isDiscoveryRoutine[3] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+											if (!isDiscoveryRoutine[3] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 											{
 												D["GHKYJU_T_32_1_8"].C += 1;
 												isDiscoveryRoutine[3] = true;
@@ -1206,17 +1206,17 @@ namespace Hand.Fendevio.Hotei37
 										}
 										break;
 									case 3:
-										_32_2_8_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_32_3_8_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_32_2_8_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_32_3_8_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_7_2"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
-										D["GHKYJU_T_32_8_2"].C += (decimal)camelRow["C1" + j.ToString() + "6"];
+										D["GHKYJU_T_32_7_2"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_8_2"].C += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[3])
@@ -1229,7 +1229,7 @@ namespace Hand.Fendevio.Hotei37
 								break;
 						}
 					}
-					camelRow.EndEdit();
+					hikyjuRow.EndEdit();
 				}
 			}
 			catch
@@ -1252,29 +1252,29 @@ namespace Hand.Fendevio.Hotei37
 			{
 				// 明細枚数分くるくる
 				// ○情報取得
-				camelRows = D.T.Tables["HIKYJU1"].Select("", "VIEWIDX");
+				hikyjuRows = D.T.Tables["HIKYJU1"].Select("", "VIEWIDX");
 
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
 
 					// 減免対象だろうか？
-					if (camelRow.C18 == 3)
+					if (hikyjuRow.C18 == 3)
 					{
-						D["GHKYJU_T_32_4_1"].C = D["GHKYJU_T_32_4_1"].C + MukouSyukeiSub(D, "給料賞与等", camelRow, KazeiKubun.免税分);
-						D["GHKYJU_T_32_4_2"].C = D["GHKYJU_T_32_4_2"].C + MukouSyukeiSub(D, "退職手当等", camelRow, KazeiKubun.免税分);
-						D["GHKYJU_T_32_4_3"].C = D["GHKYJU_T_32_4_3"].C + MukouSyukeiSub(D, "役務の報酬", camelRow, KazeiKubun.免税分);
-						D["GHKYJU_T_32_4_4"].C = D["GHKYJU_T_32_4_4"].C + MukouSyukeiSub(D, "賞　　　金", camelRow, KazeiKubun.免税分);
+						D["GHKYJU_T_32_4_1"].C = D["GHKYJU_T_32_4_1"].C + MukouSyukeiSub(D, "給料賞与等", hikyjuRow, KazeiKubun.免税分);
+						D["GHKYJU_T_32_4_2"].C = D["GHKYJU_T_32_4_2"].C + MukouSyukeiSub(D, "退職手当等", hikyjuRow, KazeiKubun.免税分);
+						D["GHKYJU_T_32_4_3"].C = D["GHKYJU_T_32_4_3"].C + MukouSyukeiSub(D, "役務の報酬", hikyjuRow, KazeiKubun.免税分);
+						D["GHKYJU_T_32_4_4"].C = D["GHKYJU_T_32_4_4"].C + MukouSyukeiSub(D, "賞　　　金", hikyjuRow, KazeiKubun.免税分);
 					}
-					camelRow.EndEdit();
+					hikyjuRow.EndEdit();
 				}
 
 				// ○情報取得（免税分）
-				camelRows = D.T.Tables["HIKYJU1"].Select("C184 = '免税分'", "VIEWIDX");
+				hikyjuRows = D.T.Tables["HIKYJU1"].Select("C184 = '免税分'", "VIEWIDX");
 
 				// 各変数に初期値を設定
-				for (int i = 0; i < camelRows.Length; i++)
+				for (int i = 0; i < hikyjuRows.Length; i++)
 				{
 					isDiscoveryRoutine[0] = false;
 					isDiscoveryRoutine[1] = false;
@@ -1285,36 +1285,36 @@ namespace Hand.Fendevio.Hotei37
 					isDiscoveryMuko[2] = false;
 					isDiscoveryMuko[3] = false;
 
-					camelRow = camelRows[i] as DB.HIKYJU1Row;
-					camelRow.BeginEdit();
+					hikyjuRow = hikyjuRows[i] as DB.HIKYJU1Row;
+					hikyjuRow.BeginEdit();
 
 					for (int j = 2; j <= 5; j++)
 					{
-						switch ((string)camelRow["C1" + j.ToString() + "1"])
+						switch ((string)hikyjuRow["C1" + j.ToString() + "1"])
 						{
 							case "給料賞与等":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_5_1_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_32_5_1_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 
 										// 1件以上数え上げ
-										if (!isDiscoveryRoutine[0] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+										if (!isDiscoveryRoutine[0] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 										{
 											D["GHKYJU_T_32_4_1"].C += 1;
 											isDiscoveryRoutine[0] = true;
 										}
 										break;
 									case 3:
-										_32_5_1_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_32_5_1_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_10_1"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_10_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[0])
@@ -1326,28 +1326,28 @@ namespace Hand.Fendevio.Hotei37
 								}
 								break;
 							case "退職手当等":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_5_2_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_32_5_2_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 
 										// 1件以上数え上げ
-										if (!isDiscoveryRoutine[1] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+										if (!isDiscoveryRoutine[1] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 										{
 											D["GHKYJU_T_32_4_2"].C += 1;
 											isDiscoveryRoutine[1] = true;
 										}
 										break;
 									case 3:
-										_32_5_2_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_32_5_2_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_10_1"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_10_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[1])
@@ -1359,28 +1359,28 @@ namespace Hand.Fendevio.Hotei37
 								}
 								break;
 							case "役務の報酬":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_5_3_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_32_5_3_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 
 										// 1件以上数え上げ
-										if (!isDiscoveryRoutine[2] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+										if (!isDiscoveryRoutine[2] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 										{
 											D["GHKYJU_T_32_4_3"].C += 1;
 											isDiscoveryRoutine[2] = true;
 										}
 										break;
 									case 3:
-										_32_5_3_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_32_5_3_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_10_1"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_10_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[2])
@@ -1392,15 +1392,15 @@ namespace Hand.Fendevio.Hotei37
 								}
 								break;
 							case "賞　　　金":
-								switch ((byte)camelRow["C18"])
+								switch ((byte)hikyjuRow["C18"])
 								{
 									case 1:
-										_32_5_4_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_32_5_4_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryRoutine[3])
 										{
-											if (!isDiscoveryRoutine[3] && (decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+											if (!isDiscoveryRoutine[3] && (decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 											{
 												D["GHKYJU_T_32_4_4"].C += 1;
 												isDiscoveryRoutine[3] = true;
@@ -1408,15 +1408,15 @@ namespace Hand.Fendevio.Hotei37
 										}
 										break;
 									case 3:
-										_32_5_4_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_32_5_4_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 										break;
 								}
 
-								if ((string)camelRow["C120"] == "無　効")
+								if ((string)hikyjuRow["C120"] == "無　効")
 								{
-									if ((decimal)camelRow["C1" + j.ToString() + "5"] != 0)
+									if ((decimal)hikyjuRow["C1" + j.ToString() + "5"] != 0)
 									{
-										D["GHKYJU_T_32_10_1"].C += (decimal)camelRow["C1" + j.ToString() + "5"];
+										D["GHKYJU_T_32_10_1"].C += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 
 										// 1件以上数え上げ
 										if (!isDiscoveryMuko[3])
@@ -1429,7 +1429,7 @@ namespace Hand.Fendevio.Hotei37
 								break;
 						}
 					}
-					camelRow.EndEdit();
+					hikyjuRow.EndEdit();
 				}
 			}
 			catch
@@ -1498,34 +1498,34 @@ namespace Hand.Fendevio.Hotei37
 				for (int i = 0; i < DRW.Length; i++)
 				{
 					// 行内のデータを列単位で処理します。
-					camelRow = DRW[i] as DB.HIKYJU1Row;
+					hikyjuRow = DRW[i] as DB.HIKYJU1Row;
 
 					// 明細枚数分くるくる
 					for (int j = 2; j <= 5; j++)
 					{
 						// These columns are C21, C31, C41 and C51 (the current slots). The second
 						// loop below reads C121 to C151 (the earlier slots).
-						switch ((string)camelRow["C" + j.ToString() + "1"])
+						switch ((string)hikyjuRow["C" + j.ToString() + "1"])
 						{
 							case "給料賞与等":
 								#region 給料賞与等
-								switch ((byte)camelRow["C17"])
+								switch ((byte)hikyjuRow["C17"])
 								{
 									case 0:
-										M_32_2_2 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_3_2 += (decimal)camelRow["C" + j.ToString() + "6"];
+										M_32_2_2 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_3_2 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
 										break;
 									// Class 1 goes into both the odd and the even M_ field,
 									// mirroring Syukei. This keeps the subtraction in
 									// MukoCalculate column for column.
 									case 1:
-										M_32_2_1 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_2_2 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_3_1 += (decimal)camelRow["C" + j.ToString() + "6"];
-										M_32_3_2 += (decimal)camelRow["C" + j.ToString() + "6"];
+										M_32_2_1 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_2_2 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_3_1 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
+										M_32_3_2 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
 										break;
 									case 2:
-										M_32_5_1 += (decimal)camelRow["C" + j.ToString() + "5"];
+										M_32_5_1 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
 										break;
 
 									case 3:
@@ -1535,20 +1535,20 @@ namespace Hand.Fendevio.Hotei37
 								break;
 							case "退職手当等":
 								#region 退職手当等
-								switch ((byte)camelRow["C17"])
+								switch ((byte)hikyjuRow["C17"])
 								{
 									case 0:
-										M_32_2_4 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_3_4 += (decimal)camelRow["C" + j.ToString() + "6"];
+										M_32_2_4 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_3_4 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
 										break;
 									case 1:
-										M_32_2_3 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_2_4 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_3_3 += (decimal)camelRow["C" + j.ToString() + "6"];
-										M_32_3_4 += (decimal)camelRow["C" + j.ToString() + "6"];
+										M_32_2_3 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_2_4 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_3_3 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
+										M_32_3_4 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
 										break;
 									case 2:
-										M_32_5_2 += (decimal)camelRow["C" + j.ToString() + "5"];
+										M_32_5_2 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
 										break;
 
 									case 3:
@@ -1558,20 +1558,20 @@ namespace Hand.Fendevio.Hotei37
 								break;
 							case "役務の報酬":
 								#region 役務の報酬
-								switch ((byte)camelRow["C17"])
+								switch ((byte)hikyjuRow["C17"])
 								{
 									case 0:
-										M_32_2_6 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_3_6 += (decimal)camelRow["C" + j.ToString() + "6"];
+										M_32_2_6 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_3_6 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
 										break;
 									case 1:
-										M_32_2_5 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_2_6 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_3_5 += (decimal)camelRow["C" + j.ToString() + "6"];
-										M_32_3_6 += (decimal)camelRow["C" + j.ToString() + "6"];
+										M_32_2_5 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_2_6 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_3_5 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
+										M_32_3_6 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
 										break;
 									case 2:
-										M_32_5_3 += (decimal)camelRow["C" + j.ToString() + "5"];
+										M_32_5_3 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
 										break;
 
 									case 3:
@@ -1581,20 +1581,20 @@ namespace Hand.Fendevio.Hotei37
 								break;
 							case "賞　　　金":
 								#region 賞金
-								switch ((byte)camelRow["C17"])
+								switch ((byte)hikyjuRow["C17"])
 								{
 									case 0:
-										M_32_2_8 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_3_8 += (decimal)camelRow["C" + j.ToString() + "6"];
+										M_32_2_8 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_3_8 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
 										break;
 									case 1:
-										M_32_2_7 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_2_8 += (decimal)camelRow["C" + j.ToString() + "5"];
-										M_32_3_7 += (decimal)camelRow["C" + j.ToString() + "6"];
-										M_32_3_8 += (decimal)camelRow["C" + j.ToString() + "6"];
+										M_32_2_7 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_2_8 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
+										M_32_3_7 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
+										M_32_3_8 += (decimal)hikyjuRow["C" + j.ToString() + "6"];
 										break;
 									case 2:
-										M_32_5_4 += (decimal)camelRow["C" + j.ToString() + "5"];
+										M_32_5_4 += (decimal)hikyjuRow["C" + j.ToString() + "5"];
 										break;
 
 									case 3:
@@ -1616,85 +1616,85 @@ namespace Hand.Fendevio.Hotei37
 				for (int i = 0; i < DRW.Length; i++)
 				{
 					// 行内のデータを列単位で処理します。
-					camelRow = DRW[i] as DB.HIKYJU1Row;
+					hikyjuRow = DRW[i] as DB.HIKYJU1Row;
 
 					// 明細枚数分くるくる
 					for (int j = 2; j <= 5; j++)
 					{
-						switch ((string)camelRow["C1" + j.ToString() + "1"])
+						switch ((string)hikyjuRow["C1" + j.ToString() + "1"])
 						{
 							case "給料賞与等":
-								switch ((string)camelRow["C184"])
+								switch ((string)hikyjuRow["C184"])
 								{
 									// 軽減分 is added to both the odd and the even field, 課税分 only to
 									// the even one, and 免税分 only to the exempt amount. Any other
 									// text adds nothing.
 									case CKeigen: // 軽減分
-										_M_12_2_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_2_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_3_1 += (decimal)camelRow["C1" + j.ToString() + "6"];
-										_M_12_3_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_M_12_2_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_2_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_3_1 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
+										_M_12_3_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 									case CKazei: // 課税分
-										_M_12_2_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_3_2 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_M_12_2_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_3_2 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 									case "免税分": // 免税分
-										_M_12_5_1 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_M_12_5_1 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 										break;
 								}
 								break;
 							case "退職手当等":
-								switch ((string)camelRow["C184"])
+								switch ((string)hikyjuRow["C184"])
 								{
 									case CKeigen: // 軽減分
-										_M_12_2_3 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_2_4 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_3_3 += (decimal)camelRow["C1" + j.ToString() + "6"];
-										_M_12_3_4 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_M_12_2_3 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_2_4 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_3_3 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
+										_M_12_3_4 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 									case CKazei: // 課税分
-										_M_12_2_4 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_3_4 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_M_12_2_4 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_3_4 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 									case "免税分": // 免税分
-										_M_12_5_2 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_M_12_5_2 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 										break;
 								}
 								break;
 							case "役務の報酬":
-								switch ((string)camelRow["C184"])
+								switch ((string)hikyjuRow["C184"])
 								{
 									case CKeigen: // 軽減分
-										_M_12_2_5 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_2_6 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_3_5 += (decimal)camelRow["C1" + j.ToString() + "6"];
-										_M_12_3_6 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_M_12_2_5 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_2_6 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_3_5 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
+										_M_12_3_6 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 									case CKazei: // 課税分
-										_M_12_2_6 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_3_6 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_M_12_2_6 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_3_6 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 									case "免税分": // 免税分
-										_M_12_5_3 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_M_12_5_3 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 										break;
 								}
 								break;
 							case "賞　　　金":
-								switch ((string)camelRow["C184"])
+								switch ((string)hikyjuRow["C184"])
 								{
 									case CKeigen: // 軽減分
-										_M_12_2_7 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_2_8 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_3_7 += (decimal)camelRow["C1" + j.ToString() + "6"];
-										_M_12_3_8 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_M_12_2_7 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_2_8 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_3_7 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
+										_M_12_3_8 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 									case CKazei: // 課税分
-										_M_12_2_8 += (decimal)camelRow["C1" + j.ToString() + "5"];
-										_M_12_3_8 += (decimal)camelRow["C1" + j.ToString() + "6"];
+										_M_12_2_8 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
+										_M_12_3_8 += (decimal)hikyjuRow["C1" + j.ToString() + "6"];
 										break;
 									case "免税分": // 免税分
-										_M_12_5_4 += (decimal)camelRow["C1" + j.ToString() + "5"];
+										_M_12_5_4 += (decimal)hikyjuRow["C1" + j.ToString() + "5"];
 										break;
 								}
 								break;

@@ -36,7 +36,7 @@ namespace Hand.Fendevio.Hotei37
 		/// </param>
 		public override void SetSelectedItems(int item_)
 		{
-			DrawASSENN da = new DrawASSENN(ID, "HoteiPrn37.dll", DataManager, camelPreviewFlg);
+			DrawASSENN da = new DrawASSENN(ID, "HoteiPrn37.dll", DataManager, previewFlg);
 
             da.ViewIndex = item_;            
 			drawClasses.Add(da);

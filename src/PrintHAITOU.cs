@@ -33,7 +33,7 @@ namespace Hand.Fendevio.Hotei37
             string id = base.ID;
             // Only this path passes the preview flag, so only here can the "HAITOU_2" document
             // name be rewritten for the log.
-            DrawHAITOU dc = new DrawHAITOU(id, "HoteiPrn37.dll", base.DataManager, this.camelPreviewFlg);
+            DrawHAITOU dc = new DrawHAITOU(id, "HoteiPrn37.dll", base.DataManager, this.previewFlg);
             dc.ViewIndex = item_;
             drawClasses.Add(dc);
 

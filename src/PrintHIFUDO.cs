@@ -21,9 +21,9 @@ namespace Hand.Fendevio.Hotei37
 
         public override void SetSelectedItems(int item_)
         {
-            // Only this path passes camelPreviewFlg on to the draw class. The other overloads use
+            // Only this path passes previewFlg on to the draw class. The other overloads use
             // the constructor without it.
-            DrawHIFUDO DrawClass = new DrawHIFUDO(ID, "HoteiPrn37.dll", DataManager, camelPreviewFlg);
+            DrawHIFUDO DrawClass = new DrawHIFUDO(ID, "HoteiPrn37.dll", DataManager, previewFlg);
             DrawClass.ViewIndex = item_;
             drawClasses.Add(DrawClass);
         }

@@ -29,7 +29,7 @@ namespace Hand.Fendevio.Hotei37
         {
             // Only this overload uses the preview-flag constructor, which is the only one that
             // renames the log document for HIKYJU_2.
-            DrawHIKYJU NewDrawClass = new DrawHIKYJU(ID, "HoteiPrn37.dll", DataManager, camelPreviewFlg);
+            DrawHIKYJU NewDrawClass = new DrawHIKYJU(ID, "HoteiPrn37.dll", DataManager, previewFlg);
             NewDrawClass.ViewIndex = item_;
             drawClasses.Add(NewDrawClass);
             return;

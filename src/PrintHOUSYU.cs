@@ -22,7 +22,7 @@ namespace Hand.Fendevio.Hotei37
         {
             // This overload forwards the preview flag; the bool[] overload builds drawers without
             // it.
-            DrawHOUSYU item = new DrawHOUSYU(base.ID, "HoteiPrn37.dll", base.DataManager, this.camelPreviewFlg);
+            DrawHOUSYU item = new DrawHOUSYU(base.ID, "HoteiPrn37.dll", base.DataManager, this.previewFlg);
             item.ViewIndex = item_;
             base.drawClasses.Add(item);
         }
@@ -315,14 +315,14 @@ namespace Hand.Fendevio.Hotei37
             /// </summary>
             protected override void onMyNumberPrintIsPrintSetting(ref OutRecClass outrec_, string str_, int recno_)
             {
-                // Masking runs only when camelFlg becomes false. HOUSYU_2 uses PRINT36 to PRINT39;
+                // Masking runs only when unmasked becomes false. HOUSYU_2 uses PRINT36 to PRINT39;
                 // other IDs use PRINT15 to PRINT22.
-                bool camelFlg = true;
+                bool unmasked = true;
                 if (base.ID == "HOUSYU_2")
                 {
-                    camelFlg = base.DataManager[HoteiUtility.PRINT36].I == 0;
+                    unmasked = base.DataManager[HoteiUtility.PRINT36].I == 0;
 
-                    if (!camelFlg)
+                    if (!unmasked)
                     {
                         // Exception: with PRINT38 on, a 支払受者 field whose text is 13 characters
                         // after removing half- and full-width spaces prints unmasked.
@@ -358,19 +358,19 @@ namespace Hand.Fendevio.Hotei37
                         // four-sheet sets.
                         if (outrec_.Jyoken.個別判定要素.IndexOf("２枚１組") != -1)
                         {
-                            camelFlg = base.DataManager[HoteiUtility.PRINT15].I < 3;
+                            unmasked = base.DataManager[HoteiUtility.PRINT15].I < 3;
                         }
                         else if (outrec_.Jyoken.個別判定要素.IndexOf("３枚１組") != -1)
                         {
-                            camelFlg = base.DataManager[HoteiUtility.PRINT15].I < 2;
+                            unmasked = base.DataManager[HoteiUtility.PRINT15].I < 2;
                         }
                         else if (outrec_.Jyoken.個別判定要素.IndexOf("４枚１組") != -1)
                         {
-                            camelFlg = base.DataManager[HoteiUtility.PRINT15].I < 1;
+                            unmasked = base.DataManager[HoteiUtility.PRINT15].I < 1;
                         }
                         else
                         {
-                            camelFlg = base.DataManager[HoteiUtility.PRINT15].I < 4;
+                            unmasked = base.DataManager[HoteiUtility.PRINT15].I < 4;
                         }
                     }
                     else if (ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption.Hitokumi == 1)
@@ -378,20 +378,20 @@ namespace Hand.Fendevio.Hotei37
                         // Two- and four-sheet sets mask from PRINT16 = 1; the others mask from 2.
                         if (outrec_.Jyoken.個別判定要素.IndexOf("２枚１組") != -1 || outrec_.Jyoken.個別判定要素.IndexOf("４枚１組") != -1)
                         {
-                            camelFlg = base.DataManager[HoteiUtility.PRINT16].I < 1;
+                            unmasked = base.DataManager[HoteiUtility.PRINT16].I < 1;
                         }
                         else
                         {
-                            camelFlg = base.DataManager[HoteiUtility.PRINT16].I < 2;
+                            unmasked = base.DataManager[HoteiUtility.PRINT16].I < 2;
                         }
                     }
                     else
                     {
-                        camelFlg = base.DataManager[HoteiUtility.PRINT17].I < 1;
+                        unmasked = base.DataManager[HoteiUtility.PRINT17].I < 1;
                     }
 
                     // Same rule order as the HOUSYU_2 branch, using PRINT21, PRINT22 and PRINT18.
-                    if (!camelFlg)
+                    if (!unmasked)
                     {
                         if (base.DataManager[HoteiUtility.PRINT21].I == 1 && outrec_.Jyoken.個別判定要素.IndexOf("支払受者") != -1 && outrec_.Text[0].Replace(" ", "").Replace("　", "").Length == 13)
                         {

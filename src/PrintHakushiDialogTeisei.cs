@@ -63,7 +63,7 @@ namespace Hand.Fendevio.Hotei37
         };
 
         // シカム状態
-        bool camelIsCheck = false;
+        bool isCheck = false;
 
         /// <summary>
         /// 必要なデザイナ変数です。
@@ -1841,9 +1841,9 @@ namespace Hand.Fendevio.Hotei37
                 #region シカ防止
 
                 // The flag is consumed by the very next call.
-                if (camelIsCheck)
+                if (isCheck)
                 {
-                    camelIsCheck = false;
+                    isCheck = false;
                     return;
                 }
 
@@ -1863,7 +1863,7 @@ namespace Hand.Fendevio.Hotei37
                         // Set just before IsCheck(false). If that call comes back into onCheck,
                         // the re-entry returns at once instead of running the visibility pass with
                         // the box off.
-                        camelIsCheck = true;
+                        isCheck = true;
                         IsCheck(false);
 
                         #endregion

@@ -24,7 +24,7 @@ namespace Hand.Fendevio.Hotei37
         /// <summary>
         /// 選択した行のインデックス
         /// </summary>
-        private int camelRowIndex;
+        private int rowIndex;
 
         /// <summary>
         /// 扶養控除等申告書をKEYにして印刷可能かを格納するディクショナリー
@@ -75,8 +75,8 @@ namespace Hand.Fendevio.Hotei37
         /// </summary>
         public int IsRowIndex
         {
-            get { return this.camelRowIndex; }
-            set { this.camelRowIndex = value; }
+            get { return this.rowIndex; }
+            set { this.rowIndex = value; }
         }
         #endregion
         #region フィールド

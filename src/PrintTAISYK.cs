@@ -20,7 +20,7 @@ namespace Hand.Fendevio.Hotei37
         public override void SetSelectedItems(int item_)
         {
             // This is the only path that passes the preview flag to the draw class.
-            DrawTAISYK wc = new DrawTAISYK(this.ID, "HoteiPrn37.dll", this.DataManager, camelPreviewFlg);
+            DrawTAISYK wc = new DrawTAISYK(this.ID, "HoteiPrn37.dll", this.DataManager, previewFlg);
             wc.ViewIndex = item_;
             this.drawClasses.Add(wc);
         }
@@ -471,7 +471,7 @@ namespace Hand.Fendevio.Hotei37
 
                         // In preview mode, TAISYK_3 and TAISYK_7 print only fields whose first
                         // ';'-separated element is empty. Other IDs are left unchanged in preview.
-                        if (camelPreviewFlg) //// グループ設定であっても特別徴収用の無効チェックを取れるように改修
+                        if (previewFlg) //// グループ設定であっても特別徴収用の無効チェックを取れるように改修
                         {
                             switch (this.ID)
                             {

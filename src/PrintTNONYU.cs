@@ -19,7 +19,7 @@ namespace Hand.Fendevio.Hotei37
 
         public override void SetSelectedItems(int item_)
         {
-            DrawTNONYU item = new DrawTNONYU(base.ID, "HoteiPrn37.dll", base.DataManager, base.camelPreviewFlg);
+            DrawTNONYU item = new DrawTNONYU(base.ID, "HoteiPrn37.dll", base.DataManager, base.previewFlg);
             item.ViewIndex = item_;
             base.drawClasses.Add(item);
         }
@@ -29,7 +29,7 @@ namespace Hand.Fendevio.Hotei37
             // The drawer is always created with ID "TNONYU". The month comes from the part after
             // the first underscore of base.ID, so "TNONYU_3" gives month 3, and an ID with no
             // underscore gives month 1. A non-numeric part throws.
-            DrawTNONYU item = new DrawTNONYU("TNONYU", "HoteiPrn37.dll", base.DataManager, base.camelPreviewFlg);
+            DrawTNONYU item = new DrawTNONYU("TNONYU", "HoteiPrn37.dll", base.DataManager, base.previewFlg);
             string[] strArray = base.ID.Split(new char[] { '_' });
             if (strArray.Length >= 2)
             {

@@ -21,8 +21,8 @@ namespace Hand.Fendevio.Hotei37
 
         public override void SetSelectedItems(int item_)
         {
-            // Only this path passes camelPreviewFlg to the draw class.
-            DrawYZRIUK DrawClass = new DrawYZRIUK(ID, "HoteiPrn37.dll", DataManager, camelPreviewFlg);
+            // Only this path passes previewFlg to the draw class.
+            DrawYZRIUK DrawClass = new DrawYZRIUK(ID, "HoteiPrn37.dll", DataManager, previewFlg);
             DrawClass.ViewIndex = item_;
             drawClasses.Add(DrawClass);
         }

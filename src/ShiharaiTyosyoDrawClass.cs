@@ -14,7 +14,7 @@ namespace Hand.Fendevio.Hotei37 {
         /// Set only by the four-argument constructor; when true, InjiHantei_Muko suppresses "３枚１組"
         /// marks for Hitokumi 1 instead of rewriting them.
         /// </summary>
-        protected bool camelPreviewFlg = false;
+        protected bool previewFlg = false;
         /// <summary>
         /// The three sheet-position flags start true so that, until SetDrawClass assigns real rows,
         /// JyokenSplit hides the second, third and fourth sheet records.
@@ -42,7 +42,7 @@ namespace Hand.Fendevio.Hotei37 {
         /// InjiHantei_Muko.
         /// </summary>
         public ShiharaiTyosyoDrawClass(string id_, string printdll_, DataManager dm_, bool PreviewFlg_) : base(id_, printdll_, dm_) {
-            this.camelPreviewFlg = PreviewFlg_;
+            this.previewFlg = PreviewFlg_;
             this.onJudgeJyoken += new judgeJyoken(JyokenGuid);
             this.onJudgeJyoken += new judgeJyoken(JyokenSplit);
             this.onGetMynumber += new InvokeGetMynumber(GetMynumber);
@@ -146,7 +146,7 @@ namespace Hand.Fendevio.Hotei37 {
                 // Preview and print differ only for Hitokumi 1, where preview hides "３枚１組" records
                 // and print keeps them. For Hitokumi 2, preview still filters by element while
                 // print marks every record.
-                if (this.camelPreviewFlg) {
+                if (this.previewFlg) {
                     switch (ConfigManager.GetInstance().Setting.HoteiSetting.PrintOption.Hitokumi) {
                         case 0:
                             switch (strTemp) {

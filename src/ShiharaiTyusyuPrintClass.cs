@@ -8,7 +8,7 @@ namespace Hand.Fendevio.Hotei37
         /// <summary>
         /// Set only by the three-argument constructor; otherwise it stays false.
         /// </summary>
-        protected bool camelPreviewFlg;
+        protected bool previewFlg;
 
         public ShiharaiTyusyuPrintClass(string id_, DataManager dm_) : base(id_, dm_)
         {
@@ -16,7 +16,7 @@ namespace Hand.Fendevio.Hotei37
 
         public ShiharaiTyusyuPrintClass(string id_, DataManager dm_, bool Preview_) : base(id_, dm_)
         {
-            this.camelPreviewFlg = Preview_;
+            this.previewFlg = Preview_;
         }
     }
 }

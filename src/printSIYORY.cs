@@ -28,7 +28,7 @@ namespace Hand.Fendevio.Hotei37
 		// 一件だけの印刷
 		public override void SetSelectedItems(int item_)
 		{
-            DrawSIYORY dw = new DrawSIYORY(ID, "HoteiPrn37.dll", DataManager, camelPreviewFlg);
+            DrawSIYORY dw = new DrawSIYORY(ID, "HoteiPrn37.dll", DataManager, previewFlg);
 			dw.ViewIndex = item_;
 
 			drawClasses.Add(dw);
