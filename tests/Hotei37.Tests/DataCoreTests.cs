@@ -14,7 +14,7 @@ namespace Hand.Fendevio.Hotei37.Tests
         public DataCoreTests() { Directory.CreateDirectory(_dir); }
         public void Dispose() { Directory.Delete(_dir, true); }
 
-        // The data manager as FormMain.13 InitializeComponent sets it up, with its personal-number store.
+        // The data manager as FormMain.InitializeComponent.cs sets it up, with its personal-number store.
         private static DataManager NewManager()
         {
             DataManager d = new DataManager();

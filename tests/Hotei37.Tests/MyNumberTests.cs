@@ -22,7 +22,7 @@ namespace Hand.Fendevio.Hotei37.Tests
         public MyNumberTests() { Directory.CreateDirectory(_dir); }
         public void Dispose() { Directory.Delete(_dir, true); }
 
-        // The data manager as FormMain.13 sets it up, with its personal-number store, and two
+        // The data manager as FormMain.InitializeComponent.cs sets it up, with its personal-number store, and two
         // employees who have been given number IDs as FormMain's SetMyNumberKey gives them.
         private static DataManager NewDataWithTwoEmployees(out string id1, out string id2)
         {
