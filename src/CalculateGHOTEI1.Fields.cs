@@ -205,17 +205,17 @@ namespace Hand.Fendevio.Hotei37
         /// Extra running sums, also starting at zero; being instance fields, they keep their values
         /// between uses of the same object unless reset.
         /// </summary>
-        private decimal camelSum = 0;
-        private decimal camelSum2 = 0;
-        private decimal camelSum3 = 0;
-        private decimal camelSum4 = 0;
+        private decimal sum = 0;
+        private decimal sum2 = 0;
+        private decimal sum3 = 0;
+        private decimal sum4 = 0;
 
         /// <summary>
         /// Row set and counter that begin unset, null and zero; any code reading the rows must
         /// allow for null before they are assigned.
         /// </summary>
-        private System.Data.DataRow[] camelRows = null;
-        private int camelCounter = 0;
+        private System.Data.DataRow[] rows = null;
+        private int counter = 0;
 
     }
 }

@@ -26,56 +26,56 @@ namespace Hand.Fendevio.Hotei37
 
 				// Sorting by VIEWIDX fixes the order of the rows. VIEWIDX is also the key that
 				// joins each KOBETU6 row to its KOBETU7, KOBETU2, KOBETU1 and KOBETU5 rows below.
-				camelRows = D.T.Tables["KOBETU6"].Select(string.Empty,"VIEWIDX");
-				camelCounter = camelRows.Length;
-				for(int i = 0; i < camelCounter; i++)
+				rows = D.T.Tables["KOBETU6"].Select(string.Empty,"VIEWIDX");
+				counter = rows.Length;
+				for(int i = 0; i < counter; i++)
 				{
-					camelKOBETU6Row			= camelRows[i] as DB.KOBETU6Row;
-					camelKOBETU7Row			= this.IsKobetu7Row(D,camelKOBETU6Row.VIEWIDX.ToString());
-					camelKOBETU2Row			= this.IsKobetu2Row(D,camelKOBETU6Row.VIEWIDX.ToString());
-					camelKOBETU1Row			= this.IsKobetu1Row(D,camelKOBETU6Row.VIEWIDX.ToString());
-					camelKOBETU5Row			= this.IsKobetu5Row(D,camelKOBETU6Row.VIEWIDX.ToString());
+					kobetu6Row			= rows[i] as DB.KOBETU6Row;
+					kobetu7Row			= this.IsKobetu7Row(D,kobetu6Row.VIEWIDX.ToString());
+					kobetu2Row			= this.IsKobetu2Row(D,kobetu6Row.VIEWIDX.ToString());
+					kobetu1Row			= this.IsKobetu1Row(D,kobetu6Row.VIEWIDX.ToString());
+					kobetu5Row			= this.IsKobetu5Row(D,kobetu6Row.VIEWIDX.ToString());
 
 					#region 無効計算
 					// The void marker is compared as an exact string, including the full-width
 					// space. Any other spelling is not counted as void.
-					if(camelKOBETU7Row.C1200 == "無　効")
+					if(kobetu7Row.C1200 == "無　効")
 					{
 						// A voided row adds to the person count only when its payment is nonzero.
 						// Its payment and tax are added either way.
-						if(camelKOBETU7Row.C1206 != 0)
+						if(kobetu7Row.C1206 != 0)
 							this.GHOTEI_T_2_1_7 ++;
-						this.GHOTEI_T_2_1_8 += camelKOBETU7Row.C1206;
-						this.GHOTEI_T_2_1_9 += camelKOBETU7Row.C1210;
+						this.GHOTEI_T_2_1_8 += kobetu7Row.C1206;
+						this.GHOTEI_T_2_1_9 += kobetu7Row.C1210;
 					}
 					#endregion
 
 					#region 給与・年金計算
 					// C1051 is 1 for ordinary rows and 3 for amending rows. Rows with any other
 					// value add only to the void totals above.
-					switch(camelKOBETU6Row.C1051)
+					switch(kobetu6Row.C1051)
 					{
 						case 1:
 						{
-							switch(camelKOBETU7Row.C1302)
+							switch(kobetu7Row.C1302)
 							{
 								// "丙欄" rows are netted as C1206 - C1299 and C1210 - C1301. The net
 								// goes both to a field and to a local, and the local is later
 								// added to 3_A/4_A.
 								case "丙欄":
-									GHOTEI_T_2_1_5_D_1	+= (camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299);
-									GHOTEI_T_2_1_6_D_1	+= (camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301);
-									this.GHOTEI_T_2_1_5 += (camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299);
-									this.GHOTEI_T_2_1_6 += (camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301);
+									GHOTEI_T_2_1_5_D_1	+= (kobetu7Row.C1206 - kobetu7Row.C1299);
+									GHOTEI_T_2_1_6_D_1	+= (kobetu7Row.C1210 - kobetu7Row.C1301);
+									this.GHOTEI_T_2_1_5 += (kobetu7Row.C1206 - kobetu7Row.C1299);
+									this.GHOTEI_T_2_1_6 += (kobetu7Row.C1210 - kobetu7Row.C1301);
 									break;
 
 								default:
 									// A person counts only when the payment is nonzero. Line 62
 									// counts only those with a nonzero payment and zero tax.
-									this.GHOTEI_T_2_1_1		+= (camelKOBETU7Row.C1206 != 0 ? 1 : 0);
-									this.GHOTEI_T_2_1_2		+= (camelKOBETU7Row.C1206 != 0 && camelKOBETU7Row.C1210 == 0 ? 1 : 0);
-									this.GHOTEI_T_2_1_3_A	+= (camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299);
-									this.GHOTEI_T_2_1_4_A	+= (camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301);
+									this.GHOTEI_T_2_1_1		+= (kobetu7Row.C1206 != 0 ? 1 : 0);
+									this.GHOTEI_T_2_1_2		+= (kobetu7Row.C1206 != 0 && kobetu7Row.C1210 == 0 ? 1 : 0);
+									this.GHOTEI_T_2_1_3_A	+= (kobetu7Row.C1206 - kobetu7Row.C1299);
+									this.GHOTEI_T_2_1_4_A	+= (kobetu7Row.C1210 - kobetu7Row.C1301);
 									break;
 							}
 							break;
@@ -83,14 +83,14 @@ namespace Hand.Fendevio.Hotei37
 
 						case 3:
 						{
-							switch(camelKOBETU7Row.C1302)
+							switch(kobetu7Row.C1302)
 							{
 								case "丙欄":
-									this.GHOTEI_T_2_1_5_A	+= camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299;
-									this.GHOTEI_T_2_1_6_A	+= camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301;
+									this.GHOTEI_T_2_1_5_A	+= kobetu7Row.C1206 - kobetu7Row.C1299;
+									this.GHOTEI_T_2_1_6_A	+= kobetu7Row.C1210 - kobetu7Row.C1301;
 
-									GHOTEI_T_2_1_5_D_2		+= (camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299);
-									GHOTEI_T_2_1_6_D_2		+= (camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301);
+									GHOTEI_T_2_1_5_D_2		+= (kobetu7Row.C1206 - kobetu7Row.C1299);
+									GHOTEI_T_2_1_6_D_2		+= (kobetu7Row.C1210 - kobetu7Row.C1301);
 									break;
 
 								default:
@@ -98,35 +98,35 @@ namespace Hand.Fendevio.Hotei37
 									// person. Line 85 counts rows with a nonzero payment whose
 									// C1066 is nonzero and C1070 is zero. The form field subtracts
 									// that count from the 2_A count.
-									this.GHOTEI_T_2_1_1_A	+= (camelKOBETU6Row.C1066 == 0 ? 1 : 0);
-									this.GHOTEI_T_2_1_2_A	+= (camelKOBETU7Row.C1206 != 0 && camelKOBETU7Row.C1210 == 0 ? 1 : 0);
-									this.GHOTEI_T_2_1_2_B	+= (camelKOBETU7Row.C1206 != 0 && camelKOBETU6Row.C1066 != 0 && camelKOBETU6Row.C1070 == 0 ? 1 : 0);
-									this.GHOTEI_T_2_1_3_C	+= (camelKOBETU7Row.C1206 - camelKOBETU7Row.C1299);
-									this.GHOTEI_T_2_1_4_C	+= (camelKOBETU7Row.C1210 - camelKOBETU7Row.C1301);
+									this.GHOTEI_T_2_1_1_A	+= (kobetu6Row.C1066 == 0 ? 1 : 0);
+									this.GHOTEI_T_2_1_2_A	+= (kobetu7Row.C1206 != 0 && kobetu7Row.C1210 == 0 ? 1 : 0);
+									this.GHOTEI_T_2_1_2_B	+= (kobetu7Row.C1206 != 0 && kobetu6Row.C1066 != 0 && kobetu6Row.C1070 == 0 ? 1 : 0);
+									this.GHOTEI_T_2_1_3_C	+= (kobetu7Row.C1206 - kobetu7Row.C1299);
+									this.GHOTEI_T_2_1_4_C	+= (kobetu7Row.C1210 - kobetu7Row.C1301);
 									break;
 							}
 
-							switch(camelKOBETU2Row.C401)
+							switch(kobetu2Row.C401)
 							{
 								case 3:
-									this.GHOTEI_T_2_1_5_B	+= camelKOBETU6Row.C1066;
-									this.GHOTEI_T_2_1_6_B	+= camelKOBETU6Row.C1070;
+									this.GHOTEI_T_2_1_5_B	+= kobetu6Row.C1066;
+									this.GHOTEI_T_2_1_6_B	+= kobetu6Row.C1070;
 									break;
 							}
 
 							// C1051 on the KOBETU5 row picks the deduction. Case 1 subtracts the
 							// KOBETU1 amounts C326/C327 from C1066/C1070. Case 0 adds C1066/C1070
 							// as they are. Any other value adds nothing.
-							switch(camelKOBETU5Row.C1051)
+							switch(kobetu5Row.C1051)
 							{
 								case 1:
-									this.GHOTEI_T_2_1_3_D	+= (camelKOBETU6Row.C1066 - camelKOBETU1Row.C326);
-									this.GHOTEI_T_2_1_4_D	+= (camelKOBETU6Row.C1070 - camelKOBETU1Row.C327);
+									this.GHOTEI_T_2_1_3_D	+= (kobetu6Row.C1066 - kobetu1Row.C326);
+									this.GHOTEI_T_2_1_4_D	+= (kobetu6Row.C1070 - kobetu1Row.C327);
 									break;
 
 								case 0:
-									this.GHOTEI_T_2_1_3_D	+= camelKOBETU6Row.C1066;
-									this.GHOTEI_T_2_1_4_D	+= camelKOBETU6Row.C1070;
+									this.GHOTEI_T_2_1_3_D	+= kobetu6Row.C1066;
+									this.GHOTEI_T_2_1_4_D	+= kobetu6Row.C1070;
 									break;
 							}
 
@@ -176,56 +176,56 @@ namespace Hand.Fendevio.Hotei37
 				#endregion
 
 				#region 退職入力
-				camelRows = D.T.Tables["TAISYK1"].Select(string.Empty,"VIEWIDX");
-				camelCounter = camelRows.Length;
-				for(int i = 0; i < camelCounter; i++)
+				rows = D.T.Tables["TAISYK1"].Select(string.Empty,"VIEWIDX");
+				counter = rows.Length;
+				for(int i = 0; i < counter; i++)
 				{
-					camelTAISYKRow			= camelRows[i] as DB.TAISYK1Row;
-					// camelSum and camelSum2 sum the payment and tax columns at C1x1/C1x2.
-					// camelSum3 and camelSum4 sum the same items at C31/C41/C51 and C32/C42/C52.
+					taisykRow			= rows[i] as DB.TAISYK1Row;
+					// sum and sum2 sum the payment and tax columns at C1x1/C1x2.
+					// sum3 and sum4 sum the same items at C31/C41/C51 and C32/C42/C52.
 					// Amending rows subtract the latter from the former.
-					camelSum				= camelTAISYKRow.C131 + camelTAISYKRow.C141 + camelTAISYKRow.C151;
-					camelSum2				= camelTAISYKRow.C132 + camelTAISYKRow.C142 + camelTAISYKRow.C152;
-					camelSum3				= camelTAISYKRow.C31  + camelTAISYKRow.C41  + camelTAISYKRow.C51;
-					camelSum4				= camelTAISYKRow.C32  + camelTAISYKRow.C42  + camelTAISYKRow.C52;
+					sum				= taisykRow.C131 + taisykRow.C141 + taisykRow.C151;
+					sum2				= taisykRow.C132 + taisykRow.C142 + taisykRow.C152;
+					sum3				= taisykRow.C31  + taisykRow.C41  + taisykRow.C51;
+					sum4				= taisykRow.C32  + taisykRow.C42  + taisykRow.C52;
 
 					#region 無効計算
-					if(camelTAISYKRow.C123 == "無　効")
+					if(taisykRow.C123 == "無　効")
 					{
 						// A voided retirement row counts as a person only when its summed payment
 						// is nonzero.
-						this.GHOTEI_T_3_1_4	+= (camelSum != 0 ? 1 : 0);
-						this.GHOTEI_T_3_1_5	+= camelSum;
-						this.GHOTEI_T_3_1_6	+= camelSum2;
+						this.GHOTEI_T_3_1_4	+= (sum != 0 ? 1 : 0);
+						this.GHOTEI_T_3_1_5	+= sum;
+						this.GHOTEI_T_3_1_6	+= sum2;
 					}
 					#endregion
 
 					#region 合計金額計算
 
-					switch(camelTAISYKRow.C21)
+					switch(taisykRow.C21)
 					{
 						case 1:
-							GHOTEI_T_3_1_1		+= (camelSum != 0 ? 1 : 0);
-							GHOTEI_T_3_1_2		+= camelSum;
-							GHOTEI_T_3_1_3		+= camelSum2;
+							GHOTEI_T_3_1_1		+= (sum != 0 ? 1 : 0);
+							GHOTEI_T_3_1_2		+= sum;
+							GHOTEI_T_3_1_3		+= sum2;
 							break;
 
 						case 3:
 							// X_NENBUN selects the rule. At 7 or below, an amending row counts as
-							// a person when camelSum3 is zero. Above 7, C311 == 1 counts in 1_B
-							// instead, and its camelSum3/camelSum4 are not subtracted.
+							// a person when sum3 is zero. Above 7, C311 == 1 counts in 1_B
+							// instead, and its sum3/sum4 are not subtracted.
 							if(D["X_NENBUN"].I <= 7)
 							{
-								GHOTEI_T_3_1_1_A += (camelSum3 == 0 ? 1 : 0);
-								GHOTEI_T_3_1_2_A += (camelSum - camelSum3);
-								GHOTEI_T_3_1_3_A += (camelSum2 - camelSum4);
+								GHOTEI_T_3_1_1_A += (sum3 == 0 ? 1 : 0);
+								GHOTEI_T_3_1_2_A += (sum - sum3);
+								GHOTEI_T_3_1_3_A += (sum2 - sum4);
 							}
 							else
 							{
-								GHOTEI_T_3_1_1_A += (camelTAISYKRow.C311 == 0 && camelSum3 == 0 ? 1 : 0);
-								GHOTEI_T_3_1_1_B += (camelTAISYKRow.C311 == 1 ? 1 : 0);
-								GHOTEI_T_3_1_2_A += (camelSum - (camelTAISYKRow.C311 != 1 ? camelSum3 : 0));
-								GHOTEI_T_3_1_3_A += (camelSum2 - (camelTAISYKRow.C311 != 1 ? camelSum4 : 0));
+								GHOTEI_T_3_1_1_A += (taisykRow.C311 == 0 && sum3 == 0 ? 1 : 0);
+								GHOTEI_T_3_1_1_B += (taisykRow.C311 == 1 ? 1 : 0);
+								GHOTEI_T_3_1_2_A += (sum - (taisykRow.C311 != 1 ? sum3 : 0));
+								GHOTEI_T_3_1_3_A += (sum2 - (taisykRow.C311 != 1 ? sum4 : 0));
 							}
 							break;
 					}
@@ -245,9 +245,9 @@ namespace Hand.Fendevio.Hotei37
 
 				#region 報酬入力
 
-				camelRows = D.T.Tables["HOUSYU1"].Select(string.Empty,"VIEWIDX");
-				camelCounter = camelRows.Length;
-				for(int i = 0; i < camelCounter; i++)
+				rows = D.T.Tables["HOUSYU1"].Select(string.Empty,"VIEWIDX");
+				counter = rows.Length;
+				for(int i = 0; i < counter; i++)
 				{
 					// These flags are recreated for every row. A row therefore adds at most 1 to
 					// each category count, however many of its slots name that category.
@@ -255,7 +255,7 @@ namespace Hand.Fendevio.Hotei37
 					bool[]	tIndivReturn	= new bool[8];
 					bool[]	tCorpReturn		= new bool[8];
 
-					camelHOUSYURow			= camelRows[i] as DB.HOUSYU1Row;
+					housyuRow			= rows[i] as DB.HOUSYU1Row;
 
 					#region 区分別の合計計算
 					// j runs 1 to 6, one value per slot. Slot j reads its category label from
@@ -265,202 +265,202 @@ namespace Hand.Fendevio.Hotei37
 					for(int j = 1; j < 7; j++)
 					{
 						#region 区分別計算
-						switch(camelHOUSYURow["C2"+j+"0"].ToString())
+						switch(housyuRow["C2"+j+"0"].ToString())
 						{
 							case "１ 原稿料・作曲料等":
 								// A voided row adds its payment and tax to the category's void
 								// totals. It is flagged for the void person count only when the
 								// payment is nonzero.
-								if(camelHOUSYURow.C207 == "無　効")
+								if(housyuRow.C207 == "無　効")
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0)
+									if((decimal)housyuRow["C2"+j+"4"] != 0)
 										tKobetsuReturn[0]	= true;
-									this.GHOTEI_T_4_3_1	+= (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_1	+= (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_1	+= (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_1	+= (decimal)housyuRow["C2"+j+"6"];
 								}
 								// C101 == 1 rows feed the _A totals and set the individual or
 								// corporate flag from C272. C101 == 3 rows feed the _B totals.
-								if(camelHOUSYURow.C101 == 1)
+								if(housyuRow.C101 == 1)
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "個人")
 										tIndivReturn[0]		= true;
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "法人")
 										tCorpReturn[0]		= true;
-									this.GHOTEI_T_4_3_1_A += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_1_A += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_1_A += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_1_A += (decimal)housyuRow["C2"+j+"6"];
 								}
-								else if(camelHOUSYURow.C101 == 3)
+								else if(housyuRow.C101 == 3)
 								{
-									this.GHOTEI_T_4_3_1_B += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_1_B += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_1_B += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_1_B += (decimal)housyuRow["C2"+j+"6"];
 								}
 								break;
 
 							case "２ 弁護士・税理士等":
-								if(camelHOUSYURow.C207 == "無　効")
+								if(housyuRow.C207 == "無　効")
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0)
+									if((decimal)housyuRow["C2"+j+"4"] != 0)
 										tKobetsuReturn[1]	= true;
-									this.GHOTEI_T_4_3_2 += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_2 += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_2 += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_2 += (decimal)housyuRow["C2"+j+"6"];
 								}
-								if(camelHOUSYURow.C101 == 1)
+								if(housyuRow.C101 == 1)
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "個人"	)
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "個人"	)
 										tIndivReturn[1]		= true;
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "法人"	)
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "法人"	)
 										tCorpReturn[1]		= true;
-									this.GHOTEI_T_4_3_2_A += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_2_A += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_2_A += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_2_A += (decimal)housyuRow["C2"+j+"6"];
 								}
-								else if(camelHOUSYURow.C101 == 3)
+								else if(housyuRow.C101 == 3)
 								{
-									this.GHOTEI_T_4_3_2_B += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_2_B += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_2_B += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_2_B += (decimal)housyuRow["C2"+j+"6"];
 								}
 								break;
 
 							case "３ 社会保険診療報酬":
-								if(camelHOUSYURow.C207 == "無　効")
+								if(housyuRow.C207 == "無　効")
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0)
+									if((decimal)housyuRow["C2"+j+"4"] != 0)
 										tKobetsuReturn[2]		= true;
-									this.GHOTEI_T_4_3_3 += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_3 += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_3 += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_3 += (decimal)housyuRow["C2"+j+"6"];
 								}
-								if(camelHOUSYURow.C101 == 1)
+								if(housyuRow.C101 == 1)
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "個人")
 										tIndivReturn[2]		= true;
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "法人")
 										tCorpReturn[2]		= true;
-									this.GHOTEI_T_4_3_3_A += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_3_A += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_3_A += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_3_A += (decimal)housyuRow["C2"+j+"6"];
 								}
-								else if(camelHOUSYURow.C101 == 3)
+								else if(housyuRow.C101 == 3)
 								{
-									this.GHOTEI_T_4_3_3_B += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_3_B += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_3_B += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_3_B += (decimal)housyuRow["C2"+j+"6"];
 								}
 								break;
 
 							case "４ 野球選手・外交員等":
-								if(camelHOUSYURow.C207 == "無　効")
+								if(housyuRow.C207 == "無　効")
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0)
+									if((decimal)housyuRow["C2"+j+"4"] != 0)
 										tKobetsuReturn[3]		= true;
-									this.GHOTEI_T_4_3_4 += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_4 += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_4 += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_4 += (decimal)housyuRow["C2"+j+"6"];
 								}
-								if(camelHOUSYURow.C101 == 1)
+								if(housyuRow.C101 == 1)
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "個人")
 										tIndivReturn[3]		= true;
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "法人")
 										tCorpReturn[3]		= true;
-									this.GHOTEI_T_4_3_4_A += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_4_A += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_4_A += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_4_A += (decimal)housyuRow["C2"+j+"6"];
 								}
-								else if(camelHOUSYURow.C101 == 3)
+								else if(housyuRow.C101 == 3)
 								{
-									this.GHOTEI_T_4_3_4_B += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_4_B += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_4_B += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_4_B += (decimal)housyuRow["C2"+j+"6"];
 								}
 								break;
 
 							case "５ 芸能等の出演等":
-								if(camelHOUSYURow.C207 == "無　効")
+								if(housyuRow.C207 == "無　効")
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0)
+									if((decimal)housyuRow["C2"+j+"4"] != 0)
 										tKobetsuReturn[4]		= true;
-									this.GHOTEI_T_4_3_5 += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_5 += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_5 += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_5 += (decimal)housyuRow["C2"+j+"6"];
 								}
-								if(camelHOUSYURow.C101 == 1)
+								if(housyuRow.C101 == 1)
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "個人")
 										tIndivReturn[4]		= true;
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "法人")
 										tCorpReturn[4]		= true;
-									this.GHOTEI_T_4_3_5_A += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_5_A += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_5_A += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_5_A += (decimal)housyuRow["C2"+j+"6"];
 								}
-								else if(camelHOUSYURow.C101 == 3)
+								else if(housyuRow.C101 == 3)
 								{
-									this.GHOTEI_T_4_3_5_B += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_5_B += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_5_B += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_5_B += (decimal)housyuRow["C2"+j+"6"];
 								}
 								break;
 
 							case "６ ホステス等":
-								if(camelHOUSYURow.C207 == "無　効")
+								if(housyuRow.C207 == "無　効")
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0)
+									if((decimal)housyuRow["C2"+j+"4"] != 0)
 										tKobetsuReturn[5]		= true;
-									this.GHOTEI_T_4_3_6 += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_6 += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_6 += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_6 += (decimal)housyuRow["C2"+j+"6"];
 								}
-								if(camelHOUSYURow.C101 == 1)
+								if(housyuRow.C101 == 1)
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "個人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "個人")
 										tIndivReturn[5]		= true;
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "法人")
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "法人")
 										tCorpReturn[5]		= true;
-									this.GHOTEI_T_4_3_6_A += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_6_A += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_6_A += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_6_A += (decimal)housyuRow["C2"+j+"6"];
 								}
-								else if(camelHOUSYURow.C101 == 3)
+								else if(housyuRow.C101 == 3)
 								{
-									this.GHOTEI_T_4_3_6_B += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_6_B += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_6_B += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_6_B += (decimal)housyuRow["C2"+j+"6"];
 								}
 								break;
 
 							case "７ 契約金":
-								if(camelHOUSYURow.C207 == "無　効")
+								if(housyuRow.C207 == "無　効")
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0)
+									if((decimal)housyuRow["C2"+j+"4"] != 0)
 										tKobetsuReturn[6]		= true;
-									this.GHOTEI_T_4_3_7 += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_7 += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_7 += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_7 += (decimal)housyuRow["C2"+j+"6"];
 								}
-								if(camelHOUSYURow.C101 == 1)
+								if(housyuRow.C101 == 1)
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "個人"	)
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "個人"	)
 										tIndivReturn[6]		= true;
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "法人"	)
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "法人"	)
 										tCorpReturn[6]		= true;
-									this.GHOTEI_T_4_3_7_A += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_7_A += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_7_A += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_7_A += (decimal)housyuRow["C2"+j+"6"];
 								}
-								else if(camelHOUSYURow.C101 == 3)
+								else if(housyuRow.C101 == 3)
 								{
-									this.GHOTEI_T_4_3_7_B += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_7_B += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_7_B += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_7_B += (decimal)housyuRow["C2"+j+"6"];
 								}
 								break;
 
 							case "８ 賞金":
-								if(camelHOUSYURow.C207 == "無　効")
+								if(housyuRow.C207 == "無　効")
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0)
+									if((decimal)housyuRow["C2"+j+"4"] != 0)
 										tKobetsuReturn[7]		= true;
-									this.GHOTEI_T_4_3_8 += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_8 += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_8 += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_8 += (decimal)housyuRow["C2"+j+"6"];
 								}
-								if(camelHOUSYURow.C101 == 1)
+								if(housyuRow.C101 == 1)
 								{
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "個人"	)
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "個人"	)
 										tIndivReturn[7]		= true;
-									if((decimal)camelHOUSYURow["C2"+j+"4"] != 0 && camelHOUSYURow.C272 == "法人"	)
+									if((decimal)housyuRow["C2"+j+"4"] != 0 && housyuRow.C272 == "法人"	)
 										tCorpReturn[7]		= true;
-									this.GHOTEI_T_4_3_8_A += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_8_A += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_8_A += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_8_A += (decimal)housyuRow["C2"+j+"6"];
 								}
-								else if(camelHOUSYURow.C101 == 3)
+								else if(housyuRow.C101 == 3)
 								{
-									this.GHOTEI_T_4_3_8_B += (decimal)camelHOUSYURow["C2"+j+"4"];
-									this.GHOTEI_T_4_4_8_B += (decimal)camelHOUSYURow["C2"+j+"6"];
+									this.GHOTEI_T_4_3_8_B += (decimal)housyuRow["C2"+j+"4"];
+									this.GHOTEI_T_4_4_8_B += (decimal)housyuRow["C2"+j+"6"];
 								}
 								break;
 						}
@@ -468,48 +468,48 @@ namespace Hand.Fendevio.Hotei37
 						// For amending rows, the matching slot's category label is read from C1j1,
 						// its payment from C1j5 and its tax from C1j7. These go into _C, which the
 						// form fields subtract from _B.
-						if(camelHOUSYURow.C101 == 3)
+						if(housyuRow.C101 == 3)
 						{
-							switch(camelHOUSYURow["C1"+j+"1"].ToString())
+							switch(housyuRow["C1"+j+"1"].ToString())
 							{
 								case "１ 原稿料・作曲料等":
-									this.GHOTEI_T_4_3_1_C += (decimal)camelHOUSYURow["C1"+j+"5"];
-									this.GHOTEI_T_4_4_1_C += (decimal)camelHOUSYURow["C1"+j+"7"];
+									this.GHOTEI_T_4_3_1_C += (decimal)housyuRow["C1"+j+"5"];
+									this.GHOTEI_T_4_4_1_C += (decimal)housyuRow["C1"+j+"7"];
 									break;
 
 								case "２ 弁護士・税理士等":
-									this.GHOTEI_T_4_3_2_C += (decimal)camelHOUSYURow["C1"+j+"5"];
-									this.GHOTEI_T_4_4_2_C += (decimal)camelHOUSYURow["C1"+j+"7"];
+									this.GHOTEI_T_4_3_2_C += (decimal)housyuRow["C1"+j+"5"];
+									this.GHOTEI_T_4_4_2_C += (decimal)housyuRow["C1"+j+"7"];
 									break;
 
 								case "３ 社会保険診療報酬":
-									this.GHOTEI_T_4_3_3_C += (decimal)camelHOUSYURow["C1"+j+"5"];
-									this.GHOTEI_T_4_4_3_C += (decimal)camelHOUSYURow["C1"+j+"7"];
+									this.GHOTEI_T_4_3_3_C += (decimal)housyuRow["C1"+j+"5"];
+									this.GHOTEI_T_4_4_3_C += (decimal)housyuRow["C1"+j+"7"];
 									break;
 
 								case "４ 野球選手・外交員等":
-									this.GHOTEI_T_4_3_4_C += (decimal)camelHOUSYURow["C1"+j+"5"];
-									this.GHOTEI_T_4_4_4_C += (decimal)camelHOUSYURow["C1"+j+"7"];
+									this.GHOTEI_T_4_3_4_C += (decimal)housyuRow["C1"+j+"5"];
+									this.GHOTEI_T_4_4_4_C += (decimal)housyuRow["C1"+j+"7"];
 									break;
 
 								case "５ 芸能等の出演等":
-									this.GHOTEI_T_4_3_5_C += (decimal)camelHOUSYURow["C1"+j+"5"];
-									this.GHOTEI_T_4_4_5_C += (decimal)camelHOUSYURow["C1"+j+"7"];
+									this.GHOTEI_T_4_3_5_C += (decimal)housyuRow["C1"+j+"5"];
+									this.GHOTEI_T_4_4_5_C += (decimal)housyuRow["C1"+j+"7"];
 									break;
 
 								case "６ ホステス等":
-									this.GHOTEI_T_4_3_6_C += (decimal)camelHOUSYURow["C1"+j+"5"];
-									this.GHOTEI_T_4_4_6_C += (decimal)camelHOUSYURow["C1"+j+"7"];
+									this.GHOTEI_T_4_3_6_C += (decimal)housyuRow["C1"+j+"5"];
+									this.GHOTEI_T_4_4_6_C += (decimal)housyuRow["C1"+j+"7"];
 									break;
 
 								case "７ 契約金":
-									this.GHOTEI_T_4_3_7_C += (decimal)camelHOUSYURow["C1"+j+"5"];
-									this.GHOTEI_T_4_4_7_C += (decimal)camelHOUSYURow["C1"+j+"7"];
+									this.GHOTEI_T_4_3_7_C += (decimal)housyuRow["C1"+j+"5"];
+									this.GHOTEI_T_4_4_7_C += (decimal)housyuRow["C1"+j+"7"];
 									break;
 
 								case "８ 賞金":
-									this.GHOTEI_T_4_3_8_C += (decimal)camelHOUSYURow["C1"+j+"5"];
-									this.GHOTEI_T_4_4_8_C += (decimal)camelHOUSYURow["C1"+j+"7"];
+									this.GHOTEI_T_4_3_8_C += (decimal)housyuRow["C1"+j+"5"];
+									this.GHOTEI_T_4_4_8_C += (decimal)housyuRow["C1"+j+"7"];
 									break;
 							}
 						}
@@ -521,24 +521,24 @@ namespace Hand.Fendevio.Hotei37
 					// Only amending rows add to the _A person counts. The true call feeds the
 					// individual counts (4_1_x) and the false call feeds the corporate counts
 					// (4_2_x).
-					if(camelHOUSYURow.C101 == 3)
+					if(housyuRow.C101 == 3)
 					{
-						this.GHOTEI_T_4_1_1_A	+= (decimal)MukouSyukeiSub(D,"１ 原稿料・作曲料等",					camelHOUSYURow,true);
-						this.GHOTEI_T_4_2_1_A	+= (decimal)MukouSyukeiSub(D,"１ 原稿料・作曲料等",					camelHOUSYURow,false);
-						this.GHOTEI_T_4_1_2_A	+= (decimal)MukouSyukeiSub(D,"２ 弁護士・税理士等",					camelHOUSYURow,true);
-						this.GHOTEI_T_4_2_2_A	+= (decimal)MukouSyukeiSub(D,"２ 弁護士・税理士等",					camelHOUSYURow,false);
-						this.GHOTEI_T_4_1_3_A	+= (decimal)MukouSyukeiSub(D,"３ 社会保険診療報酬",					camelHOUSYURow,true);
-						this.GHOTEI_T_4_2_3_A	+= (decimal)MukouSyukeiSub(D,"３ 社会保険診療報酬",					camelHOUSYURow,false);
-						this.GHOTEI_T_4_1_4_A	+= (decimal)MukouSyukeiSub(D,"４ 野球選手・外交員等",				camelHOUSYURow,true);
-						this.GHOTEI_T_4_2_4_A	+= (decimal)MukouSyukeiSub(D,"４ 野球選手・外交員等",				camelHOUSYURow,false);
-						this.GHOTEI_T_4_1_5_A	+= (decimal)MukouSyukeiSub(D,"５ 芸能等の出演等",					camelHOUSYURow,true);
-						this.GHOTEI_T_4_2_5_A	+= (decimal)MukouSyukeiSub(D,"５ 芸能等の出演等",					camelHOUSYURow,false);
-						this.GHOTEI_T_4_1_6_A	+= (decimal)MukouSyukeiSub(D,"６ ホステス等",						camelHOUSYURow,true);
-						this.GHOTEI_T_4_2_6_A	+= (decimal)MukouSyukeiSub(D,"６ ホステス等",						camelHOUSYURow,false);
-						this.GHOTEI_T_4_1_7_A	+= (decimal)MukouSyukeiSub(D,"７ 契約金",							camelHOUSYURow,true);
-						this.GHOTEI_T_4_2_7_A	+= (decimal)MukouSyukeiSub(D,"７ 契約金",							camelHOUSYURow,false);
-						this.GHOTEI_T_4_1_8_A	+= (decimal)MukouSyukeiSub(D,"８ 賞金",								camelHOUSYURow,true);
-						this.GHOTEI_T_4_2_8_A	+= (decimal)MukouSyukeiSub(D,"８ 賞金",								camelHOUSYURow,false);
+						this.GHOTEI_T_4_1_1_A	+= (decimal)MukouSyukeiSub(D,"１ 原稿料・作曲料等",					housyuRow,true);
+						this.GHOTEI_T_4_2_1_A	+= (decimal)MukouSyukeiSub(D,"１ 原稿料・作曲料等",					housyuRow,false);
+						this.GHOTEI_T_4_1_2_A	+= (decimal)MukouSyukeiSub(D,"２ 弁護士・税理士等",					housyuRow,true);
+						this.GHOTEI_T_4_2_2_A	+= (decimal)MukouSyukeiSub(D,"２ 弁護士・税理士等",					housyuRow,false);
+						this.GHOTEI_T_4_1_3_A	+= (decimal)MukouSyukeiSub(D,"３ 社会保険診療報酬",					housyuRow,true);
+						this.GHOTEI_T_4_2_3_A	+= (decimal)MukouSyukeiSub(D,"３ 社会保険診療報酬",					housyuRow,false);
+						this.GHOTEI_T_4_1_4_A	+= (decimal)MukouSyukeiSub(D,"４ 野球選手・外交員等",				housyuRow,true);
+						this.GHOTEI_T_4_2_4_A	+= (decimal)MukouSyukeiSub(D,"４ 野球選手・外交員等",				housyuRow,false);
+						this.GHOTEI_T_4_1_5_A	+= (decimal)MukouSyukeiSub(D,"５ 芸能等の出演等",					housyuRow,true);
+						this.GHOTEI_T_4_2_5_A	+= (decimal)MukouSyukeiSub(D,"５ 芸能等の出演等",					housyuRow,false);
+						this.GHOTEI_T_4_1_6_A	+= (decimal)MukouSyukeiSub(D,"６ ホステス等",						housyuRow,true);
+						this.GHOTEI_T_4_2_6_A	+= (decimal)MukouSyukeiSub(D,"６ ホステス等",						housyuRow,false);
+						this.GHOTEI_T_4_1_7_A	+= (decimal)MukouSyukeiSub(D,"７ 契約金",							housyuRow,true);
+						this.GHOTEI_T_4_2_7_A	+= (decimal)MukouSyukeiSub(D,"７ 契約金",							housyuRow,false);
+						this.GHOTEI_T_4_1_8_A	+= (decimal)MukouSyukeiSub(D,"８ 賞金",								housyuRow,true);
+						this.GHOTEI_T_4_2_8_A	+= (decimal)MukouSyukeiSub(D,"８ 賞金",								housyuRow,false);
 					}
 
 					// These counts run once per row, after all six slots, so that a person with
@@ -581,17 +581,17 @@ namespace Hand.Fendevio.Hotei37
 					// A slot counts toward the void totals only when its label is not empty, its
 					// payment is nonzero and the row is voided. Its tax is taken from the matching
 					// C2x6 column.
-					bool	tMukouOk		= camelHOUSYURow.C210 != "" && camelHOUSYURow.C214 != 0 && camelHOUSYURow.C207 == "無　効";
-					bool	tMukouOk2		= camelHOUSYURow.C220 != "" && camelHOUSYURow.C224 != 0 && camelHOUSYURow.C207 == "無　効";
-					bool	tMukouOk3		= camelHOUSYURow.C230 != "" && camelHOUSYURow.C234 != 0 && camelHOUSYURow.C207 == "無　効";
-					bool	tMukouOk4		= camelHOUSYURow.C240 != "" && camelHOUSYURow.C244 != 0 && camelHOUSYURow.C207 == "無　効";
-					bool	tMukouOk5		= camelHOUSYURow.C250 != "" && camelHOUSYURow.C254 != 0 && camelHOUSYURow.C207 == "無　効";
-					bool	tMukouOk6		= camelHOUSYURow.C260 != "" && camelHOUSYURow.C264 != 0 && camelHOUSYURow.C207 == "無　効";
+					bool	tMukouOk		= housyuRow.C210 != "" && housyuRow.C214 != 0 && housyuRow.C207 == "無　効";
+					bool	tMukouOk2		= housyuRow.C220 != "" && housyuRow.C224 != 0 && housyuRow.C207 == "無　効";
+					bool	tMukouOk3		= housyuRow.C230 != "" && housyuRow.C234 != 0 && housyuRow.C207 == "無　効";
+					bool	tMukouOk4		= housyuRow.C240 != "" && housyuRow.C244 != 0 && housyuRow.C207 == "無　効";
+					bool	tMukouOk5		= housyuRow.C250 != "" && housyuRow.C254 != 0 && housyuRow.C207 == "無　効";
+					bool	tMukouOk6		= housyuRow.C260 != "" && housyuRow.C264 != 0 && housyuRow.C207 == "無　効";
 
 					// The break stops the count after the first flagged category. A voided row
 					// therefore adds at most 1 to the individual or corporate void person total,
 					// whatever the number of categories it touches.
-					if(camelHOUSYURow.C272 == "個人")
+					if(housyuRow.C272 == "個人")
 					{
 						for(int j = 0;j < tKobetsuReturn.Length; j++)
 						{
@@ -602,7 +602,7 @@ namespace Hand.Fendevio.Hotei37
 							}
 						}
 					}
-					else if(camelHOUSYURow.C272 == "法人")
+					else if(housyuRow.C272 == "法人")
 					{
 						for(int j = 0;j < tKobetsuReturn.Length; j++)
 						{
@@ -614,8 +614,8 @@ namespace Hand.Fendevio.Hotei37
 						}
 					}
 
-					this.GHOTEI_T_4_3_10		+= (tMukouOk ? camelHOUSYURow.C214 : 0) + (tMukouOk2 ? camelHOUSYURow.C224 : 0) + (tMukouOk3 ? camelHOUSYURow.C234 : 0) + (tMukouOk4 ? camelHOUSYURow.C244 : 0) + (tMukouOk5 ? camelHOUSYURow.C254 : 0) + (tMukouOk6 ? camelHOUSYURow.C264 : 0);
-					this.GHOTEI_T_4_4_10		+= (tMukouOk ? camelHOUSYURow.C216 : 0) + (tMukouOk2 ? camelHOUSYURow.C226 : 0) + (tMukouOk3 ? camelHOUSYURow.C236 : 0) + (tMukouOk4 ? camelHOUSYURow.C246 : 0) + (tMukouOk5 ? camelHOUSYURow.C256 : 0) + (tMukouOk6 ? camelHOUSYURow.C266 : 0);
+					this.GHOTEI_T_4_3_10		+= (tMukouOk ? housyuRow.C214 : 0) + (tMukouOk2 ? housyuRow.C224 : 0) + (tMukouOk3 ? housyuRow.C234 : 0) + (tMukouOk4 ? housyuRow.C244 : 0) + (tMukouOk5 ? housyuRow.C254 : 0) + (tMukouOk6 ? housyuRow.C264 : 0);
+					this.GHOTEI_T_4_4_10		+= (tMukouOk ? housyuRow.C216 : 0) + (tMukouOk2 ? housyuRow.C226 : 0) + (tMukouOk3 ? housyuRow.C236 : 0) + (tMukouOk4 ? housyuRow.C246 : 0) + (tMukouOk5 ? housyuRow.C256 : 0) + (tMukouOk6 ? housyuRow.C266 : 0);
 
 					#endregion
 				}
@@ -682,41 +682,41 @@ namespace Hand.Fendevio.Hotei37
 
 				#region 使用済入力
 
-				camelRows = D.T.Tables["SIYORY1"].Select(string.Empty,"VIEWIDX");
-				camelCounter = camelRows.Length;
-				for(int i = 0; i < camelCounter; i++)
+				rows = D.T.Tables["SIYORY1"].Select(string.Empty,"VIEWIDX");
+				counter = rows.Length;
+				for(int i = 0; i < counter; i++)
 				{
-					camelSIYORYRow			= camelRows[i] as DB.SIYORY1Row;
-					camelSum				= camelSIYORYRow.C125 + camelSIYORYRow.C135 + camelSIYORYRow.C145 + camelSIYORYRow.C155 + camelSIYORYRow.C165;
-					camelSum2				= camelSIYORYRow.C25  + camelSIYORYRow.C35  + camelSIYORYRow.C45  + camelSIYORYRow.C55  + camelSIYORYRow.C65;
+					siyoryRow			= rows[i] as DB.SIYORY1Row;
+					sum				= siyoryRow.C125 + siyoryRow.C135 + siyoryRow.C145 + siyoryRow.C155 + siyoryRow.C165;
+					sum2				= siyoryRow.C25  + siyoryRow.C35  + siyoryRow.C45  + siyoryRow.C55  + siyoryRow.C65;
 
 					#region 無効・取消計算
-					if(camelSIYORYRow.C119 == "無　効")
+					if(siyoryRow.C119 == "無　効")
 					{
-						this.GHOTEI_T_5_1_4			+= camelSum;
+						this.GHOTEI_T_5_1_4			+= sum;
 						// GHOTEI_T_7_2_2_B is shared with the YZRIUK1 loop below, so it ends up
 						// holding the void C187 and C197 amounts of both tables.
-						this.GHOTEI_T_7_2_2_B		+= camelSIYORYRow.C187;
+						this.GHOTEI_T_7_2_2_B		+= siyoryRow.C187;
 					}
 					#endregion
 
 					#region 合計計算
-					switch(camelSIYORYRow.C17)
+					switch(siyoryRow.C17)
 					{
 						case 1:
-							GHOTEI_T_5_1_2			+= camelSum;
+							GHOTEI_T_5_1_2			+= sum;
 							// GHOTEI_T_7_1_2 and 7_1_2_A are added to by the SIYORY1, YZRIUK1 and
 							// ASSENN1 loops. They are written to the form only after the last of
 							// those loops, so that order must be kept.
-							GHOTEI_T_7_1_2			+= camelSIYORYRow.C187;
+							GHOTEI_T_7_1_2			+= siyoryRow.C187;
 							break;
 
 						case 3:
 							// An amending row adds its new sum less its prior sum. Example:
-							// camelSum 500 and camelSum2 300 add 200, and the result may be
+							// sum 500 and sum2 300 add 200, and the result may be
 							// negative.
-							GHOTEI_T_5_1_2_A		+= camelSum - camelSum2;
-							GHOTEI_T_7_1_2_A		+= (camelSIYORYRow.C187 - camelSIYORYRow.C87);
+							GHOTEI_T_5_1_2_A		+= sum - sum2;
+							GHOTEI_T_7_1_2_A		+= (siyoryRow.C187 - siyoryRow.C87);
 							break;
 					}
 					#endregion
@@ -730,33 +730,33 @@ namespace Hand.Fendevio.Hotei37
 
 				#region ロイ使済入力
 
-				camelRows = D.T.Tables["YZRIUK1"].Select(string.Empty,"VIEWIDX");
-				camelCounter = camelRows.Length;
-				for(int i = 0; i < camelCounter; i++)
+				rows = D.T.Tables["YZRIUK1"].Select(string.Empty,"VIEWIDX");
+				counter = rows.Length;
+				for(int i = 0; i < counter; i++)
 				{
-					camelYZRIUKRow			= camelRows[i] as DB.YZRIUK1Row;
-					camelSum				= camelYZRIUKRow.C130 + camelYZRIUKRow.C150 + camelYZRIUKRow.C170;
-					camelSum2				= camelYZRIUKRow.C30  + camelYZRIUKRow.C50  + camelYZRIUKRow.C70;
+					yzriukRow			= rows[i] as DB.YZRIUK1Row;
+					sum				= yzriukRow.C130 + yzriukRow.C150 + yzriukRow.C170;
+					sum2				= yzriukRow.C30  + yzriukRow.C50  + yzriukRow.C70;
 
 					#region 無効・取消計算
-					if(camelYZRIUKRow.C119 == "無　効")
+					if(yzriukRow.C119 == "無　効")
 					{
-						this.GHOTEI_T_6_1_4			+= camelSum;
-						this.GHOTEI_T_7_2_2_B		+= camelYZRIUKRow.C197;
+						this.GHOTEI_T_6_1_4			+= sum;
+						this.GHOTEI_T_7_2_2_B		+= yzriukRow.C197;
 					}
 					#endregion
 
 					#region 合計計算
-					switch(camelYZRIUKRow.C17)
+					switch(yzriukRow.C17)
 					{
 						case 1:
-							GHOTEI_T_6_1_2			+= camelSum;
-							GHOTEI_T_7_1_2			+= camelYZRIUKRow.C197;
+							GHOTEI_T_6_1_2			+= sum;
+							GHOTEI_T_7_1_2			+= yzriukRow.C197;
 							break;
 
 						case 3:
-							GHOTEI_T_6_1_2_A		+= camelSum - camelSum2;
-							GHOTEI_T_7_1_2_A		+= (camelYZRIUKRow.C197 - camelYZRIUKRow.C97);
+							GHOTEI_T_6_1_2_A		+= sum - sum2;
+							GHOTEI_T_7_1_2_A		+= (yzriukRow.C197 - yzriukRow.C97);
 							break;
 					}
 					#endregion
@@ -771,30 +771,30 @@ namespace Hand.Fendevio.Hotei37
 
 				#region 使用人入力
 
-				camelRows = D.T.Tables["ASSENN1"].Select(string.Empty,"VIEWIDX");
-				camelCounter = camelRows.Length;
-				for(int i = 0; i < camelCounter; i++)
+				rows = D.T.Tables["ASSENN1"].Select(string.Empty,"VIEWIDX");
+				counter = rows.Length;
+				for(int i = 0; i < counter; i++)
 				{
-					camelASSENNRow			= camelRows[i] as DB.ASSENN1Row;
-					camelSum				= camelASSENNRow.C126 + camelASSENNRow.C136;
-					camelSum2				= camelASSENNRow.C26  + camelASSENNRow.C36;
+					assennRow			= rows[i] as DB.ASSENN1Row;
+					sum				= assennRow.C126 + assennRow.C136;
+					sum2				= assennRow.C26  + assennRow.C36;
 
 					#region 無効・取消計算
-					if(camelASSENNRow.C119 == "無　効")
+					if(assennRow.C119 == "無　効")
 					{
-						this.GHOTEI_T_7_1_4			+= camelSum;
+						this.GHOTEI_T_7_1_4			+= sum;
 					}
 					#endregion
 
 					#region 合計計算
-					switch(camelASSENNRow.C17)
+					switch(assennRow.C17)
 					{
 						case 1:
-							GHOTEI_T_7_1_2			+= camelSum;
+							GHOTEI_T_7_1_2			+= sum;
 							break;
 
 						case 3:
-							GHOTEI_T_7_1_2_A		+= camelSum - camelSum2;
+							GHOTEI_T_7_1_2_A		+= sum - sum2;
 							break;
 					}
 					#endregion

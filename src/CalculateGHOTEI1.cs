@@ -16,27 +16,27 @@ namespace Hand.Fendevio.Hotei37 {
 
         #region 変数
 
-        private DataTable camelTable;
+        private DataTable table;
 
-        private DB.KOBETU1Row camelKOBETU1Row;
+        private DB.KOBETU1Row kobetu1Row;
 
-        private DB.KOBETU2Row camelKOBETU2Row;
+        private DB.KOBETU2Row kobetu2Row;
 
-        private DB.KOBETU5Row camelKOBETU5Row;
+        private DB.KOBETU5Row kobetu5Row;
 
-        private DB.KOBETU6Row camelKOBETU6Row;
+        private DB.KOBETU6Row kobetu6Row;
 
-        private DB.KOBETU7Row camelKOBETU7Row;
+        private DB.KOBETU7Row kobetu7Row;
 
-        private DB.TAISYK1Row camelTAISYKRow;
+        private DB.TAISYK1Row taisykRow;
 
-        private DB.HOUSYU1Row camelHOUSYURow;
+        private DB.HOUSYU1Row housyuRow;
 
-        private DB.SIYORY1Row camelSIYORYRow;
+        private DB.SIYORY1Row siyoryRow;
 
-        private DB.YZRIUK1Row camelYZRIUKRow;
+        private DB.YZRIUK1Row yzriukRow;
 
-        private DB.ASSENN1Row camelASSENNRow;
+        private DB.ASSENN1Row assennRow;
 
 
 #if false // repeats the fields of CalculateGHOTEI1.Fields.cs; its copies (zeroed, lists created) are the ones built
@@ -85,9 +85,9 @@ namespace Hand.Fendevio.Hotei37 {
         private decimal GHOTEI_T_7_2_2_A,   GHOTEI_T_7_2_2_B;
     private List<int> assenn7_2_2List;
 
-        private decimal camelSum, camelSum2;
+        private decimal sum, sum2;
 
-        private int camelCounter;
+        private int counter;
 #endif
 
         #endregion
@@ -129,54 +129,54 @@ namespace Hand.Fendevio.Hotei37 {
                 Clear();
 
                 //外交員（報酬・料金）
-                camelTable = D.T.Tables["KOBETU6"];
-                camelCounter = camelTable.Rows.Count;
-                for (var i = 0; (i < camelCounter); i++) {
+                table = D.T.Tables["KOBETU6"];
+                counter = table.Rows.Count;
+                for (var i = 0; (i < counter); i++) {
 
-                    camelKOBETU6Row = (camelTable.Rows[i] as DB.KOBETU6Row);
+                    kobetu6Row = (table.Rows[i] as DB.KOBETU6Row);
 
                     // The payee's gyoushui code comes from the KOBETU2 parent row; value 3 sends
                     // the row's amounts to 2_1_5/2_1_6 instead of the head counts, and the same
                     // code is tested again below for the non-filer branch.
-                    byte gyoushui = (byte)camelKOBETU6Row.GetParentRow("R_KOBETU2_1")["C401"];
+                    byte gyoushui = (byte)kobetu6Row.GetParentRow("R_KOBETU2_1")["C401"];
 
                     if (gyoushui != 3) {
 
-                        if (camelKOBETU6Row.C1066 != 0) this.GHOTEI_T_2_1_1 += 1;
+                        if (kobetu6Row.C1066 != 0) this.GHOTEI_T_2_1_1 += 1;
 
-                        if (camelKOBETU6Row.C1066 != 0 && camelKOBETU6Row.C1070 == 0) this.GHOTEI_T_2_1_2 += 1;
+                        if (kobetu6Row.C1066 != 0 && kobetu6Row.C1070 == 0) this.GHOTEI_T_2_1_2 += 1;
 
                     }
                     else { 
 
-                        this.GHOTEI_T_2_1_5 += camelKOBETU6Row.C1066;
-                        this.GHOTEI_T_2_1_6 += camelKOBETU6Row.C1070;
+                        this.GHOTEI_T_2_1_5 += kobetu6Row.C1066;
+                        this.GHOTEI_T_2_1_6 += kobetu6Row.C1070;
                     }
 
                     //「C1051」・・・　フラグです。
                     // ０　→ 「非提出者」
                     // １　→ 「過少申告者」
-                    byte val_1051 = (byte)D.T.Tables["KOBETU5"].Select(string.Format("VIEWIDX = {0}", camelKOBETU6Row.VIEWIDX))[0]["C1051"];
+                    byte val_1051 = (byte)D.T.Tables["KOBETU5"].Select(string.Format("VIEWIDX = {0}", kobetu6Row.VIEWIDX))[0]["C1051"];
 
                     //提出金額
                     if (val_1051 == 1) {	//過少申告あり
                         //報酬・料金等の金額
-                        this.GHOTEI_T_2_1_3 += camelKOBETU6Row.C1066 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C326"];
+                        this.GHOTEI_T_2_1_3 += kobetu6Row.C1066 - (decimal)kobetu6Row.GetParentRow("R_KOBETU1_1")["C326"];
                         //報酬・料金等にかかる所得税方式の源泉徴収税額
-                        this.GHOTEI_T_2_1_4 += camelKOBETU6Row.C1070 - (decimal)camelKOBETU6Row.GetParentRow("R_KOBETU1_1")["C327"];
+                        this.GHOTEI_T_2_1_4 += kobetu6Row.C1070 - (decimal)kobetu6Row.GetParentRow("R_KOBETU1_1")["C327"];
                     }
-                    else if (val_1051 == 0 && (byte)camelKOBETU6Row.GetParentRow("R_KOBETU2_1")["C401"] != 3) { 	//非提出者
+                    else if (val_1051 == 0 && (byte)kobetu6Row.GetParentRow("R_KOBETU2_1")["C401"] != 3) { 	//非提出者
                         //報酬・料金等の金額
-                        this.GHOTEI_T_2_1_3 += camelKOBETU6Row.C1066;
+                        this.GHOTEI_T_2_1_3 += kobetu6Row.C1066;
                         //報酬・料金等にかかる所得税方式の源泉徴収税額
-                        this.GHOTEI_T_2_1_4 += camelKOBETU6Row.C1070;
+                        this.GHOTEI_T_2_1_4 += kobetu6Row.C1070;
                     }
                     //報酬・料金等の金額
-                    if (camelKOBETU6Row.C1062 == 0 && camelKOBETU6Row.C1066 != 0) this.GHOTEI_T_2_1_7 += 1;
+                    if (kobetu6Row.C1062 == 0 && kobetu6Row.C1066 != 0) this.GHOTEI_T_2_1_7 += 1;
                     //報酬・料金等の金額
-                    if (camelKOBETU6Row.C1062 == 0) this.GHOTEI_T_2_1_8 += camelKOBETU6Row.C1066;
+                    if (kobetu6Row.C1062 == 0) this.GHOTEI_T_2_1_8 += kobetu6Row.C1066;
                     //報酬・料金等にかかる所得税方式の源泉徴収税額
-                    if (camelKOBETU6Row.C1062 == 0) this.GHOTEI_T_2_1_9 += camelKOBETU6Row.C1070;
+                    if (kobetu6Row.C1062 == 0) this.GHOTEI_T_2_1_9 += kobetu6Row.C1070;
                 }
                 D["GHOTEI_T_2_1_1"].C = this.GHOTEI_T_2_1_1;
                 D["GHOTEI_T_2_1_2"].C = this.GHOTEI_T_2_1_2;
@@ -193,29 +193,29 @@ namespace Hand.Fendevio.Hotei37 {
                 D["GHOTEI_T_2_1_9"].C = this.GHOTEI_T_2_1_9;
 
                 //退職所得（支払調書）
-                camelTable = D.T.Tables["TAISYK1"];
-                camelCounter = camelTable.Rows.Count;
-                for (var i = 0; (i < camelCounter); i++) {
+                table = D.T.Tables["TAISYK1"];
+                counter = table.Rows.Count;
+                for (var i = 0; (i < counter); i++) {
 
-                    camelTAISYKRow = (camelTable.Rows[i] as DB.TAISYK1Row);
+                    taisykRow = (table.Rows[i] as DB.TAISYK1Row);
 
                     // When X_NENBUN is above 7, rows with C311 equal to 1 are left out of every
                     // section 3 total.
-                    if (D["X_NENBUN"].I > 7 && camelTAISYKRow.C311 == 1) continue;
+                    if (D["X_NENBUN"].I > 7 && taisykRow.C311 == 1) continue;
 
-                    camelSum = camelTAISYKRow.C31 + camelTAISYKRow.C41 + camelTAISYKRow.C51;
-                    camelSum2 = camelTAISYKRow.C32 + camelTAISYKRow.C42 + camelTAISYKRow.C52;
+                    sum = taisykRow.C31 + taisykRow.C41 + taisykRow.C51;
+                    sum2 = taisykRow.C32 + taisykRow.C42 + taisykRow.C52;
 
                     // A payee is counted only when the combined amount is non-zero, but the
-                    // withheld tax in camelSum2 is summed even when the amount is zero.
-                    if (camelSum != 0) this.GHOTEI_T_3_1_1 += 1;
-                    this.GHOTEI_T_3_1_2 += camelSum;
-                    this.GHOTEI_T_3_1_3 += camelSum2;
+                    // withheld tax in sum2 is summed even when the amount is zero.
+                    if (sum != 0) this.GHOTEI_T_3_1_1 += 1;
+                    this.GHOTEI_T_3_1_2 += sum;
+                    this.GHOTEI_T_3_1_3 += sum2;
 
-                    if (camelTAISYKRow.C20 == 0 && camelSum != 0) this.GHOTEI_T_3_1_4 += 1;
+                    if (taisykRow.C20 == 0 && sum != 0) this.GHOTEI_T_3_1_4 += 1;
 
-                    this.GHOTEI_T_3_1_5 += camelTAISYKRow.C20 == 0 ? camelSum : 0;
-                    this.GHOTEI_T_3_1_6 += camelTAISYKRow.C20 == 0 ? camelSum2 : 0;
+                    this.GHOTEI_T_3_1_5 += taisykRow.C20 == 0 ? sum : 0;
+                    this.GHOTEI_T_3_1_6 += taisykRow.C20 == 0 ? sum2 : 0;
                 }
                 D["GHOTEI_T_3_1_1"].C = this.GHOTEI_T_3_1_1;
                 D["GHOTEI_T_3_1_2"].C = this.GHOTEI_T_3_1_2;
@@ -227,15 +227,15 @@ namespace Hand.Fendevio.Hotei37 {
 
 
                 //報酬金額等（支払調書）
-                camelTable = D.T.Tables["HOUSYU1"];
-                camelCounter = camelTable.Rows.Count;
-                for (var i = 0; (i < camelCounter); i++) {
+                table = D.T.Tables["HOUSYU1"];
+                counter = table.Rows.Count;
+                for (var i = 0; (i < counter); i++) {
 
                     // One flag per category for this row, so a payee with several lines in the
                     // same category is counted once for it. Index k maps to field suffix k+1.
                     var flag_siharai = new bool[8];
 
-                    camelHOUSYURow = (camelTable.Rows[i] as DB.HOUSYU1Row);
+                    housyuRow = (table.Rows[i] as DB.HOUSYU1Row);
 
                     //報酬・料金及び賞金
                     for (var j = 1; (j < 7); j++) { //6回繰り返し
@@ -244,56 +244,56 @@ namespace Hand.Fendevio.Hotei37 {
                         // the full-width digit and space; any other text, blank included, adds
                         // nothing. Columns C1j5 and C1j7 hold the amount and tax of line j, with j
                         // from 1 to 6.
-                        switch (camelHOUSYURow["C1" + j + "1"].ToString()) {
+                        switch (housyuRow["C1" + j + "1"].ToString()) {
                             case "１ 原稿料・作曲料等":
 
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) flag_siharai[0] = true;
+                                if ((decimal)housyuRow[string.Format("C1{0}5", j)] != 0) flag_siharai[0] = true;
 
-                                this.GHOTEI_T_4_3_1 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                this.GHOTEI_T_4_4_1 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                this.GHOTEI_T_4_3_1 += (decimal)housyuRow[string.Format("C1{0}5", j)];
+                                this.GHOTEI_T_4_4_1 += (decimal)housyuRow[string.Format("C1{0}7", j)];
 
                                 break;
                             case "２ 弁護士・税理士等":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) flag_siharai[1] = true;
+                                if ((decimal)housyuRow[string.Format("C1{0}5", j)] != 0) flag_siharai[1] = true;
 
-                                this.GHOTEI_T_4_3_2 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                this.GHOTEI_T_4_4_2 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                this.GHOTEI_T_4_3_2 += (decimal)housyuRow[string.Format("C1{0}5", j)];
+                                this.GHOTEI_T_4_4_2 += (decimal)housyuRow[string.Format("C1{0}7", j)];
                                 break;
                             case "３ 社会保険診療報酬":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) flag_siharai[2] = true;
+                                if ((decimal)housyuRow[string.Format("C1{0}5", j)] != 0) flag_siharai[2] = true;
 
-                                this.GHOTEI_T_4_3_3 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                this.GHOTEI_T_4_4_3 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                this.GHOTEI_T_4_3_3 += (decimal)housyuRow[string.Format("C1{0}5", j)];
+                                this.GHOTEI_T_4_4_3 += (decimal)housyuRow[string.Format("C1{0}7", j)];
                                 break;
                             case "４ 野球選手・外交員等":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) flag_siharai[3] = true;
+                                if ((decimal)housyuRow[string.Format("C1{0}5", j)] != 0) flag_siharai[3] = true;
 
-                                this.GHOTEI_T_4_3_4 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                this.GHOTEI_T_4_4_4 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                this.GHOTEI_T_4_3_4 += (decimal)housyuRow[string.Format("C1{0}5", j)];
+                                this.GHOTEI_T_4_4_4 += (decimal)housyuRow[string.Format("C1{0}7", j)];
                                 break;
                             case "５ 芸能等の出演等":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) flag_siharai[4] = true;
+                                if ((decimal)housyuRow[string.Format("C1{0}5", j)] != 0) flag_siharai[4] = true;
 
-                                this.GHOTEI_T_4_3_5 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                this.GHOTEI_T_4_4_5 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                this.GHOTEI_T_4_3_5 += (decimal)housyuRow[string.Format("C1{0}5", j)];
+                                this.GHOTEI_T_4_4_5 += (decimal)housyuRow[string.Format("C1{0}7", j)];
                                 break;
                             case "６ ホステス等":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) flag_siharai[5] = true;
+                                if ((decimal)housyuRow[string.Format("C1{0}5", j)] != 0) flag_siharai[5] = true;
 
-                                this.GHOTEI_T_4_3_6 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                this.GHOTEI_T_4_4_6 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                this.GHOTEI_T_4_3_6 += (decimal)housyuRow[string.Format("C1{0}5", j)];
+                                this.GHOTEI_T_4_4_6 += (decimal)housyuRow[string.Format("C1{0}7", j)];
                                 break;
                             case "７ 契約金":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) flag_siharai[6] = true;
+                                if ((decimal)housyuRow[string.Format("C1{0}5", j)] != 0) flag_siharai[6] = true;
 
-                                this.GHOTEI_T_4_3_7 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                this.GHOTEI_T_4_4_7 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                this.GHOTEI_T_4_3_7 += (decimal)housyuRow[string.Format("C1{0}5", j)];
+                                this.GHOTEI_T_4_4_7 += (decimal)housyuRow[string.Format("C1{0}7", j)];
                                 break;
                             case "８ 賞金":
-                                if ((decimal)camelHOUSYURow[string.Format("C1{0}5", j)] != 0) flag_siharai[7] = true;
+                                if ((decimal)housyuRow[string.Format("C1{0}5", j)] != 0) flag_siharai[7] = true;
 
-                                this.GHOTEI_T_4_3_8 += (decimal)camelHOUSYURow[string.Format("C1{0}5", j)];
-                                this.GHOTEI_T_4_4_8 += (decimal)camelHOUSYURow[string.Format("C1{0}7", j)];
+                                this.GHOTEI_T_4_3_8 += (decimal)housyuRow[string.Format("C1{0}5", j)];
+                                this.GHOTEI_T_4_4_8 += (decimal)housyuRow[string.Format("C1{0}7", j)];
                                 break;
                             default:    //空白の時
                                 break;
@@ -303,7 +303,7 @@ namespace Hand.Fendevio.Hotei37 {
                     }//6回繰り返し　終わり
 
                     //支払金額
-                    if (camelHOUSYURow.C104 == 0) //国内
+                    if (housyuRow.C104 == 0) //国内
                     {
 
                         if (flag_siharai[0]) this.GHOTEI_T_4_1_1 += 1;
@@ -328,20 +328,20 @@ namespace Hand.Fendevio.Hotei37 {
                     }
 
                     //源泉徴収税額
-                    if (camelHOUSYURow.C103 == 0) {
+                    if (housyuRow.C103 == 0) {
 
                         // A line counts toward the _10 totals when its category text is non-empty
                         // and its amount is non-zero; unlike the switch above, any non-empty text
                         // qualifies.
-                        bool inout1 = (camelHOUSYURow.C111 != "" && camelHOUSYURow.C115 != 0);
-                        bool inout2 = (camelHOUSYURow.C121 != "" && camelHOUSYURow.C125 != 0);
-                        bool inout3 = (camelHOUSYURow.C131 != "" && camelHOUSYURow.C135 != 0);
-                        bool inout4 = (camelHOUSYURow.C141 != "" && camelHOUSYURow.C145 != 0);
-                        bool inout5 = (camelHOUSYURow.C151 != "" && camelHOUSYURow.C155 != 0);
-                        bool inout6 = (camelHOUSYURow.C161 != "" && camelHOUSYURow.C165 != 0);
+                        bool inout1 = (housyuRow.C111 != "" && housyuRow.C115 != 0);
+                        bool inout2 = (housyuRow.C121 != "" && housyuRow.C125 != 0);
+                        bool inout3 = (housyuRow.C131 != "" && housyuRow.C135 != 0);
+                        bool inout4 = (housyuRow.C141 != "" && housyuRow.C145 != 0);
+                        bool inout5 = (housyuRow.C151 != "" && housyuRow.C155 != 0);
+                        bool inout6 = (housyuRow.C161 != "" && housyuRow.C165 != 0);
 
                         //人数
-                        if (camelHOUSYURow.C104 == 0)//国内
+                        if (housyuRow.C104 == 0)//国内
                         {
                             // A row adds at most one person to the _10 count, however many
                             // categories it has.
@@ -364,10 +364,10 @@ namespace Hand.Fendevio.Hotei37 {
                             }
                         }
 
-                        this.GHOTEI_T_4_3_10 += (inout1 ? camelHOUSYURow.C115 : 0) + (inout2 ? camelHOUSYURow.C125 : 0) + (inout3 ? camelHOUSYURow.C135 : 0) + 
-                            (inout4 ? camelHOUSYURow.C145 : 0) + (inout5 ? camelHOUSYURow.C155 : 0) + (inout6 ? camelHOUSYURow.C165 : 0);
-                        this.GHOTEI_T_4_4_10 += (inout1 ? camelHOUSYURow.C117 : 0) + (inout2 ? camelHOUSYURow.C127 : 0) + (inout3 ? camelHOUSYURow.C137 : 0) +
-                            (inout4 ? camelHOUSYURow.C147 : 0) + (inout5 ? camelHOUSYURow.C157 : 0) + (inout6 ? camelHOUSYURow.C167 : 0);
+                        this.GHOTEI_T_4_3_10 += (inout1 ? housyuRow.C115 : 0) + (inout2 ? housyuRow.C125 : 0) + (inout3 ? housyuRow.C135 : 0) + 
+                            (inout4 ? housyuRow.C145 : 0) + (inout5 ? housyuRow.C155 : 0) + (inout6 ? housyuRow.C165 : 0);
+                        this.GHOTEI_T_4_4_10 += (inout1 ? housyuRow.C117 : 0) + (inout2 ? housyuRow.C127 : 0) + (inout3 ? housyuRow.C137 : 0) +
+                            (inout4 ? housyuRow.C147 : 0) + (inout5 ? housyuRow.C157 : 0) + (inout6 ? housyuRow.C167 : 0);
                     }
 
                 }//Row Loop　終わり
@@ -437,33 +437,33 @@ namespace Hand.Fendevio.Hotei37 {
                 D["GHOTEI_T_4_4_10"].C = this.GHOTEI_T_4_4_10;
 
 
-                camelTable = D.T.Tables["SIYORY1"];
-                camelCounter = camelTable.Rows.Count;
-                for (var i = 0; (i < camelCounter); i++) {
+                table = D.T.Tables["SIYORY1"];
+                counter = table.Rows.Count;
+                for (var i = 0; (i < counter); i++) {
 
-                    camelSIYORYRow = (camelTable.Rows[i] as DB.SIYORY1Row);
+                    siyoryRow = (table.Rows[i] as DB.SIYORY1Row);
 
-                    camelSum = camelSIYORYRow.C25 + camelSIYORYRow.C35 + camelSIYORYRow.C45 + camelSIYORYRow.C55 + camelSIYORYRow.C65;
+                    sum = siyoryRow.C25 + siyoryRow.C35 + siyoryRow.C45 + siyoryRow.C55 + siyoryRow.C65;
 
-                    if (camelSum != 0) {
+                    if (sum != 0) {
 
                         // Payees are counted once per C1 value across all SIYORY1 rows, while
                         // amounts are summed from every row.
-                        if (!siyory5_1_1List.Contains(camelSIYORYRow.C1)) {
+                        if (!siyory5_1_1List.Contains(siyoryRow.C1)) {
                             this.GHOTEI_T_5_1_1 += 1;
-                            siyory5_1_1List.Add(camelSIYORYRow.C1);
+                            siyory5_1_1List.Add(siyoryRow.C1);
                         }
 
-                        this.GHOTEI_T_5_1_2 += camelSum;
+                        this.GHOTEI_T_5_1_2 += sum;
 
-                        if (camelSIYORYRow.C16 == 0) {
+                        if (siyoryRow.C16 == 0) {
 
-                            if (!siyory5_1_3List.Contains(camelSIYORYRow.C1)) {
+                            if (!siyory5_1_3List.Contains(siyoryRow.C1)) {
                                 this.GHOTEI_T_5_1_3 += 1;
-                                siyory5_1_3List.Add(camelSIYORYRow.C1);
+                                siyory5_1_3List.Add(siyoryRow.C1);
                             }
 
-                            this.GHOTEI_T_5_1_4 += camelSum;
+                            this.GHOTEI_T_5_1_4 += sum;
                         }
                     }
 
@@ -471,12 +471,12 @@ namespace Hand.Fendevio.Hotei37 {
                     // SIYORY1 also feeds section 7, keyed by C2 and sharing assenn7_1_1List with
                     // YZRIUK1 and ASSENN1, so one payer found in more than one table is counted
                     // once. The 7_1_x fields are written only after ASSENN1 is processed.
-                    if (camelSIYORYRow.C87 !=0) {
+                    if (siyoryRow.C87 !=0) {
 
-                        if (!assenn7_1_1List.Contains(camelSIYORYRow.C2)) {
+                        if (!assenn7_1_1List.Contains(siyoryRow.C2)) {
 
                             this.GHOTEI_T_7_1_1 ++;
-                            assenn7_1_1List.Add(camelSIYORYRow.C2);
+                            assenn7_1_1List.Add(siyoryRow.C2);
 
                         }
 
@@ -484,21 +484,21 @@ namespace Hand.Fendevio.Hotei37 {
                     }
 
                     // C87 is added even when it is zero, which leaves the total unchanged.
-                    this.GHOTEI_T_7_1_2 += camelSIYORYRow.C87;
+                    this.GHOTEI_T_7_1_2 += siyoryRow.C87;
 
                     // Rows without withholding from SIYORY1 and YZRIUK1 are kept apart in 7_2_2
                     // and never added into 7_1_3 or 7_1_4, which only ASSENN1 fills.
-                    if (camelSIYORYRow.C16 == 0 && camelSIYORYRow.C87 != 0) {
+                    if (siyoryRow.C16 == 0 && siyoryRow.C87 != 0) {
 
-                        if (!assenn7_2_2List.Contains(camelSIYORYRow.C2))
+                        if (!assenn7_2_2List.Contains(siyoryRow.C2))
                         {
 
                             this.GHOTEI_T_7_2_2_A++;
-                            assenn7_2_2List.Add(camelSIYORYRow.C2);
+                            assenn7_2_2List.Add(siyoryRow.C2);
 
                         }
 
-                        this.GHOTEI_T_7_2_2_B += camelSIYORYRow.C87;
+                        this.GHOTEI_T_7_2_2_B += siyoryRow.C87;
                     }
                 }
 
@@ -509,60 +509,60 @@ namespace Hand.Fendevio.Hotei37 {
                 D["GHOTEI_T_5_1_4"].C = this.GHOTEI_T_5_1_4;
 
 
-                camelTable = D.T.Tables["YZRIUK1"];
-                camelCounter = camelTable.Rows.Count;
-                for (var i = 0; (i < camelCounter); i++) {
+                table = D.T.Tables["YZRIUK1"];
+                counter = table.Rows.Count;
+                for (var i = 0; (i < counter); i++) {
 
-                    camelYZRIUKRow = (camelTable.Rows[i] as DB.YZRIUK1Row);
+                    yzriukRow = (table.Rows[i] as DB.YZRIUK1Row);
 
-                    camelSum = camelYZRIUKRow.C30 + camelYZRIUKRow.C50 + camelYZRIUKRow.C70;
+                    sum = yzriukRow.C30 + yzriukRow.C50 + yzriukRow.C70;
 
-                    if (camelSum != 0) {
+                    if (sum != 0) {
 
-                        if (!yzriuk6_1_1List.Contains(camelYZRIUKRow.C1)) {
+                        if (!yzriuk6_1_1List.Contains(yzriukRow.C1)) {
                             this.GHOTEI_T_6_1_1 += 1;
-                            yzriuk6_1_1List.Add(camelYZRIUKRow.C1);
+                            yzriuk6_1_1List.Add(yzriukRow.C1);
                         }
 
-                        this.GHOTEI_T_6_1_2 += camelSum;
+                        this.GHOTEI_T_6_1_2 += sum;
 
-                        if (camelYZRIUKRow.C16 == 0) {
+                        if (yzriukRow.C16 == 0) {
 
-                            if (!yzriuk6_1_3List.Contains(camelYZRIUKRow.C1))
+                            if (!yzriuk6_1_3List.Contains(yzriukRow.C1))
                             {
                                 this.GHOTEI_T_6_1_3 += 1;
-                                yzriuk6_1_3List.Add(camelYZRIUKRow.C1);
+                                yzriuk6_1_3List.Add(yzriukRow.C1);
                             }
 
-                            this.GHOTEI_T_6_1_4 += camelSum;
+                            this.GHOTEI_T_6_1_4 += sum;
                         }
                     }
 
 
                     // Same section 7 handling as for SIYORY1, using C97 and the shared lists.
-                    if (camelYZRIUKRow.C97 != 0) {
+                    if (yzriukRow.C97 != 0) {
 
-                        if (!assenn7_1_1List.Contains(camelYZRIUKRow.C2)) {
+                        if (!assenn7_1_1List.Contains(yzriukRow.C2)) {
 
                             this.GHOTEI_T_7_1_1 ++;
-                            assenn7_1_1List.Add(camelYZRIUKRow.C2);
+                            assenn7_1_1List.Add(yzriukRow.C2);
 
                         }
 
                     }
 
-                    this.GHOTEI_T_7_1_2 += camelYZRIUKRow.C97;
+                    this.GHOTEI_T_7_1_2 += yzriukRow.C97;
 
-                    if (camelYZRIUKRow.C16 == 0 && camelYZRIUKRow.C97 != 0) {
+                    if (yzriukRow.C16 == 0 && yzriukRow.C97 != 0) {
 
-                        if (!assenn7_2_2List.Contains(camelYZRIUKRow.C2)) {
+                        if (!assenn7_2_2List.Contains(yzriukRow.C2)) {
 
                             this.GHOTEI_T_7_2_2_A++;
-                            assenn7_2_2List.Add(camelYZRIUKRow.C2);
+                            assenn7_2_2List.Add(yzriukRow.C2);
 
                         }
 
-                        this.GHOTEI_T_7_2_2_B += camelYZRIUKRow.C97;
+                        this.GHOTEI_T_7_2_2_B += yzriukRow.C97;
                    }
 
                 }
@@ -573,35 +573,35 @@ namespace Hand.Fendevio.Hotei37 {
                 D["GHOTEI_T_6_1_4"].C = this.GHOTEI_T_6_1_4;
 
 
-                camelTable = D.T.Tables["ASSENN1"];
-                camelCounter = camelTable.Rows.Count;
-                for (var i = 0; (i < camelCounter); i++) {
+                table = D.T.Tables["ASSENN1"];
+                counter = table.Rows.Count;
+                for (var i = 0; (i < counter); i++) {
 
-                    camelASSENNRow = (camelTable.Rows[i] as DB.ASSENN1Row);
+                    assennRow = (table.Rows[i] as DB.ASSENN1Row);
 
-                    camelSum = camelASSENNRow.C26 + camelASSENNRow.C36;
+                    sum = assennRow.C26 + assennRow.C36;
 
 
-                    if (camelSum != 0) {
+                    if (sum != 0) {
 
                         // ASSENN1 keys on C1 rather than C2, yet it checks the same list, so those
                         // values are compared with the C2 values from the other tables.
-                        if (!assenn7_1_1List.Contains(camelASSENNRow.C1)) {
+                        if (!assenn7_1_1List.Contains(assennRow.C1)) {
                             this.GHOTEI_T_7_1_1 += 1;
-                            assenn7_1_1List.Add(camelASSENNRow.C1);
+                            assenn7_1_1List.Add(assennRow.C1);
                         }
 
-                        this.GHOTEI_T_7_1_2 += camelSum;
+                        this.GHOTEI_T_7_1_2 += sum;
 
-                        if (camelASSENNRow.C16 == 0) {
+                        if (assennRow.C16 == 0) {
 
-                            if (!assenn7_1_3List.Contains(camelASSENNRow.C1)) {
+                            if (!assenn7_1_3List.Contains(assennRow.C1)) {
                                 this.GHOTEI_T_7_1_3 += 1;
-                                assenn7_1_3List.Add(camelASSENNRow.C1);
+                                assenn7_1_3List.Add(assennRow.C1);
 
                             }
 
-                            this.GHOTEI_T_7_1_4 += camelSum;
+                            this.GHOTEI_T_7_1_4 += sum;
                         }
 
                         //同じ支払者の回答は１回のみカウント
