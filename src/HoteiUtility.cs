@@ -1793,7 +1793,6 @@ namespace Hand.Fendevio.Hotei37
 			string ret = String.Empty;
 			string moji = String.Empty;
 			int ichi = 0;
-			int num = 0;
 
 			System.Text.Encoding uEnc = System.Text.Encoding.GetEncoding("Shift_JIS");
 
@@ -1806,10 +1805,7 @@ namespace Hand.Fendevio.Hotei37
 				try
 				{
 					//MojiLen_は最大文字数			
-					num = (uEnc.GetByteCount(StrMoji_) % (MojiLen_ * 2)) == 0 ? uEnc.GetByteCount(StrMoji_) / (MojiLen_ * 2) : (uEnc.GetByteCount(StrMoji_) / (MojiLen_ * 2)) + 1;
-
-
-					for (int iLoop = 0; ichi < ret.Length; iLoop++)
+					while (ichi < ret.Length)
 					{
 						int before = ichi;
 						string piece = MojiSubString(ref ichi, MojiLen_, ret);
