@@ -1611,6 +1611,7 @@ namespace Hand.Fendevio.Hotei37
 			else if (nengo_ == "大") return 2;
 			else if (nengo_ == "昭") return 3;
 			else if (nengo_ == "平") return 4;
+			else if (nengo_ == "令") return 5;
 			else return 0;
 		}
 
@@ -1792,7 +1793,6 @@ namespace Hand.Fendevio.Hotei37
 			string ret = String.Empty;
 			string moji = String.Empty;
 			int ichi = 0;
-			int num = 0;
 
 			System.Text.Encoding uEnc = System.Text.Encoding.GetEncoding("Shift_JIS");
 
@@ -1805,16 +1805,17 @@ namespace Hand.Fendevio.Hotei37
 				try
 				{
 					//MojiLen_は最大文字数			
-					num = (uEnc.GetByteCount(StrMoji_) % (MojiLen_ * 2)) == 0 ? uEnc.GetByteCount(StrMoji_) / (MojiLen_ * 2) : (uEnc.GetByteCount(StrMoji_) / (MojiLen_ * 2)) + 1;
-
-
-					for (int iLoop = 0; iLoop < num; iLoop++)
+					while (ichi < ret.Length)
 					{
-						if (iLoop != num - 1)
-						{ moji = moji + MojiSubString(ref ichi, MojiLen_, ret) + "\n\r"; }
+						int before = ichi;
+						string piece = MojiSubString(ref ichi, MojiLen_, ret);
+						if (ichi == before)
+						{ break; }
+						if (ichi < ret.Length)
+						{ moji = moji + piece + "\n\r"; }
 						else
 						{
-							moji = moji + MojiSubString(ref ichi, MojiLen_, ret);
+							moji = moji + piece;
 						}
 					}
 				}

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Hand.Fendevio.Hotei37.Tests
 {
-    /// <summary>Faults seen by typing on the screens (issue 28): the name list, 提出区分設定, the check's jump.</summary>
+    /// <summary>Faults seen by typing on the screens: the name list, 提出区分設定, the check's jump.</summary>
     public partial class ScreenTests
     {
         private static string[] Names(FormMDIBaseHotei screen_)
@@ -53,6 +53,27 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
         [Fact]
+        public void SortByMunicipalityRenumbersWhenAnEmployeeNamesNoMunicipality()
+        {
+            var screen = Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
+            HoteiUtility.CreateNewData(D, 2, "KSYAIN1");
+            D.InvokeEvent = false;
+            DataRow[] emp = D.T.Tables["KSYAIN1"].Select("", "VIEWIDX");
+            emp[0]["C14"] = "山田　太郎"; emp[0]["C2"] = 9;   // a municipality number with no municipality row
+            emp[1]["C14"] = "上野　次郎";
+            D.InvokeEvent = true;
+            screen.DBReDraw();
+            WhenShown<FormSort1>(d =>
+            {
+                ((ComboBox)d.Controls.Find("comboBox1", true)[0]).SelectedItem = "提出市町村";
+                ((RadioButton)d.Controls.Find("radioButton2", true)[0]).Checked = true;   // 降順
+                ((Button)d.Controls.Find("buttonOK", true)[0]).PerformClick();
+            });
+            ((Button)screen.Controls.Find("buttonSort", true)[0]).PerformClick();
+            Assert.Equal(new[] { "上野　次郎", "山田　太郎" }, Names(screen));
+        }
+
+        [Fact]
         public void SubmissionDialogTicksZeroShowsTheEmployeeAndCountsOnTheTotals()
         {
             Open<Table_KSYAIN>("KSYAIN", "KIHON", "社員情報");
@@ -92,6 +113,29 @@ namespace Hand.Fendevio.Hotei37.Tests
             errors.Items.Cast<ListViewItem>().First(x => ((SchemaErrorClass)x.Tag).ID == "KKIHON").Selected = true;
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(errors, new object[] { EventArgs.Empty });
             Assert.Same(payer, _main.ActiveMdiChild);
+        }
+
+        [Fact]
+        public void YearChangeBetweenLaterYearsKeepsRetirementEntriesElevenToTwentyTwo()
+        {
+            _main.MDIFormShow("KKIHON", "KIHON", "基本情報");
+            var screen = _main.MdiChildren.OfType<Table_KKIHON>().First();
+            D.CreateInitDBRows("TSYKEI1", 1);
+            D.CreateInitDBRows("TNONYU1", 1);
+            D.InvokeEvent = false;
+            D["X_NENBUN"].I = 8;
+            D.T.Tables["TSYKEI1"].Rows[0]["C11"] = 1;
+            D.T.Tables["TNONYU1"].Rows[0]["C1105"] = 300000;
+            D.InvokeEvent = true;
+            screen.DBReDraw();
+
+            Assert.True(screen.MoveFieldNo("X_NENBUN", 0));
+            Type(screen, "9");
+
+            // Year 9 still allows entries 11-22: no clearing prompt, the entry stays.
+            Assert.Equal(9, D["X_NENBUN"].I);
+            Assert.DoesNotContain(messages.Shown, m => m.ID == "HOTEI191");
+            Assert.Equal(300000, Convert.ToInt32(D.T.Tables["TNONYU1"].Rows[0]["C1105"]));
         }
     }
 }
