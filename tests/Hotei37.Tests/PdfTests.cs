@@ -44,9 +44,9 @@ namespace Hand.Fendevio.Hotei37.Tests
             return new DrawClass { DataRows = new[] { new[] { table.Rows[0] } }, DrawItems = new List<string> { name.ToString(), amount.ToString(), frame.ToString() } };
         }
 
-        internal static string PdfText(string path_)
+        internal static string PdfText(string path_, string options_ = "")
         {
-            var psi = new ProcessStartInfo("pdftotext", "\"" + path_ + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            var psi = new ProcessStartInfo("pdftotext", options_ + " \"" + path_ + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
             using (Process p = Process.Start(psi))
             {
                 string text = p.StandardOutput.ReadToEnd();
@@ -119,9 +119,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             new ToPdf(new List<DrawClass> { form }).Output(path, PdfDefaultEncryption.None, "");
 
             // The digit's box as pdftotext -bbox gives it, against the cell's right edge at 80 mm (226.8 pt).
-            var psi = new ProcessStartInfo("pdftotext", "-bbox \"" + path + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
-            string html;
-            using (Process p = Process.Start(psi)) { html = p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
+            string html = PdfText(path, "-bbox");
             var word = System.Text.RegularExpressions.Regex.Match(html, "xMax=\"([0-9.]+)\"[^>]*>5</word>");
             Assert.True(word.Success);
             double right = double.Parse(word.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
