@@ -1623,9 +1623,10 @@ namespace Hand.Fendevio.Hotei37
                     }
                     else
                     {
-                        // Under the name-only rule, the key 1 column holds the name, so it becomes
-                        // the name to match against.
-                        key_2 = key_1;
+                        // Under the name-only rule, the key 1 and key 2 columns hold the name
+                        // (surname and given name when they are read apart), so they become the
+                        // name to match against, as CheckSyain joins them.
+                        key_2 = key_1 + key_2;
                     }
                     dts = D.T.Tables["KSYAIN1"].Select(intStr, "VIEWIDX");
                     if (dts != null && dts.Length != 0)

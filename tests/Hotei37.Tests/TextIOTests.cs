@@ -229,6 +229,8 @@ namespace Hand.Fendevio.Hotei37.Tests
 
         private readonly Answering _messages = new Answering();
         private readonly List<string> _unexpected = new List<string>();
+        /// <summary>Import reads the name as surname and given name in two items (入力形式).</summary>
+        private bool _splitNames;
 
         public TextIOFromTheMainWindowTests()
         {
@@ -324,7 +326,11 @@ namespace Hand.Fendevio.Hotei37.Tests
                     ((TextBox)Field(Field(w, type == TextImportManager.InputType.支払毎入力 ? "userControl11" : "userControl1"), "textBoxFile")).Text = path;
                 }
                 // The file(s), the format (new), the heading line (none), the input style, the range.
-                for (int page = monthly ? 2 : 1; page <= 5; page++) Press(w, "buttonNext");
+                for (int page = monthly ? 2 : 1; page <= 5; page++)
+                {
+                    if (_splitNames && ((Control)Field(w, "userControl3")).Visible) ((RadioButton[])Field(Field(w, "userControl3"), "shimei"))[1].Checked = true;
+                    Press(w, "buttonNext");
+                }
                 var grid = (DataGridView)Field(Field(w, "userControl5"), "grid");
                 for (int i = 0; i < items_.Length; i++)
                 {
@@ -372,6 +378,18 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Contains("【データ型変換エラー】", _messages.Shown);
             Assert.Contains("社員No.(2行目)", _messages.Shown);
             Assert.Empty(_main.DataManager.T.Tables["KSYAIN1"].Select("C14 IS NOT NULL AND C14 <> ''"));
+        }
+
+        [Fact]
+        public void NameOnlyImportWithSurnameAndGivenNameFindsTheEmployee()
+        {
+            Import("社員情報", "1,山田太郎\r\n", "社員No.", "氏名");
+            _main.DataManager[TextImportManager.TSAMEPERSONJUDGE].I = (int)TextImportManager.SamePersonJudgeType.氏名のみ;
+            _splitNames = true;
+            Import("社員情報", "山田,太郎,ヤマダタロウ\r\n", "氏名・姓", "氏名・名", "氏名(カナ)");
+
+            DataRow employee = _main.DataManager.T.Tables["KSYAIN1"].Select("C14 = '山田太郎'").Single();
+            Assert.Equal(new object[] { 1m, "ヤマダタロウ" }, new[] { employee["C11"], employee["C13"] });
         }
 
         [Fact]
