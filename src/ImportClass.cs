@@ -336,6 +336,9 @@ namespace Hand.Fendevio.Hotei37
                                 else
                                 {
                                     key2 = importTable.Rows[i][ImportManager.Key1Index].ToString() + (ImportManager.Key2Index != -1 ? importTable.Rows[i][ImportManager.Key2Index].ToString() : "");
+                                    // Under the name-only rule the key is the whole name: the
+                                    // given name of key 2 is joined to the surname of key 1.
+                                    if (ImportManager.Key2Index != -1) key += importTable.Rows[i][ImportManager.Key2Index].ToString();
                                 }
 
                                 //重複チェック

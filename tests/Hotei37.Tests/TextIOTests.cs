@@ -393,6 +393,17 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
         [Fact]
+        public void NameOnlyImportWithSurnameAndGivenNameReadsTwoOfOneSurname()
+        {
+            _main.DataManager[TextImportManager.TSAMEPERSONJUDGE].I = (int)TextImportManager.SamePersonJudgeType.氏名のみ;
+            _splitNames = true;
+            Import("社員情報", "山田,太郎\r\n山田,花子\r\n", "氏名・姓", "氏名・名");
+
+            Assert.Equal("", _messages.Shown);
+            Assert.Equal(2, _main.DataManager.T.Tables["KSYAIN1"].Select("C14 IN ('山田太郎', '山田花子')").Length);
+        }
+
+        [Fact]
         public void ExportedTablesReadBack()
         {
             Import("社員情報", "1,山田太郎\r\n2,田中花子\r\n", "社員No.", "氏名");
