@@ -572,8 +572,9 @@ namespace Hand.Fendevio.Hotei37
                                                 if (_designRowCount == 0 && !string.IsNullOrEmpty(outData))
                                                 {
                                                     // The password must be 6 to 20 characters long.
-                                                    // Anything outside that range, or failing the
-                                                    // IsAlphameric test, is cleared.
+                                                    // Anything outside that range, or holding a
+                                                    // character other than half-width letters and
+                                                    // digits (IsAlphameric true), is cleared.
                                                     if (outData.Length < 6 || outData.Length > 20 || Hand.Fendevio.Lambda.Utility.IsAlphameric(outData))
                                                     {
                                                         importTable.Rows[i][mapItem.ColumnIndex] = "";
