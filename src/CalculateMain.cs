@@ -154,10 +154,10 @@ namespace Hand.Fendevio.Hotei37
 
                 calculateOrderZeirishi.Add(new CalculateKZDAIA());	//総括表（税理士）
 
-                // The master file is loaded before CalculateDENSHI is created and before the
-                // GetDenshiList lookups that use MasterFileLibrary.
-                MasterFileLibrary.Load(FendevioCommonConfigManager.GetInstance().MasterFilePath);
+                // CalculateDENSHI is created before the master file is loaded, so that it is there
+                // even when the master file cannot be read.
                 this._calculateDENSHI = new CalculateDENSHI();
+                MasterFileLibrary.Load(FendevioCommonConfigManager.GetInstance().MasterFilePath);
             }
             catch (Exception)
             {

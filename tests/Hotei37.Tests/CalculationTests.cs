@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.IO;
+using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda;
 using Xunit;
 
@@ -258,6 +260,27 @@ namespace Hand.Fendevio.Hotei37.Tests
 
             Assert.Equal("神田税務署長", D["KZDAIR_T_1_1_5"].S);
             Assert.Equal("", a["C39"].ToString());
+        }
+
+        [Fact]
+        public void PayerCityCodeEdit_IsCalculated_WhenTheMasterFileCannotBeRead()
+        {
+            // A damaged master file beside the program: the calculation of a data manager made now cannot load it.
+            string master = FendevioCommonConfigManager.GetInstance().MasterFilePath;
+            File.WriteAllText(master, "<NewDataSet><City>");
+            try
+            {
+                DataManager D = new DataManager();
+                D.NewData();
+                D.InvokeEvent = false;
+                D["KKIHON_T_1_1_8"].I = 0;   // municipalities chosen by their codes
+                DataRow r = Add(D, "KSITYO1", "VIEWIDX", 1, "C1", 1);
+                D.InvokeEvent = true;
+                r["C17"] = "131016";   // the city code: its name is looked up, then the municipalities recalculate
+
+                Assert.Equal(1, A(r, "C11"));
+            }
+            finally { File.Delete(master); }
         }
 
         [Fact]
