@@ -692,7 +692,8 @@ namespace Hand.Fendevio.Hotei37
 	                                        // file order, so record n (counting from row 2) sits
 	                                        // at index n - 2.
 	                                        DataRow row = this.dtT026.Rows[rowCnt - 2];
-	                                        row["adjust_shimei"] = row["shimei"].ToString().Replace(" ", "").Replace("　", "");
+	                                        row["adjust_shimei"] = row["name"].ToString().Replace(" ", "").Replace("　", "");
+	                                        csvTable.Rows.Add(rowCnt - 1, row["name"], row["mynumber"], row["adjust_shimei"], 0);
 	                                
 	                                        // 2020.05.12 新所定様式に対応 項目の順番が変更された
 	                                        lastVal = row["mynumber"].ToString();
@@ -744,6 +745,9 @@ namespace Hand.Fendevio.Hotei37
 	                                        }
 	                                        rowCnt++;
 	                                    }
+	                                    // The records are in csvTable already; with an empty parser
+	                                    // SetCSVTable only checks them.
+	                                    this.SetCSVTable(csvTable, new TextFieldParser(new StringReader("")), grid, csvTyohyo_ == CSVTyohyo.社員情報 || csvTyohyo_ == CSVTyohyo.退職所得, dialog1);
 	                                    args = DialogResult.OK;
 	                                }
 	                                catch

@@ -274,6 +274,63 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Contains("123456789018", written);
             Assert.Contains("987654321000", written);
         }
+
+        [Fact]
+        public void ACsvFileGivingOneEmployeeTwoNumbersIsReportedBeforeItIsRead()
+        {
+            FormMain f = StartWithTwoEmployees();
+            string csv = Path.Combine(_dir, "numbers.csv");
+            List<string> messages = new List<string>();
+            string kept = null;
+            // The progress dialog is closed once its work is done; each message is noted (title and
+            // detail) and closed, which answers HOTEI050 (go on reading?) with No.
+            EventHandler closer = (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
+                {
+                    if (d is DialogProgress1)
+                    {
+                        Button b = d.Controls.OfType<Button>().FirstOrDefault(x => x.Visible && x.Text == "閉じる");
+                        if (b != null) b.PerformClick();
+                    }
+                    else if (d.GetType().Name == "MessageDialog")
+                    {
+                        messages.Add(d.Text + ":" + string.Concat(All(d).OfType<TextBox>().Select(t => t.Text)));
+                        d.Close();
+                    }
+                }
+            };
+            Application.Idle += closer;
+            try
+            {
+                TypeNumbers(f, new[] { "123456789018", "987654321000" }, (dlg, grid) =>
+                {
+                    // The numbers are written out through the CSV page, and 佐藤's line is added again with another number.
+                    WhenShown<FormMyNumberIO>(io =>
+                    {
+                        try { io.Execute(true, csv, MyNumberInputDialogHotei2.CSVTyohyo.社員情報); }
+                        finally { io.Close(); }
+                    });
+                    Field<Button>(dlg, "buttonCSV").PerformClick();
+                    System.Text.Encoding enc = ConfigManager.GetInstance().Setting.TextEncoding == 1 ? System.Text.Encoding.UTF8 : System.Text.Encoding.GetEncoding("Shift_JIS");
+                    string line = File.ReadAllLines(csv, enc).Single(l => l.Contains("987654321000"));
+                    File.AppendAllText(csv, line.Replace("987654321000", "111111111118") + Environment.NewLine, enc);
+                    messages.Clear();
+
+                    WhenShown<FormMyNumberIO>(io =>
+                    {
+                        try { io.Execute(false, csv, MyNumberInputDialogHotei2.CSVTyohyo.社員情報); }
+                        finally { io.Close(); }
+                    });
+                    Field<Button>(dlg, "buttonCSV").PerformClick();
+                    kept = string.Join(" ", grid.Rows.Where(r => r.Cells["Number"].Text != "").Select(r => r.Cells["Number"].Text));
+                });
+            }
+            finally { Application.Idle -= closer; }
+
+            Assert.Contains(messages, m => m.StartsWith("ファイルの読込エラー:") && m.Contains("【CSVファイル内のレコード重複】") && m.Contains("佐藤　花子"));
+            Assert.Equal("123456789018 987654321000", kept);
+        }
             [Fact]
         public void TheSchemaCheckListsAnEmployeeWhoseRequiredNameIsEmpty()
         {
