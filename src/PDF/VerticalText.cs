@@ -21,7 +21,7 @@ namespace Hand.Fendevio.Hotei37.PDF
 		}
 		public static void DrawString (XGraphics gfx, string[] texts, XFont xFont, XBrush xBrush, XRect xRect, TextHorizontalAlignment horizontalAlignment, TextVerticalAlignment verticalAlignment)
 		{
-			double fontAdvanceWidth = MeasureString (gfx, " ", xFont).Width;
+			double fontAdvanceWidth = MeasureString (gfx, "　", xFont).Width;
 			double marginTop, spacing;
 			switch (horizontalAlignment)
 			{
@@ -48,8 +48,8 @@ namespace Hand.Fendevio.Hotei37.PDF
 					spacing = 0;
 					break;
 			}
-			// The column position is taken at half an advance past the left edge, so each x names
-			// the middle of a column.
+			// The column position is taken at half an advance (one full-width cell) past the left
+			// edge, so each x names the middle of a column; DrawTextItem centres the glyphs on it.
 			marginTop += xRect.X + fontAdvanceWidth / 2;
 			xRect.X = marginTop;
 			xRect.Y -= xFont.GetHeight () * 0.926;
@@ -62,7 +62,7 @@ namespace Hand.Fendevio.Hotei37.PDF
 
 		static void DrawStringInternal (XGraphics gfx, string[] texts, XFont xFont, XBrush xBrush, XRect xRect, TextVerticalAlignment verticalAlignment, double lineSpacing)
 		{
-			double fontAdvanceWidth = MeasureString (gfx, " ", xFont).Width;
+			double fontAdvanceWidth = MeasureString (gfx, "　", xFont).Width;
 			double marginTop = xRect.X;
 
 			foreach (string text in texts)
@@ -332,7 +332,7 @@ namespace Hand.Fendevio.Hotei37.PDF
 						offsetY += fixedHeihgt - MeasureString (gfx, textItem.Text, xFont, isJustify).Height;
 					}
 
-					gfx.DrawString (textItem.Text, xFont, xBrush, x, offsetY, XStringFormats.TopLeft);
+					gfx.DrawString (textItem.Text, xFont, xBrush, x, offsetY, XStringFormats.TopCenter);
 
 					// この１行の長さは固定高さ＋行間
 					return (fixedHeihgt);
@@ -347,7 +347,7 @@ namespace Hand.Fendevio.Hotei37.PDF
 						offsetY -= MeasureString (gfx, textItem.Text, xFont, isJustify).Height;
 					}
 
-					gfx.DrawString (textItem.Text, xFont, xBrush, x, offsetY, XStringFormats.TopLeft);
+					gfx.DrawString (textItem.Text, xFont, xBrush, x, offsetY, XStringFormats.TopCenter);
 
 					// この１行の長さはぴったり
 					return (MeasureString (gfx, textItem.Text, xFont, isJustify).Height);

@@ -109,6 +109,25 @@ namespace Hand.Fendevio.Hotei37.Tests
         }
 
         [Fact]
+        public void VerticalItemStaysInsideItsCell()
+        {
+            DrawClass form = Form("第12号", 1m);
+            var vertical = new OutRecClass { FieldName = new FieldNameClass("KSYAIN_D_1_C14"), Code = DrawCode.Text, IsVert = true, Range = new RectangleF(150, 20, 6, 60), Font = new Font("ＭＳ 明朝", 5f, FontStyle.Regular, GraphicsUnit.Millimeter) };
+            form.DrawItems = new List<string> { vertical.ToString() };
+            string path = Path.Combine(dir, "cell.pdf");
+            new ToPdf(new List<DrawClass> { form }).Output(path, PdfDefaultEncryption.None, "");
+
+            // Each word's box as pdftotext -bbox gives it, against the cell from 150 to 156 mm (426.8 to 443.9 pt, as ToPdf converts mm).
+            var words = System.Text.RegularExpressions.Regex.Matches(PdfText(path, "-bbox"), "xMin=\"([0-9.]+)\"[^>]*xMax=\"([0-9.]+)\"[^>]*>[^<]+</word>");
+            Assert.Equal(3, words.Count);
+            foreach (System.Text.RegularExpressions.Match word in words)
+            {
+                Assert.InRange(double.Parse(word.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 426.8, 443.9);
+                Assert.InRange(double.Parse(word.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture), 426.8, 443.9);
+            }
+        }
+
+        [Fact]
         public void JustifiedLabelEndingInDigitsEndsAtTheRightEdgeOfItsCell()
         {
             DrawClass form = Form("令和5", 1m);
