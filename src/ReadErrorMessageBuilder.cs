@@ -183,15 +183,15 @@ namespace Hand.Fendevio.Hotei37
                     foreach (string[] dic in errInfoParam_)
                     {
                         // 「行数」は列１だけ「０」スタートのため、一行足します。
+                        string[] row = (string[])dic.Clone();
                         try
                         {
-                            // The comment above says errInfoParam_[0][1] holds a 0-based row
-                            // number, so "4" is stored back as "5". This writes into the caller's
-                            // array and runs once per row of errInfoParam_, always on row 0. If
+                            // Column 1 of each row holds a 0-based row number, so "4" is shown
+                            // as "5". Only this row's copy is changed, not the caller's array. If
                             // the value is not numeric, it is left as it is.
-                            int tmpNo = int.Parse(errInfoParam_[0][1]) + 1;
+                            int tmpNo = int.Parse(row[1]) + 1;
 
-                            errInfoParam_[0][1] = tmpNo.ToString();
+                            row[1] = tmpNo.ToString();
                         }
                         catch
                         {
@@ -201,7 +201,7 @@ namespace Hand.Fendevio.Hotei37
                         // Each inner array supplies the {0}, {1}, {2} arguments for one detail
                         // line. With a template "{0}({1}行目)" and {"金額","5"}, the line is
                         // "金額(5行目)".
-                        errStrList.Add(string.Format(errMessageArray[errNo_, 2], dic));
+                        errStrList.Add(string.Format(errMessageArray[errNo_, 2], row));
                     }
                 }
             }

@@ -95,6 +95,20 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Contains("支給額(5行目)", text);
             Assert.Contains("社会保険料(7行目)", text);
         }
+
+        [Fact]
+        public void EachRowOfOneReadErrorCountsItsOwnLineFromOne()
+        {
+            var builder = new ReadErrorMessageBuilder(new Hand.Fendevio.FendevioCommon2.MessageManager());
+            string[][] rows = { new[] { "支給額", "4" }, new[] { "社会保険料", "6" } };
+
+            builder.AddErrorMessage(1, "syain.csv", rows, true);
+
+            string text = builder.GetErrorMessageString();
+            Assert.Contains("支給額(5行目)", text);
+            Assert.Contains("社会保険料(7行目)", text);
+            Assert.Equal(new[] { "4", "6" }, rows.Select(r => r[1]));
+        }
     }
 
     /// <summary>
