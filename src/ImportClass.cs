@@ -229,8 +229,13 @@ namespace Hand.Fendevio.Hotei37
                         break;
                 }
 
-                // Any critical error blocks loading completely, and Execute returns false.
-                if (errMsgCritical.ErrorExists())
+                // A check that stopped on an error (shown by its worker), or any critical error,
+                // blocks loading completely, and Execute returns false.
+                if (!_isEnd)
+                {//検査が正常に終わらなかった場合
+                    isEnd = false;
+                }
+                else if (errMsgCritical.ErrorExists())
                 {//重大な入力エラーがあった場合
                     errMsgCritical.MessageShowCritical();
                     isEnd = false;
@@ -594,6 +599,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -757,6 +763,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -1021,6 +1028,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -1210,6 +1218,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -1399,6 +1408,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -1408,7 +1418,7 @@ namespace Hand.Fendevio.Hotei37
 
         #region 画面へのデータロード
         /// <summary>
-        /// Loadが無事に終わったか管理する
+        /// 検査とLoadが無事に終わったか管理する
         /// </summary>
         bool _isEnd = true;
 
