@@ -229,8 +229,13 @@ namespace Hand.Fendevio.Hotei37
                         break;
                 }
 
-                // Any critical error blocks loading completely, and Execute returns false.
-                if (errMsgCritical.ErrorExists())
+                // A check that stopped on an error (shown by its worker), or any critical error,
+                // blocks loading completely, and Execute returns false.
+                if (!_isEnd)
+                {//検査が正常に終わらなかった場合
+                    isEnd = false;
+                }
+                else if (errMsgCritical.ErrorExists())
                 {//重大な入力エラーがあった場合
                     errMsgCritical.MessageShowCritical();
                     isEnd = false;
@@ -598,6 +603,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -761,6 +767,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -1025,6 +1032,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -1214,6 +1222,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -1403,6 +1412,7 @@ namespace Hand.Fendevio.Hotei37
                         _dialog.MessageShow(D.MessageManKobetu, "HOTEI032", new string[] { ex.Message, dex.GetExceptionDetailString() });
                         D.MessageManKobetu.IsDetailMessageDisp = false;
                         _dialog.DialogResult = DialogResult.Cancel;
+                        _isEnd = false;
                     }
                 });
                 _dialog.ShowDialog();
@@ -1412,7 +1422,7 @@ namespace Hand.Fendevio.Hotei37
 
         #region 画面へのデータロード
         /// <summary>
-        /// Loadが無事に終わったか管理する
+        /// 検査とLoadが無事に終わったか管理する
         /// </summary>
         bool _isEnd = true;
 
