@@ -238,45 +238,7 @@ namespace Hand.Fendevio.Hotei37.Tests
             Assert.Equal("2 123456789018", afterOk);
         }
             [Fact]
-        public void TheCsvPageWritesTheNumbersOut()
-        {
-            FormMain f = StartWithTwoEmployees();
-            string csv = Path.Combine(_dir, "numbers.csv");
-            // The progress dialog is closed once its work is done, and the message after it answered.
-            EventHandler closer = (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
-                {
-                    if (d is DialogProgress1)
-                    {
-                        Button b = d.Controls.OfType<Button>().FirstOrDefault(x => x.Visible && x.Text == "閉じる");
-                        if (b != null) b.PerformClick();
-                    }
-                    else if (!(d is MyNumberInputDialogHotei2) && !(d is FormMyNumberIO)) d.Close();
-                }
-            };
-            Application.Idle += closer;
-            try
-            {
-                TypeNumbers(f, new[] { "123456789018", "987654321000" }, (dlg, grid) =>
-                {
-                    WhenShown<FormMyNumberIO>(io =>
-                    {
-                        try { io.Execute(true, csv, MyNumberInputDialogHotei2.CSVTyohyo.社員情報); }
-                        finally { io.Close(); }
-                    });
-                    Field<Button>(dlg, "buttonCSV").PerformClick();
-                });
-            }
-            finally { Application.Idle -= closer; }
-
-            string written = File.ReadAllText(csv);
-            Assert.Contains("123456789018", written);
-            Assert.Contains("987654321000", written);
-        }
-
-        [Fact]
-        public void ACsvFileGivingOneEmployeeTwoNumbersIsReportedBeforeItIsRead()
+        public void TheCsvPageWritesTheNumbersOutAndReportsAFileGivingOneEmployeeTwoNumbersBeforeItIsRead()
         {
             FormMain f = StartWithTwoEmployees();
             string csv = Path.Combine(_dir, "numbers.csv");
@@ -328,6 +290,9 @@ namespace Hand.Fendevio.Hotei37.Tests
             }
             finally { Application.Idle -= closer; }
 
+            string written = File.ReadAllText(csv);
+            Assert.Contains("123456789018", written);
+            Assert.Contains("987654321000", written);
             Assert.Contains(messages, m => m.StartsWith("ファイルの読込エラー:") && m.Contains("【CSVファイル内のレコード重複】") && m.Contains("佐藤　花子"));
             Assert.Equal("123456789018 987654321000", kept);
         }
